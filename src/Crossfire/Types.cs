@@ -1,0 +1,350 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Net;
+
+namespace Crossfire
+{
+	/// <summary>
+	/// Callback with no arguments or result.
+	/// </summary>
+	public delegate void AfterStopDelegate();
+
+	/// <summary>
+	/// Each enum ending in NUM_ counts the values before it, so new values belong above that entry
+	/// to keep the count right.
+	/// </summary>
+	public enum ItemType {
+		ORB,
+		POWERUP_BOMB,
+		POWERUP_ORB,
+		POWERUP_SHIELD,
+		NUM_ITEM_TYPES
+	}
+
+	#region Important Enums
+	public enum CameraShakeType {
+		PLAYER_HIT,
+		ENEMY_DESTROY,
+		BIG_EXPLOSION,
+		LASER,
+		NUM_CAMERA_SHAKE_TYPES
+	}
+	/// <summary>
+	/// NONE comes before NUM_ENEMY_TYPES, so it is included in the count.
+	/// </summary>
+	public enum EnemyType {
+		DRONE,
+		REFLECTOR,
+		BURNER,
+		BLASTER,
+		MINE,
+		SPREAD,
+		WARPER,
+		SUPERVISOR,
+		MEGASHIELD,
+		MEGADRONE,
+		MEGABLOCKER,
+		MEGASPINNER,
+		MEGABOMBER,
+		MEGABURNER,
+		MEGAREFLECTOR,
+		UFO1,
+		UFO2,
+		NONE,
+		NUM_ENEMY_TYPES
+	}
+	public enum GameState {
+		GS_START,
+		GS_CONTROL,
+		GS_DIFFICULTY,
+		GS_MAIN_MENU,
+		GS_WAVE_SELECT,
+		GS_GAMEPLAY,
+		GS_ENDING,
+		GS_SCORES,
+		GS_HELP
+	}
+	public enum GameSubState {
+		SPAWN,
+		RESPAWN,
+		SPAWN_WAVE,
+		GAMEPLAY,
+		WAVE_DONE,
+		PLAYER_DEAD,
+		FINISHED,
+		RESPAWN_WAIT,
+		MEGA_SCORE,
+		STORY,
+		POST_STORY
+	}
+	public enum ParticleType {
+		DOT,
+		STREAK,
+		STAR,
+		GRADIENT,
+		FLARE,
+		SPARK,
+		/// <summary>
+		/// Player fill and outline particles come in player 1 and player 2 pairs, matching the
+		/// pairs in TextureList.
+		/// </summary>
+		PLAYER1_FILL,
+		PLAYER2_FILL,
+		PLAYER1_OUTLINE,
+		PLAYER2_OUTLINE,
+		NUM_PARTICLE_TYPES
+	}
+	public enum ProjectileType {
+		PLAYER_VULCAN,
+		PLAYER_MISSILE,
+		ENEMY_DEFAULT,
+		ENEMY_REDUCED,
+		ENEMY_BURNER,
+		ENEMY_BURNER_LIGHT,
+		NUM_PROJECTILE_TYPES
+	}
+	public enum SpawnPattern {
+		LEFT_TO_RIGHT,
+		RIGHT_TO_LEFT,
+		TOP_TO_BOTTOM,
+		BOTTOM_TO_TOP,
+		LR_INWARD,
+		LR_OUTWARD,
+		TB_INWARD,
+		TB_OUTWARD,
+		DIAG_INWARD,
+		DIAG_OUTWARD,
+		NUM_SPAWN_PATTERNS
+	}
+	public enum SpawnSwoop {
+		NONE,
+		SIDE,
+		OPPOSITE,
+		NUM_SPAWN_SWOOP_TYPES
+	}
+	public enum StringOffset {
+		LEFT,
+		CENTER,
+		RIGHT,
+		NUM_STRING_OFFSTYPES
+	}
+	/// <summary>
+	/// NONE is counted in NUM_TEAM_TYPES like any other team.
+	/// </summary>
+	public enum TeamType {
+		PLAYER,
+		ENEMY,
+		NEUTRAL,
+		NONE,
+		NUM_TEAM_TYPES
+	}
+	/// <summary>
+	/// Each value is a position in the texture list, so inserting or reordering entries moves every
+	/// texture after it; NUM_TEXTURELIST gives the size.
+	/// </summary>
+	enum TextureList {
+		CROSSFIRE,
+		CROSSFIRE_OUTLINE,
+		CF2,
+		CF2_OUTLINE,
+		GRADIENT_BAR,
+		BOX,
+		GRADIENT_BOX1,
+		GRADIENT_BOX2,
+		GRADIENT_BOX3,
+		GRADIENT_CIRCLE,
+		LINE_BAR,
+		PLAYER1_FILL,
+		PLAYER2_FILL,
+		PLAYER1_OUTLINE,
+		PLAYER2_OUTLINE,
+		PLAYER1_OUTLINE2,
+		PLAYER2_OUTLINE2,
+		PLAYER1_OUTLINE3,
+		PLAYER2_OUTLINE3,
+		PLAYER1_NORMAL,
+		PLAYER2_NORMAL,
+		PROJ_VULCAN_FILL,
+		PROJ_VULCAN_OUTLINE,
+		PROJ_MISSILE_FILL,
+		PROJ_MISSILE_OUTLINE,
+		PROJ_ENEMY_FILL,
+		PROJ_ENEMY_OUTLINE,
+		PROJ_ENEMY_BACK,
+		PROJ_BURNER_FILL,
+		PROJ_BURNER_OUTLINE,
+		UPGRADE_SPEED,
+		UPGRADE_POWER,
+		ICON_SPEED,
+		ICON_POWER,
+		ICON_LIVES,
+		POWERUP_BOMB,
+		POWERUP_ORB,
+		POWERUP_SHIELD,
+		POWERUP_FILL,
+		DIAMOND,
+		DIAMOND_FILL,
+		DIAMOND_OUTLINE,
+		DIAMOND_GRADIENT,
+		GEM_FILL,
+		GEM_OUTLINE,
+		DOT_GLOW,
+		SPARK,
+		FLARE,
+		STREAK,
+		STREAK2,
+		STREAK3,
+		DRONE,
+		DRONE_OUTLINE,
+		DRONE_GLOW,
+		DRONE_NORMAL,
+		MEGADRONE,
+		MEGADRONE_OUTLINE,
+		MEGADRONE_GLOW,
+		MEGADRONE_NORMAL,
+		REFLECTOR,
+		REFLECTOR_OUTLINE,
+		REFLECTOR_GLOW,
+		REFLECTOR_NORMAL,
+		BURNER,
+		BURNER_OUTLINE,
+		BURNER_GLOW,
+		BURNER_NORMAL,
+		MEGASHIELD,
+		MEGASHIELD_OUTLINE,
+		MEGASHIELD_GLOW,
+		MEGASHIELD_NORMAL,
+		MINE,
+		MINE_OUTLINE,
+		MINE_GLOW,
+		MINE_NORMAL,
+		UFO1,
+		UFO1_OUTLINE,
+		UFO1_NORMAL,
+		UFO2,
+		UFO2_OUTLINE,
+		UFO2_NORMAL,
+		BLASTER,
+		BLASTER_OUTLINE,
+		BLASTER_GLOW,
+		BLASTER_NORMAL,
+		SPREAD,
+		SPREAD_OUTLINE,
+		SPREAD_GLOW,
+		SPREAD_NORMAL,
+		WARPER,
+		WARPER_OUTLINE,
+		WARPER_GLOW,
+		WARPER_NORMAL,
+		MEGABLOCKER,
+		MEGABLOCKER_OUTLINE,
+		MEGABLOCKER_GLOW,
+		MEGABLOCKER_NORMAL,
+		MEGABOMBER,
+		MEGABOMBER_OUTLINE,
+		MEGABOMBER_GLOW,
+		MEGABOMBER_NORMAL,
+		MEGABURNER,
+		MEGABURNER_OUTLINE,
+		MEGABURNER_GLOW,
+		MEGABURNER_NORMAL,
+		MEGAREFLECTOR,
+		MEGAREFLECTOR_OUTLINE,
+		MEGAREFLECTOR_GLOW,
+		MEGAREFLECTOR_NORMAL,
+		MEGASPINNER,
+		MEGASPINNER_OUTLINE,
+		MEGASPINNER_GLOW,
+		MEGASPINNER_NORMAL,
+		SUPERVISOR,
+		SUPERVISOR_OUTLINE,
+		SUPERVISOR_NORMAL,
+		RADIAN_LOGO1,
+		RADIAN_LOGO2,
+		RADIAN_TITLE1,
+		RADIAN_TITLE2,
+		BG_CF2,
+		CONTROLLER1,
+		CONTROLLER2,
+		CONTROLLER_FILL,
+		CONTROLLER_NUM,
+		NUM_TEXTURELIST
+	}
+	public enum UIElementType {
+		GAME_BORDER,
+		ROUND_BONUS,
+		POWER_METER,
+		SCORE_COUNT,
+		WAVE_COUNT,
+		MEDIUM_POPUP,
+		SMALL_POPUP,
+		PAUSE_POPUP,
+		MICRO_POPUP,
+		BIG_POPUP,
+		TITLE_CROSSFIRE,
+		TITLE_RALVELIA,
+		MEDIUM_MENU_ITEM,
+		MENU_ITEM,
+		STORY_LINE,
+		SCOREBOARD,
+		UPGRADES,
+		BONUS_GEMS,
+		CONTROLS,
+		GAMEOVER,
+		CONGRATS,
+		CONTROL_NUM,
+		CREDIT,
+		CREDIT_TITLE,
+		HELP1,
+		HELP2,
+		HELP3,
+		HELP_UI,
+		POWERUP_UI,
+		BACKGROUND_UI,
+		UPGRADE_BG,
+		UPGRADE_PLAYER,
+		NUM_UIELEMENT_TYPES
+	}
+	/// <summary>
+	/// BACK is listed before FRONT, so it has the lower value.
+	/// </summary>
+	public enum UILayerTypes {
+		BACK,
+		FRONT,
+		NUM_LAYER_TYPES
+	}
+	public enum UpgradeType {
+		SHIP_HEALTH,
+		SHIP_SPEED,
+		NUM_SHOTS,
+		SHOT_POWER,
+		FIRE_RATE,
+		SPREAD,
+		SHOT_SPEED,
+		SUPER_POWER,
+		EFFICIENCY,
+		PENETRATION,
+		ATTRACTION,
+		NUM_UPGRADE_TYPES
+	}
+	public enum VibrationType {
+		MENU_SELECT,
+		MENU_PRESS,
+		WEAPON_FIRE,
+		ENEMY_EXPLODE,
+		BOSS_BUILDUP,
+		BOSS_EXPLODE,
+		PLAYER_WARP_HIT,
+		PLAYER_WARP,
+		BLAST_WEAK,
+		BLAST_STRONG,
+		PLAYER_DAMAGE,
+		PLAYER_DEATH,
+		POWERUP_PICKUP,
+		PLAYER_HEAL,
+		WAVE_END,
+		NUM_VIBRATION_TYPES
+	}
+	#endregion
+}
