@@ -310,6 +310,8 @@ namespace Crossfire
 
                             "controller_num",
 
+                            "crosshair",
+
                             ""
                                     };
         public bool border_fade_out = true;
@@ -365,8 +367,8 @@ namespace Crossfire
             for (int j = 0; j < 2; j++)
                 ui_manager[j].Initialize(j);
 
-            textures = new Texture2D[125];
-            texture_centers = new Vector2[125];
+            textures = new Texture2D[126];
+            texture_centers = new Vector2[126];
 
             // Runs after input exists, so every player shares the one InputHandler.
             for (int i = 0; i < PlayerManager.MAX_PLAYERS; i++)
@@ -467,24 +469,32 @@ namespace Crossfire
             
             sprite_batch = new SpriteBatch(GraphicsDevice);
             
-            for (int i = 0; i < 125; i++)
+            for (int i = 0; i < 126; i++)
             {
                 LoadTexture(i);
             }
 
             refraction_effect = Content.Load<Effect>("Refraction");
             // Both targets match the viewport size and the back buffer's multisample settings.
-            refraction_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, 1, SurfaceFormat.Color, graphics.GraphicsDevice.PresentationParameters.MultiSampleType, graphics.GraphicsDevice.PresentationParameters.MultiSampleQuality);
-            normal_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, 1, SurfaceFormat.Color, graphics.GraphicsDevice.PresentationParameters.MultiSampleType, graphics.GraphicsDevice.PresentationParameters.MultiSampleQuality);
+            refraction_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
+            normal_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
 
             // Same size and format as the back buffer, which XNA requires for resolving the back
             // buffer into it.
-            previous_frame = new ResolveTexture2D(
+            previous_frame = new RenderTarget2D(
                 graphics.GraphicsDevice,
                 graphics.GraphicsDevice.Viewport.Width,
                 graphics.GraphicsDevice.Viewport.Height,
-                1,
-                graphics.GraphicsDevice.PresentationParameters.BackBufferFormat);
+                false,
+                graphics.GraphicsDevice.PresentationParameters.BackBufferFormat,
+                DepthFormat.None, 0, RenderTargetUsage.PreserveContents);
+            frame_target = new RenderTarget2D(
+                graphics.GraphicsDevice,
+                graphics.GraphicsDevice.Viewport.Width,
+                graphics.GraphicsDevice.Viewport.Height,
+                false,
+                graphics.GraphicsDevice.PresentationParameters.BackBufferFormat,
+                DepthFormat.None, 0, RenderTargetUsage.PreserveContents);
             
             small_font = Content.Load<SpriteFont>("SmallFont");
             large_font = Content.Load<SpriteFont>("LargeFont");

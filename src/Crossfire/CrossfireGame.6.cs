@@ -17,14 +17,14 @@ namespace Crossfire
 		{
 			// CreateUIElement returns -1 when no element is made, so the timer is set only on a
 			// valid index. The second pop-up lives 0.5 s longer than the first.
-			int num = this.ui_manager[1].CreateUIElement(this.SCREEN_CENTER - (Vector2.UnitY * 160f), 4000, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
+			int num = this.ui_manager[1].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), 4000, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
 			if (num > -1)
 			{
 				this.ui_manager[1].ui_element[num].death_timer = 2.5f;
 			}
 			int nextExtraLifeScore = this.GetNextExtraLifeScore();
 			string s = "NEXT - " + this.ConvertToScore(nextExtraLifeScore);
-			num = this.ui_manager[1].CreateUIElement(this.SCREEN_CENTER - (Vector2.UnitY * 80f), 4000, UIElementType.PAUSE_POPUP, s);
+			num = this.ui_manager[1].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), 4000, UIElementType.PAUSE_POPUP, s);
 			if (num > -1)
 			{
 				this.ui_manager[1].ui_element[num].death_timer = 3f;
@@ -260,7 +260,7 @@ namespace Crossfire
 			this.ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
 			// During gameplay the message sits higher, 120 instead of 60, likely to keep it clear
 			// of other gameplay pop-ups.
-			Vector2 position = this.SCREEN_CENTER - (Vector2.UnitY * ((this.game_state == GameState.GS_GAMEPLAY) ? 120f : 60f));
+			Vector2 position = SCREEN_CENTER - (Vector2.UnitY * ((this.game_state == GameState.GS_GAMEPLAY) ? 120f : 60f));
 			int num = this.ui_manager[1].CreateUIElement(position, 8000, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
 			if (num > -1)
 			{
@@ -314,23 +314,25 @@ namespace Crossfire
 		/// </summary>
 		public void MenuDraw(GameTime game_time)
 		{
-			this.graphics.GraphicsDevice.SetRenderTarget(0, this.refraction_target);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.refraction_target);
 			this.DrawBGColors();
-			this.sprite_batch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			this.DrawBordersBack();
 			this.DrawBorders();
 			this.DrawStarfield();
 			this.sprite_batch.End();
-			this.graphics.GraphicsDevice.SetRenderTarget(0, null);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.frame_target);
 			this.RenderNormalMap();
-			this.sprite_batch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			this.DrawUIBack();
 			this.DrawUITop();
 			this.sprite_batch.End();
 			this.bloom.Settings = BloomSettings.PresetSettings[1];
 			base.Draw(game_time);
-			this.graphics.GraphicsDevice.ResolveBackBuffer(this.previous_frame);
-			this.sprite_batch.Begin(SpriteBlendMode.None, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.graphics.GraphicsDevice.SetRenderTarget(null);
+			// The finished frame becomes previous_frame, and last frame's target is drawn into next.
+			RenderTarget2D frame = this.previous_frame; this.previous_frame = this.frame_target; this.frame_target = frame;
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
 			this.sprite_batch.Draw(this.previous_frame, new Rectangle(0, 0, VIEWPORT_WIDTH, VIEWPORT_HEIGHT), Color.White);
 			this.sprite_batch.End();
 		}
@@ -341,9 +343,9 @@ namespace Crossfire
 		/// </summary>
 		public void GameplayDraw(GameTime game_time)
 		{
-			this.graphics.GraphicsDevice.SetRenderTarget(0, this.refraction_target);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.refraction_target);
 			this.DrawBGColors();
-			this.sprite_batch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			this.DrawBordersBack();
 			this.DrawBorders();
 			this.DrawStarfield();
@@ -355,9 +357,9 @@ namespace Crossfire
 			this.DrawProjectilesBack();
 			this.DrawPlayersBack();
 			this.sprite_batch.End();
-			this.graphics.GraphicsDevice.SetRenderTarget(0, null);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.frame_target);
 			this.RenderNormalMap();
-			this.sprite_batch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			this.DrawPlayers();
 			this.DrawEnemies();
 			this.DrawProjectiles();
@@ -366,42 +368,41 @@ namespace Crossfire
 			this.sprite_batch.End();
 			this.bloom.Settings = BloomSettings.PresetSettings[1];
 			base.Draw(game_time);
-			this.graphics.GraphicsDevice.ResolveBackBuffer(this.previous_frame);
-			this.sprite_batch.Begin(SpriteBlendMode.None, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.graphics.GraphicsDevice.SetRenderTarget(null);
+			// The finished frame becomes previous_frame, and last frame's target is drawn into next.
+			RenderTarget2D frame = this.previous_frame; this.previous_frame = this.frame_target; this.frame_target = frame;
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
 			this.sprite_batch.Draw(this.previous_frame, new Rectangle(0, 0, VIEWPORT_WIDTH, VIEWPORT_HEIGHT), Color.White);
 			this.sprite_batch.End();
 		}
 
 		public void RenderNormalMap()
 		{
-			this.graphics.GraphicsDevice.SetRenderTarget(0, this.normal_target);
-			this.graphics.GraphicsDevice.Clear(Color.TransparentBlack);
-			this.sprite_batch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.normal_target);
+			this.graphics.GraphicsDevice.Clear(Color.Transparent);
+			this.sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			this.DrawNormalMaps();
 			this.sprite_batch.End();
-			this.graphics.GraphicsDevice.SetRenderTarget(0, null);
+			this.graphics.GraphicsDevice.SetRenderTarget(this.frame_target);
 			// Sampler 1 holds the normal map and sampler 2 holds last frame's resolved image for
 			// the refraction shader. Both are set after the render target is released, because a
 			// texture cannot be read while it is bound as a target.
-			this.graphics.GraphicsDevice.Textures[1] = this.normal_target.GetTexture();
-			this.graphics.GraphicsDevice.Textures[2] = this.previous_frame;
-			this.sprite_batch.Begin(SpriteBlendMode.None, SpriteSortMode.Deferred, SaveStateMode.None);
+			this.sprite_batch.Begin(SpriteSortMode.Immediate, BlendState.Opaque);
 			// The cycle moves 0.0008 per frame and wraps at 1, so one full cycle takes 1250
 			// frames.
 			this.cycle = (this.cycle + 0.0008f) % 1f;
 			this.refraction_effect.Parameters["refractionCycle"].SetValue(this.cycle);
-			this.refraction_effect.Begin();
 			using (IEnumerator<EffectPass> enumerator = this.refraction_effect.CurrentTechnique.Passes.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					EffectPass effectPass = enumerator.Current;
-					effectPass.Begin();
-					this.sprite_batch.Draw(this.refraction_target.GetTexture(), new Rectangle(0, 0, this.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth, (int)this.graphics.GraphicsDevice.PresentationParameters.BackBufferHeight), Color.White);
-					effectPass.End();
+					effectPass.Apply();
+					this.graphics.GraphicsDevice.Textures[1] = this.normal_target;
+					this.graphics.GraphicsDevice.Textures[2] = this.previous_frame;
+					this.sprite_batch.Draw(this.refraction_target, new Rectangle(0, 0, this.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth, (int)this.graphics.GraphicsDevice.PresentationParameters.BackBufferHeight), Color.White);
 				}
 			}
-			this.refraction_effect.End();
 			this.sprite_batch.End();
 		}
 
@@ -478,7 +479,7 @@ namespace Crossfire
 			{
 				Color color = this.C_white;
 				color.A = (byte)(255f * this.bg_fill_flash);
-				this.sprite_batch.Draw(this.textures[5], this.SCREEN_CENTER, null, color, 0f, this.texture_centers[5], this.SCREEN_CENTER / 64f, SpriteEffects.None, 0f);
+				this.sprite_batch.Draw(this.textures[5], SCREEN_CENTER, null, color, 0f, this.texture_centers[5], SCREEN_CENTER / 64f, SpriteEffects.None, 0f);
 			}
 		}
 

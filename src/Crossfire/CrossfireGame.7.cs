@@ -37,7 +37,7 @@ namespace Crossfire
 			// The blend mode can only change between Begin and End, so the batch is restarted for
 			// the additive glow pass.
 			sprite_batch.End();
-			sprite_batch.Begin(SpriteBlendMode.Additive);
+			sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
 			for (int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
 				p_idx = projectile_manager.enemy_sorter[i];
 				if (projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER && projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER_LIGHT) {
@@ -49,7 +49,7 @@ namespace Crossfire
 			sprite_batch.End();
 			// The batch returns to AlphaBlend so the overlay pass, and whatever the caller draws
 			// next, blend normally.
-			sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+			sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 			for (int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
 				p_idx = projectile_manager.enemy_sorter[i];
 				// The overlay uses texture_index2 and color, not color2, so the two body layers
@@ -59,74 +59,74 @@ namespace Crossfire
 		}
 
 		private void DrawStarfield() {
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.STARFIELD].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].alive) {
-					Color c = particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].color;
+			for (int i = 0; i < particle_manager[(int)ParticleType.STAR].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.STAR].particle[i].alive) {
+					Color c = particle_manager[(int)ParticleType.STAR].particle[i].color;
 					// While alpha runs from 1 to 2, the star fades out with an ease-out cubic: A =
 					// 255 * (1 - (1 - f)^3), where f = 2 - alpha. For example, alpha 1.5 gives f
 					// 0.5 and A about 223. Alpha 2 gives A 0. At alpha 1 or below, the particle's
 					// own colour alpha is kept.
-					if (particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].alpha > 1) {
-						float f = 2 - particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].alpha;
+					if (particle_manager[(int)ParticleType.STAR].particle[i].alpha > 1) {
+						float f = 2 - particle_manager[(int)ParticleType.STAR].particle[i].alpha;
 						c.A = (byte)(255 * (1 - (1 - f) * (1 - f) * (1 - f)));
 					}
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.STARFIELD].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].position), null, c, particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.STARFIELD].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.STARFIELD].particle[i].scale), SpriteEffects.None, 0);
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.STAR].texture_index], PositionTransform(particle_manager[(int)ParticleType.STAR].particle[i].position), null, c, particle_manager[(int)ParticleType.STAR].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.STAR].texture_index], ScaleTransform(particle_manager[(int)ParticleType.STAR].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
 		}
 
 		private void DrawParticlesBack() {
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.BURST_TANKER].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].alive) {
-					Color c = particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].color;
+			for (int i = 0; i < particle_manager[(int)ParticleType.DOT].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.DOT].particle[i].alive) {
+					Color c = particle_manager[(int)ParticleType.DOT].particle[i].color;
 					// Tanker bursts fade linearly while alpha runs from 1 to 2; alpha 1.5 gives A
 					// about 127. Past 2, the particle is destroyed here during drawing and skipped
 					// for this frame.
-					if (particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].alpha > 1) {
-						if (particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].alpha > 2) {
-							particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].Destroy();
+					if (particle_manager[(int)ParticleType.DOT].particle[i].alpha > 1) {
+						if (particle_manager[(int)ParticleType.DOT].particle[i].alpha > 2) {
+							particle_manager[(int)ParticleType.DOT].particle[i].Destroy();
 							continue;
 						}
 						else {
-							c.A = (byte)(255 * (2 - particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].alpha));
+							c.A = (byte)(255 * (2 - particle_manager[(int)ParticleType.DOT].particle[i].alpha));
 						}
 					}
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.BURST_TANKER].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].position), null, c, particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.BURST_TANKER].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.BURST_TANKER].particle[i].scale), SpriteEffects.None, 0);
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.DOT].texture_index], PositionTransform(particle_manager[(int)ParticleType.DOT].particle[i].position), null, c, particle_manager[(int)ParticleType.DOT].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.DOT].texture_index], ScaleTransform(particle_manager[(int)ParticleType.DOT].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].particle[i].position), null, particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].particle[i].color, particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.BURST_BOSSBLAST].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.PLAYER1_FILL].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.PLAYER1_FILL].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.PLAYER1_FILL].texture_index], PositionTransform(particle_manager[(int)ParticleType.PLAYER1_FILL].particle[i].position), null, particle_manager[(int)ParticleType.PLAYER1_FILL].particle[i].color, particle_manager[(int)ParticleType.PLAYER1_FILL].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.PLAYER1_FILL].texture_index], ScaleTransform(particle_manager[(int)ParticleType.PLAYER1_FILL].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.BURST_RUNNER].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.BURST_RUNNER].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.BURST_RUNNER].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.BURST_RUNNER].particle[i].position), null, particle_manager[(int)ParticleSystemType.BURST_RUNNER].particle[i].color, particle_manager[(int)ParticleSystemType.BURST_RUNNER].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.BURST_RUNNER].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.BURST_RUNNER].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.PLAYER1_OUTLINE].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.PLAYER1_OUTLINE].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.PLAYER1_OUTLINE].texture_index], PositionTransform(particle_manager[(int)ParticleType.PLAYER1_OUTLINE].particle[i].position), null, particle_manager[(int)ParticleType.PLAYER1_OUTLINE].particle[i].color, particle_manager[(int)ParticleType.PLAYER1_OUTLINE].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.PLAYER1_OUTLINE].texture_index], ScaleTransform(particle_manager[(int)ParticleType.PLAYER1_OUTLINE].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].particle[i].position), null, particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].particle[i].color, particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.BURST_PROJECTILE].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.PLAYER2_FILL].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.PLAYER2_FILL].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.PLAYER2_FILL].texture_index], PositionTransform(particle_manager[(int)ParticleType.PLAYER2_FILL].particle[i].position), null, particle_manager[(int)ParticleType.PLAYER2_FILL].particle[i].color, particle_manager[(int)ParticleType.PLAYER2_FILL].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.PLAYER2_FILL].texture_index], ScaleTransform(particle_manager[(int)ParticleType.PLAYER2_FILL].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.FIREWORKS].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.FIREWORKS].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.FIREWORKS].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.FIREWORKS].particle[i].position), null, particle_manager[(int)ParticleSystemType.FIREWORKS].particle[i].color, particle_manager[(int)ParticleSystemType.FIREWORKS].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.FIREWORKS].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.FIREWORKS].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.PLAYER2_OUTLINE].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.PLAYER2_OUTLINE].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.PLAYER2_OUTLINE].texture_index], PositionTransform(particle_manager[(int)ParticleType.PLAYER2_OUTLINE].particle[i].position), null, particle_manager[(int)ParticleType.PLAYER2_OUTLINE].particle[i].color, particle_manager[(int)ParticleType.PLAYER2_OUTLINE].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.PLAYER2_OUTLINE].texture_index], ScaleTransform(particle_manager[(int)ParticleType.PLAYER2_OUTLINE].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.PICKUP_POOF].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.PICKUP_POOF].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.PICKUP_POOF].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.PICKUP_POOF].particle[i].position), null, particle_manager[(int)ParticleSystemType.PICKUP_POOF].particle[i].color, particle_manager[(int)ParticleSystemType.PICKUP_POOF].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.PICKUP_POOF].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.PICKUP_POOF].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.STREAK].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.STREAK].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.STREAK].texture_index], PositionTransform(particle_manager[(int)ParticleType.STREAK].particle[i].position), null, particle_manager[(int)ParticleType.STREAK].particle[i].color, particle_manager[(int)ParticleType.STREAK].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.STREAK].texture_index], ScaleTransform(particle_manager[(int)ParticleType.STREAK].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.BLINKER_POOF].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.BLINKER_POOF].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.BLINKER_POOF].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.BLINKER_POOF].particle[i].position), null, particle_manager[(int)ParticleSystemType.BLINKER_POOF].particle[i].color, particle_manager[(int)ParticleSystemType.BLINKER_POOF].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.BLINKER_POOF].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.BLINKER_POOF].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.GRADIENT].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.GRADIENT].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.GRADIENT].texture_index], PositionTransform(particle_manager[(int)ParticleType.GRADIENT].particle[i].position), null, particle_manager[(int)ParticleType.GRADIENT].particle[i].color, particle_manager[(int)ParticleType.GRADIENT].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.GRADIENT].texture_index], ScaleTransform(particle_manager[(int)ParticleType.GRADIENT].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.SWARMER_GIB].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.SWARMER_GIB].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.SWARMER_GIB].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.SWARMER_GIB].particle[i].position), null, particle_manager[(int)ParticleSystemType.SWARMER_GIB].particle[i].color, particle_manager[(int)ParticleSystemType.SWARMER_GIB].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.SWARMER_GIB].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.SWARMER_GIB].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.FLARE].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.FLARE].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.FLARE].texture_index], PositionTransform(particle_manager[(int)ParticleType.FLARE].particle[i].position), null, particle_manager[(int)ParticleType.FLARE].particle[i].color, particle_manager[(int)ParticleType.FLARE].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.FLARE].texture_index], ScaleTransform(particle_manager[(int)ParticleType.FLARE].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
 		}
@@ -137,24 +137,24 @@ namespace Crossfire
 		/// on exit.
 		/// </summary>
 		private void DrawParticles() {
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.SPARKS].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.SPARKS].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.SPARKS].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.SPARKS].particle[i].position), null, particle_manager[(int)ParticleSystemType.SPARKS].particle[i].color, particle_manager[(int)ParticleSystemType.SPARKS].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.SPARKS].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.SPARKS].particle[i].scale), SpriteEffects.None, 0);
+			for (int i = 0; i < particle_manager[(int)ParticleType.SPARK].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.SPARK].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.SPARK].texture_index], PositionTransform(particle_manager[(int)ParticleType.SPARK].particle[i].position), null, particle_manager[(int)ParticleType.SPARK].particle[i].color, particle_manager[(int)ParticleType.SPARK].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.SPARK].texture_index], ScaleTransform(particle_manager[(int)ParticleType.SPARK].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
 			sprite_batch.End();
-			sprite_batch.Begin(SpriteBlendMode.Additive);
-			for (int i = 0; i < particle_manager[(int)ParticleSystemType.SPARKS].MAX_PARTICLES; i++) {
-				if (particle_manager[(int)ParticleSystemType.SPARKS].particle[i].alive) {
-					sprite_batch.Draw(textures[particle_manager[(int)ParticleSystemType.SPARKS].texture_index], PositionTransform(particle_manager[(int)ParticleSystemType.SPARKS].particle[i].position), null, particle_manager[(int)ParticleSystemType.SPARKS].particle[i].color, particle_manager[(int)ParticleSystemType.SPARKS].particle[i].rotation, texture_centers[particle_manager[(int)ParticleSystemType.SPARKS].texture_index], ScaleTransform(particle_manager[(int)ParticleSystemType.SPARKS].particle[i].scale), SpriteEffects.None, 0);
+			sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
+			for (int i = 0; i < particle_manager[(int)ParticleType.SPARK].MAX_PARTICLES; i++) {
+				if (particle_manager[(int)ParticleType.SPARK].particle[i].alive) {
+					sprite_batch.Draw(textures[particle_manager[(int)ParticleType.SPARK].texture_index], PositionTransform(particle_manager[(int)ParticleType.SPARK].particle[i].position), null, particle_manager[(int)ParticleType.SPARK].particle[i].color, particle_manager[(int)ParticleType.SPARK].particle[i].rotation, texture_centers[particle_manager[(int)ParticleType.SPARK].texture_index], ScaleTransform(particle_manager[(int)ParticleType.SPARK].particle[i].scale), SpriteEffects.None, 0);
 				}
 			}
 			sprite_batch.End();
-			sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+			sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 		}
 
 		private void DrawUIBack() {
-			ui_manager[(int)UIType.BORDER_BACK].Draw();
+			ui_manager[(int)UILayerTypes.BACK].Draw();
 			for (int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
 				if (enemy_manager.enemy[i].alive && enemy_manager.enemy[i].type == EnemyType.MEGABLOCKER) {
 					// pulse_out is halved, so the glow colour moves at most halfway from color
@@ -173,7 +173,7 @@ namespace Crossfire
 		}
 
 		private void DrawUITop() {
-			ui_manager[(int)UIType.BORDER_TOP].Draw();
+			ui_manager[(int)UILayerTypes.FRONT].Draw();
 		}
 
 		private void DrawBordersBack() {
@@ -241,7 +241,7 @@ namespace Crossfire
 			// The crosshair is the inverse of the borders. It is at alpha 112 when border_fade is
 			// 0 and invisible at 1.
 			c.A = (byte)((1 - border_fade) * 112);
-			sprite_batch.Draw(textures[(int)TextureType.CROSSHAIR], ARENA_CENTER + Vector2.UnitX * 1, null, c, 0, texture_centers[(int)TextureType.CROSSHAIR], .6666667f, SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.CROSSHAIR], ARENA_CENTER + Vector2.UnitX * 1, null, c, 0, texture_centers[(int)TextureList.CROSSHAIR], .6666667f, SpriteEffects.None, 0);
 		}
 
 		/// <summary>
@@ -253,34 +253,34 @@ namespace Crossfire
 			Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
 			Vector2 v3 = v1;
 			c.A = (byte)alpha_mod;
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP_DOWN], v3, null, c, 0, texture_centers[(int)TextureType.BOX_GRADIENT_UP_DOWN], v2 * .015625f, SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX2], v3, null, c, 0, texture_centers[(int)TextureList.GRADIENT_BOX2], v2 * .015625f, SpriteEffects.None, 0);
 		}
 
 		private void DrawBox(Color c, float x, float y, float w, float h) {
 			// Width and height are divided by 128, so w and h are final sizes in arena units
 			// before ScaleTransform. For example, w 1280 gives an x scale of 10.
-			sprite_batch.Draw(textures[(int)TextureType.BOX], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, 0, texture_centers[(int)TextureType.BOX], ScaleTransform(Vector2.UnitX * (w / 128) + Vector2.UnitY * (h / 128)), SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, 0, texture_centers[(int)TextureList.BOX], ScaleTransform(Vector2.UnitX * (w / 128) + Vector2.UnitY * (h / 128)), SpriteEffects.None, 0);
 		}
 
 		public void DrawBoxSize(Color c, Vector2 v1, float sx, float sy, float alpha_mod, float alpha) {
 			Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
 			// alpha * alpha_mod becomes a byte, so the product must stay within 0..255.
 			c.A = (byte)(alpha * alpha_mod);
-			sprite_batch.Draw(textures[(int)TextureType.BOX], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureType.BOX], ScaleTransform(v2 * .015625f), SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureList.BOX], ScaleTransform(v2 * .015625f), SpriteEffects.None, 0);
 		}
 
 		public void DrawBoxGradientUpSize(Color c, float x, float y, float sx, float sy) {
 			Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
 			Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
 			// 0.0078125 is 1/128, matching the 128 divisor in DrawBox.
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v2 * .0078125f), SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 * .0078125f), SpriteEffects.None, 0);
 		}
 
 		public void DrawBoxGradientDownSize(Color c, float x, float y, float sx, float sy) {
 			Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
 			Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
 			// Down reuses the Up gradient texture flipped vertically.
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v2 * .0078125f), SpriteEffects.FlipVertically, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, 0, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 * .0078125f), SpriteEffects.FlipVertically, 0);
 		}
 
 		public void DrawBoxGradientLeftSize(Color c, float x, float y, float sx, float sy) {
@@ -288,7 +288,7 @@ namespace Crossfire
 			// sx and sy are swapped because the sprite is rotated 90 degrees. The texture's height
 			// then runs along the screen's x axis.
 			Vector2 v2 = Vector2.UnitX * sy + Vector2.UnitY * sx;
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v2 * .0078125f), SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 * .0078125f), SpriteEffects.None, 0);
 		}
 
 		public void DrawBoxGradientRightSize(Color c, float x, float y, float sx, float sy) {
@@ -296,7 +296,7 @@ namespace Crossfire
 			Vector2 v2 = Vector2.UnitX * sy + Vector2.UnitY * sx;
 			// Right is the Left gradient flipped, so the fade runs the opposite way across the
 			// same rotated strip.
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v2 * .0078125f), SpriteEffects.FlipVertically, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 * .0078125f), SpriteEffects.FlipVertically, 0);
 		}
 
 		public void DrawBoxGradientUpCorners(Color c, Vector2 v1, Vector2 v2, float alpha_mod, float alpha) {
@@ -307,14 +307,14 @@ namespace Crossfire
 			Vector2 v4 = v1 + v3;
 			// alpha is expected in 0..1 and alpha_mod in 0..255 so the byte does not wrap.
 			c.A = (byte)(alpha * alpha_mod);
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v4), null, c, 0, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v3 * .015625f), SpriteEffects.None, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v4), null, c, 0, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v3 * .015625f), SpriteEffects.None, 0);
 		}
 
 		public void DrawBoxGradientDownCorners(Color c, Vector2 v1, Vector2 v2, float alpha_mod, float alpha) {
 			Vector2 v3 = (v2 - v1) / 2;
 			Vector2 v4 = v1 + v3;
 			c.A = (byte)(alpha * alpha_mod);
-			sprite_batch.Draw(textures[(int)TextureType.BOX_GRADIENT_UP], PositionTransform(v4), null, c, 0, texture_centers[(int)TextureType.BOX_GRADIENT_UP], ScaleTransform(v3 * .015625f), SpriteEffects.FlipVertically, 0);
+			sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v4), null, c, 0, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v3 * .015625f), SpriteEffects.FlipVertically, 0);
 		}
 
 		private void DrawItemsBack() {
@@ -334,7 +334,7 @@ namespace Crossfire
 					Color c;
 					// ONE_TWENTY items keep a steady color2. All other items pulse between color2
 					// and color3.
-					if (item_manager.item[i].type != ItemType.ONE_TWENTY) {
+					if (item_manager.item[i].type != ItemType.NUM_ITEM_TYPES) {
 						c = Color.Lerp(item_manager.item[i].color2, item_manager.item[i].color3, item_manager.item[i].pulse_out);
 					}
 					else {

@@ -166,7 +166,8 @@ namespace Crossfire
 		private float cycle;
 
 		//refraction mapping
-		public ResolveTexture2D previous_frame;
+		public RenderTarget2D previous_frame;
+		public RenderTarget2D frame_target;
 		public RenderTarget2D refraction_target;
 		public RenderTarget2D normal_target;
 		public Effect refraction_effect;
@@ -184,11 +185,11 @@ namespace Crossfire
 			}
 			
 			// Create the UI.
-			int ui_index = ui_manager[(int)UIID.MAIN].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "LOADING...");
+			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "LOADING...");
 			if (ui_index > -1)
 			{
-				ui_manager[(int)UIID.MAIN].ui_element[ui_index].alpha = 1f;
-				ui_manager[(int)UIID.MAIN].ui_element[ui_index].death_timer = 1f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].alpha = 1f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].death_timer = 1f;
 			}
 
 			// Add the device selector to the Components collection.
@@ -282,11 +283,11 @@ namespace Crossfire
 			}
 
 			// Create the UI.
-			int ui_index = ui_manager[(int)UIID.MAIN].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "SAVING...");
+			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "SAVING...");
 			if (ui_index > -1)
 			{
-				ui_manager[(int)UIID.MAIN].ui_element[ui_index].alpha = 1f;
-				ui_manager[(int)UIID.MAIN].ui_element[ui_index].death_timer = 1f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].alpha = 1f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].death_timer = 1f;
 			}
 
 			// Save on a background thread.

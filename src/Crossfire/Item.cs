@@ -281,13 +281,13 @@ namespace Crossfire
 
             attract_player = -1;
 
-            texture_index = (int)CrossfireGame.TI.ITEM_DEFAULT;
+            texture_index = (int)TextureList.DIAMOND;
 
             switch (type)
             {
                 case ItemType.ORB:
-                    texture_index = (int)CrossfireGame.TI.ITEM_PATTERN_3;
-                    texture_index2 = (int)CrossfireGame.TI.ITEM_PATTERN_2;
+                    texture_index = (int)TextureList.GEM_FILL;
+                    texture_index2 = (int)TextureList.GEM_OUTLINE;
                     scale.X = scale.Y = 0.12f;
                     size = 6;
                     fade_speed = 10.0f;
@@ -300,7 +300,7 @@ namespace Crossfire
                     break;
                 case ItemType.POWERUP_BOMB:
                     texture_index = 38;
-                    texture_index2 = (int)CrossfireGame.TI.POIC_CLOCK;
+                    texture_index2 = (int)TextureList.POWERUP_BOMB;
                     scale.X = scale.Y = 0.4f;
                     // 55 * 0.4 gives a collision size of 22.
                     size = (int)(55 * scale.X);
@@ -312,7 +312,7 @@ namespace Crossfire
                     break;
                 case ItemType.POWERUP_ORB:
                     texture_index = 38;
-                    texture_index2 = (int)CrossfireGame.TI.POIC_ORB;
+                    texture_index2 = (int)TextureList.POWERUP_ORB;
                     scale.X = scale.Y = 0.4f;
                     size = (int)(55 * scale.X);
                     color = new Color((byte)150, (byte)0, (byte)140);
@@ -323,7 +323,7 @@ namespace Crossfire
                     break;
                 case ItemType.POWERUP_SHIELD:
                     texture_index = 38;
-                    texture_index2 = (int)CrossfireGame.TI.POIC_SHIELD;
+                    texture_index2 = (int)TextureList.POWERUP_SHIELD;
                     scale.X = scale.Y = 0.4f;
                     size = (int)(55 * scale.X);
                     color = game.C_shield_color;
@@ -359,7 +359,7 @@ namespace Crossfire
         {
             // Items fade in from alpha 0 at a rate set per type by fade_speed.
             if (!fade_die && alpha < 1f)
-                alpha = Math.Min(1f, alpha + (CrossfireGame.MSPF * fade_speed));
+                alpha = Math.Min(1f, alpha + (CrossfireGame.FRAMETIME * fade_speed));
 
             float scale_cache;
 
@@ -377,19 +377,19 @@ namespace Crossfire
                             else
                                 position.Y += 1.5f * (game.turbo_mode ? 1.6f : 1);
 
-                            if (position.Y < CrossfireGame.BORDER_TOP + 5)
+                            if (position.Y < CrossfireGame.ARENA_TOP + 5)
                             {
                                 hit_border = true;
-                                position.Y = CrossfireGame.BORDER_TOP + 5;
+                                position.Y = CrossfireGame.ARENA_TOP + 5;
                                 // Alpha is forced to full so that the border fade always starts
                                 // from 1. At 0.0025 per frame, the fade lasts 400 frames before
                                 // Destroy(-1).
                                 alpha = 1f;
                             }
-                            else if (position.Y > CrossfireGame.BORDER_BOTTOM - 5)
+                            else if (position.Y > CrossfireGame.ARENA_BOTTOM - 5)
                             {
                                 hit_border = true;
-                                position.Y = CrossfireGame.BORDER_BOTTOM - 5;
+                                position.Y = CrossfireGame.ARENA_BOTTOM - 5;
                                 alpha = 1f;
                             }
                         }
@@ -425,7 +425,7 @@ namespace Crossfire
                 case ItemType.POWERUP_SHIELD:
                     if (fade_die)
                     {
-                        alpha = Math.Max(0f, alpha - (CrossfireGame.MSPF * fade_speed));
+                        alpha = Math.Max(0f, alpha - (CrossfireGame.FRAMETIME * fade_speed));
                         if (alpha <= 0)
                             alive = false;
                     }

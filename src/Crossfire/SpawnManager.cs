@@ -68,7 +68,7 @@ namespace Crossfire
 
         float adjust_accel = 0.0f;
 
-        public void AddEnemy(EnemyType et, float inc, int r, int c, bool flipped, bool turbo)
+        public void AddEnemy(EnemyType et, float inc, int r, int c, bool flipped = false, bool turbo = false)
         {
             // Enemies marked turbo are only placed in turbo mode. A skipped enemy takes no slot,
             // so the filled slots stay packed from index 0. Each skip adds 0.75 to adjust_accel
@@ -81,7 +81,7 @@ namespace Crossfire
             else
             {
                 // the clump we put here depends on the wave number (i.e., try to mix up positions without adjusting spawn times)
-                spawn_groups[spawn_count].Initialize(game, et, (game.wave_num % 2 == 0 || game.ScoreAttack() ? SpawnPattern.DIAGONAL : SpawnPattern.INTERWAVE), SpawnSwoop.SIDE, (game.UpgradeWave(game.wave_num) ? 0.5f : 0.0f), inc, r, c, r, c);
+                spawn_groups[spawn_count].Initialize(game, et, (game.wave_num % 2 == 0 || game.ScoreAttack() ? SpawnPattern.DIAG_INWARD : SpawnPattern.DIAG_OUTWARD), SpawnSwoop.SIDE, (game.UpgradeWave(game.wave_num) ? 0.5f : 0.0f), inc, r, c, r, c);
         
 
                 if (flipped)
@@ -137,7 +137,7 @@ namespace Crossfire
             }
 
             // UFOs are only timed during PLAY, so the timer freezes in other sub-states.
-            if (game.sub_state == GameSubState.PLAY)
+            if (game.sub_state == (int)GameSubState.GAMEPLAY)
             {
                 MaybeSpawnUFO();
             }

@@ -11,6 +11,13 @@ namespace Crossfire
 	public delegate void AfterStopDelegate();
 
 	/// <summary>
+	/// Which top-score list an entry goes to; the value is the list index.
+	/// </summary>
+	public enum LEADERBOARD_TYPE {
+		LB_LOCAL
+	}
+
+	/// <summary>
 	/// Each enum ending in NUM_ counts the values before it, so new values belong above that entry
 	/// to keep the count right.
 	/// </summary>
@@ -269,6 +276,7 @@ namespace Crossfire
 		CONTROLLER2,
 		CONTROLLER_FILL,
 		CONTROLLER_NUM,
+		CROSSHAIR,
 		NUM_TEXTURELIST
 	}
 	public enum UIElementType {
