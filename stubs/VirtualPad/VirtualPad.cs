@@ -54,6 +54,13 @@ public static class VirtualPad
         }
     }
 
+    /// <summary>Forgets the pads: disposing the Game quits SDL, which drops them.</summary>
+    public static void Reset()
+    {
+        lock (sync)
+            pads.Clear();
+    }
+
     /// <summary>Puts a button (XNA name, e.g. "A", "Start", "DPadUp") down until Release.</summary>
     public static void Press(int pad, string button) { SetButton(pad, button, 1); }
 

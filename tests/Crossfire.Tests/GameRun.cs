@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Crossfire;
+using Microsoft.Xna.Framework.Audio;
+using Xunit;
+
+namespace Crossfire.Tests
+{
+	/// <summary>
+	/// The game as Program.cs creates it, stepped a frame at a time on the test display, with a
+	/// virtual pad on PlayerIndex.One. Saves go to a fresh temporary folder.
+	/// </summary>
+	public sealed class GameRun : IDisposable
+	{
+		public readonly CrossfireGame game;
+		public readonly string save_root;
+
+		public GameRun()
+		{
+			// A second game in one process needs OpenAL set up again.
+			typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
+			save_root = Path.Combine(Path.GetTempPath(), "crossfire-tests-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("EASYSTORAGE_ROOT", save_root);
+			game = new CrossfireGame();
+			Frames(1);
+			VirtualPad.Attach();
+			Frames(2);
+		}
+
+		public void Frames(int count)
+		{
+			for (int i = 0; i < count; i++)
+			{
+				VirtualPad.PumpEvents(game);
+				game.RunOneFrame();
+			}
+		}
+
+		/// <summary>
+		/// Presses a button on a pad for a few frames, then lets it go for a few more.
+		/// </summary>
+		public void Tap(string button, int pad = 0)
+		{
+			VirtualPad.Press(pad, button);
+			Frames(3);
+			VirtualPad.Release(pad, button);
+			Frames(3);
+		}
+
+		/// <summary>
+		/// Steps frames until the condition holds; fails the test after max frames.
+		/// </summary>
+		public void Until(Func<bool> condition, int max = 600)
+		{
+			for (int i = 0; i < max; i++)
+			{
+				if (condition())
+					return;
+				Frames(1);
+			}
+			Assert.True(condition(), "condition not reached in " + max + " frames");
+		}
+
+		/// <summary>
+		/// Whether a live element of the game's UI shows that text.
+		/// </summary>
+		public bool Shows(string text)
+		{
+			foreach (UIManager manager in game.ui_manager)
+				foreach (UIElement element in manager.ui_element)
+					if (element.alive && (element.display_string == text || element.display_string2 == text || element.display_string3 == text))
+						return true;
+			return false;
+		}
+
+		public void Dispose()
+		{
+			game.Dispose();
+			VirtualPad.Reset();
+			if (Directory.Exists(save_root))
+				Directory.Delete(save_root, true);
+		}
+	}
+}
