@@ -354,7 +354,7 @@ namespace Detonator
             // The multiplier is indexed by player count, so the array needs an entry for every
             // possible num_players.
             hp -= dmg * game.damage_multiplier[game.player_manager.num_players];
-            game.particle_manager[(int)ParticleSystemType.STARS].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, scale.X * 4f, 0.03f, 0.05f, 1.5f, 1.9f, 0.5f);
+            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, scale.X * 4f, 0.03f, 0.05f, 1.5f, 1.9f, 0.5f);
             if (hp <= 0f)
                 ExplodeAndDestroy();
         }
@@ -363,18 +363,18 @@ namespace Detonator
         {
             if(type == BlockerType.LASER_CIRCLE)
             {
-                game.particle_manager[(int)ParticleSystemType.DEBRIS].CreateGradientDebris(position, 2, -0.2f, 0.2f, color, game.C_enemy_red3, -0.008f, -0.006f, 0.3f, 0.002f * size, 0.003f * size, -0.001f, 0.001f, size);
+                game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 2, -0.2f, 0.2f, color, game.C_enemy_red3, -0.008f, -0.006f, 0.3f, 0.002f * size, 0.003f * size, -0.001f, 0.001f, size);
             }
             else
             {
                 // Horizontal bars spread particles along X; vertical bars spread them along Y.
                 if(horizontal)
                 {
-                    game.particle_manager[(int)ParticleSystemType.DEBRIS].CreateSpreadGradient(position, box.X, 2f, 2, (float)(Math.PI * 0.5), -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.X, 0.003f * box.X);
+                    game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, box.X, 2f, 2, (float)(Math.PI * 0.5), -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.X, 0.003f * box.X);
                 }
                 else
                 {
-                    game.particle_manager[(int)ParticleSystemType.DEBRIS].CreateSpreadGradient(position, 2f, box.Y, 2, (float)0f, -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.Y, 0.003f * box.Y);
+                    game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 2f, box.Y, 2, (float)0f, -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.Y, 0.003f * box.Y);
                 }
             }
         }
@@ -385,9 +385,9 @@ namespace Detonator
             // shake and sound to a single time.
             if(alive)
             {
-                game.particle_manager[(int)ParticleSystemType.STARS].CreateSimpleExplosion(position, 3, game.C_ui_fg1, game.C_ui_fg2, scale.X * 4f, 0.03f, 0.06f, 1.2f, 1.5f, 0.7f);
-                game.particle_manager[(int)ParticleSystemType.NONTEXTURED].CreateDotExplosionOffset(position, 60, 5f, 7.5f, game.C_ui_fg1, game.C_ui_fg2, 0.4f, 0.5f, -0.01f, 0.5f, 0.7f, 1.5f, scale.X * 8f);
-                game.particle_manager[(int)ParticleSystemType.NONTEXTURED].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, scale.X * 6f, -0.04f, -0.03f, 1.2f, 1.5f, 0.8f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, game.C_ui_fg1, game.C_ui_fg2, scale.X * 4f, 0.03f, 0.06f, 1.2f, 1.5f, 0.7f);
+                game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, 60, 5f, 7.5f, game.C_ui_fg1, game.C_ui_fg2, 0.4f, 0.5f, -0.01f, 0.5f, 0.7f, 1.5f, scale.X * 8f);
+                game.particle_manager[(int)ParticleType.DOT].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, scale.X * 6f, -0.04f, -0.03f, 1.2f, 1.5f, 0.8f);
                 game.camera.PlayShake(CameraShakeType.ENEMY_DIE, 0.2f, false);
                 game.player_manager.ExplosionShake(position, 0.3f);
                 game.audio.PlayCue("breakable_die");

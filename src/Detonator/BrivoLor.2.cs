@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 using EasyStorage;
 
 namespace Detonator
@@ -579,9 +578,9 @@ namespace Detonator
             watch.Start();
             timer1 = 0;
             timer2 = 0;
-            // Both the current and the pending state begin at the main menu, so no state change
+            // Both the current and the pending state begin at the start screen, so no state change
             // fires on the first frame.
-            game_state = next_game_state = GameState.MAIN_MENU;
+            game_state = next_game_state = GameState.GS_START;
             state_timer = 0;
             sub_state = 0;
 

@@ -35,15 +35,17 @@ namespace Detonator
             
             // The render targets are sized to the viewport at load time. A later resolution change
             // would not resize them.
-            refraction_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, 1,
-                SurfaceFormat.Color, graphics.GraphicsDevice.PresentationParameters.MultiSampleType,
-                graphics.GraphicsDevice.PresentationParameters.MultiSampleQuality);
+            refraction_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false,
+                SurfaceFormat.Color, DepthFormat.None,
+                graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
             
-            normal_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, 1,
-                SurfaceFormat.Color, graphics.GraphicsDevice.PresentationParameters.MultiSampleType,
-                graphics.GraphicsDevice.PresentationParameters.MultiSampleQuality);
+            normal_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false,
+                SurfaceFormat.Color, DepthFormat.None,
+                graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
             
-            previous_frame = new ResolveTexture2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, 1, graphics.GraphicsDevice.PresentationParameters.BackBufferFormat);
+            previous_frame = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, graphics.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None, 0, RenderTargetUsage.PreserveContents);
+            // The frame is drawn into frame_target, which then takes previous_frame's place.
+            frame_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, graphics.GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None, 0, RenderTargetUsage.PreserveContents);
 
             small_font = Content.Load<SpriteFont>("SmallFont");
             large_font = Content.Load<SpriteFont>("LargeFont");

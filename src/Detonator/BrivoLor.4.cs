@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Media;
 using System.Xml.Serialization;
 using EasyStorage;
 
-using PrecipitationLibrary;
 
 namespace Detonator
 {

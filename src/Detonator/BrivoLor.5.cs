@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Storage;
 
 
 using EasyStorage;
@@ -32,7 +31,7 @@ namespace Detonator
                 // axis.
                 Vector2 n = projectile_manager.projectile[index].scale;
                 n.X *= 1.5f;
-                sprite_batch.Draw(textures[(int)TextureName.PROJECTILE1_INNER], PositionTransform(projectile_manager.projectile[index].position), null, Color.Black, projectile_manager.projectile[index].rotation, texture_centers[(int)TextureName.PROJECTILE1_INNER], ScaleTransform(n), SpriteEffects.None, 0);
+                sprite_batch.Draw(textures[(int)TextureList.GRADIENT_CIRCLE], PositionTransform(projectile_manager.projectile[index].position), null, Color.Black, projectile_manager.projectile[index].rotation, texture_centers[(int)TextureList.GRADIENT_CIRCLE], ScaleTransform(n), SpriteEffects.None, 0);
             }
             for(int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
                 index = projectile_manager.enemy_sorter[i];
@@ -46,31 +45,31 @@ namespace Detonator
             }
         }
         private void DrawParticlesBack() {
-            ParticleManager p_m = particle_manager[(int)ParticleType.BLUE_HIT];
+            ParticleManager p_m = particle_manager[(int)ParticleType.DOT];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
                     sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
-            p_m = particle_manager[(int)ParticleType.WHITE_PULL_IN];
+            p_m = particle_manager[(int)ParticleType.STREAK];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
                     sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
-            p_m = particle_manager[(int)ParticleType.RED_DEATH];
+            p_m = particle_manager[(int)ParticleType.GRADIENT];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
                     sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
-            p_m = particle_manager[(int)ParticleType.WHITE_HIT];
+            p_m = particle_manager[(int)ParticleType.RING_THIN];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
                     sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
-            p_m = particle_manager[(int)ParticleType.ITEM_CHANGE];
+            p_m = particle_manager[(int)ParticleType.RING_THICK];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
                     sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
@@ -81,12 +80,12 @@ namespace Detonator
         }
 
         private void DrawUIBack() {
-            ui_manager[(int)UIType.BACKGROUND].Draw();
+            ui_manager[(int)UILayerTypes.BACK].Draw();
         }
         private void DrawUITop() {
 
-            ui_manager[(int)UIType.HUD].Draw();
-            ui_manager[(int)UIType.MENUS].Draw();
+            ui_manager[(int)UILayerTypes.FRONT].Draw();
+            ui_manager[(int)UILayerTypes.PAUSE].Draw();
         }
 
         private void DrawBorders() {
@@ -137,7 +136,7 @@ namespace Detonator
                     BlockerType bt = blocker_manager.blocker[i].type;
                     switch(bt) {
                         case BlockerType.BREAKABLE:
-                            sprite_batch.Draw(textures[(int)TextureName.CIRCLE], PositionTransform(blocker_manager.blocker[i].position), null, c, 0f, texture_centers[(int)TextureName.CIRCLE], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.CIRCLE_HI], PositionTransform(blocker_manager.blocker[i].position), null, c, 0f, texture_centers[(int)TextureList.CIRCLE_HI], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;
                     }
                 }
@@ -147,7 +146,7 @@ namespace Detonator
                     BlockerType bt = blocker_manager.blocker[i].type;
                     switch(bt) {
                         case BlockerType.BREAKABLE:
-                            sprite_batch.Draw(textures[(int)TextureName.PROJECTILE1_INNER], PositionTransform(blocker_manager.blocker[i].position), null, c2, 0f, texture_centers[(int)TextureName.PROJECTILE1_INNER], ScaleTransform(blocker_manager.blocker[i].scale * 4f), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.GRADIENT_CIRCLE], PositionTransform(blocker_manager.blocker[i].position), null, c2, 0f, texture_centers[(int)TextureList.GRADIENT_CIRCLE], ScaleTransform(blocker_manager.blocker[i].scale * 4f), SpriteEffects.None, 0);
                             break;
                     }
                 }
@@ -219,14 +218,14 @@ namespace Detonator
                     BlockerType bt = blocker_manager.blocker[i].type;                    
                     switch(bt){
                         case BlockerType.CIRCLE:
-                            sprite_batch.Draw(textures[(int)TextureName.CIRCLE], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureName.CIRCLE], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.CIRCLE_HI], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureList.CIRCLE_HI], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;
                         case BlockerType.CORNER:
-                            sprite_batch.Draw(textures[(int)TextureName.QUARTER_ROUNDED_CORNER], PositionTransform(blocker_manager.blocker[i].position), null, c, (blocker_manager.blocker[i].sprite_rotation), texture_centers[(int)TextureName.QUARTER_ROUNDED_CORNER], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.CORNER_HI], PositionTransform(blocker_manager.blocker[i].position), null, c, (blocker_manager.blocker[i].sprite_rotation), texture_centers[(int)TextureList.CORNER_HI], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;
                         case BlockerType.BOX:
                         case BlockerType.FAKE_BOX:
-                            sprite_batch.Draw(textures[(int)TextureName.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureName.BOX], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureList.BOX], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;                                
                     }
                 }
@@ -239,22 +238,22 @@ namespace Detonator
                     switch(bt){
                         case BlockerType.CIRCLE:
                             // Shrinking by EDGE on both axes leaves an even rim around circles.
-                            sprite_batch.Draw(textures[(int)TextureName.CIRCLE], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureName.CIRCLE], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.One * EDGE), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.CIRCLE_HI], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureList.CIRCLE_HI], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.One * EDGE), SpriteEffects.None, 0);
                             break;
                         case BlockerType.BOX:
                         case BlockerType.FAKE_BOX:
                             // Boxes are trimmed by 4·EDGE across their thin axis only, so the rim
                             // shows on the two long sides.
                             if(blocker_manager.blocker[i].horizontal) {
-                                sprite_batch.Draw(textures[(int)TextureName.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureName.BOX], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.UnitY * EDGE * 4f), SpriteEffects.None, 0);
+                                sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureList.BOX], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.UnitY * EDGE * 4f), SpriteEffects.None, 0);
                             }
                             else {
-                                sprite_batch.Draw(textures[(int)TextureName.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureName.BOX], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.UnitX * EDGE * 4f), SpriteEffects.None, 0);
+                                sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(blocker_manager.blocker[i].position), null, c, (0f), texture_centers[(int)TextureList.BOX], ScaleTransform(blocker_manager.blocker[i].scale - Vector2.UnitX * EDGE * 4f), SpriteEffects.None, 0);
                             }
                             break;
                         case BlockerType.CORNER:
                             // Corners are grown by EDGE/2 instead of shrunk.
-                            sprite_batch.Draw(textures[(int)TextureName.QUARTER_ROUNDED_CORNER], PositionTransform(blocker_manager.blocker[i].position), null, c, (blocker_manager.blocker[i].sprite_rotation), texture_centers[(int)TextureName.QUARTER_ROUNDED_CORNER], ScaleTransform(blocker_manager.blocker[i].scale + Vector2.One * EDGE / 2f), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[(int)TextureList.CORNER_HI], PositionTransform(blocker_manager.blocker[i].position), null, c, (blocker_manager.blocker[i].sprite_rotation), texture_centers[(int)TextureList.CORNER_HI], ScaleTransform(blocker_manager.blocker[i].scale + Vector2.One * EDGE / 2f), SpriteEffects.None, 0);
                             break;                                
                     }
                 }
@@ -287,13 +286,13 @@ namespace Detonator
     //used by DrawBorders()
     private void DrawCorner(Color c, float x, float y, float s, float rotation) {
         // The corner scale is s / 512. For example, s = 256 draws at 0.5.
-        sprite_batch.Draw(textures[(int)TextureName.QUARTER_ROUNDED_CORNER], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, (rotation), texture_centers[(int)TextureName.QUARTER_ROUNDED_CORNER], ScaleTransform(s / 512f), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.CORNER_HI], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, (rotation), texture_centers[(int)TextureList.CORNER_HI], ScaleTransform(s / 512f), SpriteEffects.None, 0);
     }
 
     private void DrawBox(Color c, float x, float y, float w, float h) {
         // Width and height are divided by 128 to get the scale. For example, w = 256 and h = 64
         // gives a scale of (2, 0.5).
-        sprite_batch.Draw(textures[(int)TextureName.BOX], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, (0f), texture_centers[(int)TextureName.BOX], ScaleTransform(Vector2.UnitX * (w / 128f) + Vector2.UnitY * (h / 128f)), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(Vector2.UnitX * x + Vector2.UnitY * y), null, c, (0f), texture_centers[(int)TextureList.BOX], ScaleTransform(Vector2.UnitX * (w / 128f) + Vector2.UnitY * (h / 128f)), SpriteEffects.None, 0);
     }
     public void DrawBoxSize(Color c, Vector2 v1, float sx, float sy, float alpha_mod, float alpha) {
         Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
@@ -301,32 +300,32 @@ namespace Detonator
         // to 255.
         c.A = (byte)(alpha * alpha_mod);
         // This divides by 64, half of DrawBox's 128, so sx and sy act as half-sizes here.
-        sprite_batch.Draw(textures[(int)TextureName.BOX], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureName.BOX], ScaleTransform(v2 / 64f), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.BOX], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureList.BOX], ScaleTransform(v2 / 64f), SpriteEffects.None, 0);
     }
     public void DrawBoxGradientUpSize(Color c, float x, float y, float sx, float sy) {
         Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
         Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
         // The size is divided by 64 and then by 2. For example, sx = 256 gives a scale of 2.
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2 / 64f / 2f), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 / 64f / 2f), SpriteEffects.None, 0);
     }
     public void DrawBoxGradientDownSize(Color c, float x, float y, float sx, float sy) {
         Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
         Vector2 v2 = Vector2.UnitX * sx + Vector2.UnitY * sy;
         // This is the same gradient as DrawBoxGradientUpSize, flipped vertically so it runs the
         // other way.
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2 / 64f / 2f), SpriteEffects.FlipVertically, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, (0f), texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 / 64f / 2f), SpriteEffects.FlipVertically, 0);
     }
     public void DrawBoxGradientLeftSize(Color c, float x, float y, float sx, float sy) {
         Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
         // Width and height are swapped because the sprite is turned 90°. After the turn, sx ends
         // up along the screen's X axis.
         Vector2 v2 = Vector2.UnitX * sy + Vector2.UnitY * sx;
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2 / 64f / 2f), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 / 64f / 2f), SpriteEffects.None, 0);
     }
     public void DrawBoxGradientRightSize(Color c, float x, float y, float sx, float sy) {
         Vector2 v1 = Vector2.UnitX * x + Vector2.UnitY * y;
         Vector2 v2 = Vector2.UnitX * sy + Vector2.UnitY * sx;
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2 / 64f / 2f), SpriteEffects.FlipVertically, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v1), null, c, DEGREES_90, texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2 / 64f / 2f), SpriteEffects.FlipVertically, 0);
     }
     public void DrawBoxGradientUpCorners(Color c, Vector2 v1, Vector2 v2, float alpha_mod, float alpha) {
         // The panel spans two opposite corners. Its centre is v1 + half the span, and the
@@ -335,13 +334,13 @@ namespace Detonator
         Vector2 v2_1 = (v2 - v1) / 2f;
         Vector2 v3 = v1 + v2_1;
         c.A = (byte)(alpha * alpha_mod);
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v3), null, c, (0f), texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2_1 / 64f), SpriteEffects.None, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v3), null, c, (0f), texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2_1 / 64f), SpriteEffects.None, 0);
     }
     public void DrawBoxGradientDownCorners(Color c, Vector2 v1, Vector2 v2, float alpha_mod, float alpha) {
         Vector2 v2_1 = (v2 - v1) / 2f;
         Vector2 v3 = v1 + v2_1;
         c.A = (byte)(alpha * alpha_mod);
-        sprite_batch.Draw(textures[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], PositionTransform(v3), null, c, (0f), texture_centers[(int)TextureName.BOX_DARK_TO_LIGHT_U2D], ScaleTransform(v2_1 / 64f), SpriteEffects.FlipVertically, 0);
+        sprite_batch.Draw(textures[(int)TextureList.GRADIENT_BOX1], PositionTransform(v3), null, c, (0f), texture_centers[(int)TextureList.GRADIENT_BOX1], ScaleTransform(v2_1 / 64f), SpriteEffects.FlipVertically, 0);
     }
 
         private void DrawItemsBack() { //uses color 4

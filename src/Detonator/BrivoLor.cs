@@ -113,7 +113,7 @@ namespace Detonator
 		//BG PIXEL SHADER STUFF
 		public int bg_color;
 
-		public ResolveTexture2D previous_frame;
+		public RenderTarget2D previous_frame, frame_target;
 		public RenderTarget2D refraction_target, normal_target;
 		public Effect refraction_effect;
 		public int ref_target;

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Detonator {
     public partial class BrivoLor : Game {
@@ -13,12 +12,12 @@ namespace Detonator {
             /*================
             Refraction pass
             ================*/
-            graphics.GraphicsDevice.SetRenderTarget(0, refraction_target);
+            graphics.GraphicsDevice.SetRenderTarget(refraction_target);
             
             // Everything drawn between this Begin and End lands in refraction_target and is
             // distorted by the normal map. Anything that must stay sharp belongs in the final
             // composition pass below.
-            sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             
             DrawBGShading();
             DrawParticlesBack();
@@ -34,7 +33,7 @@ namespace Detonator {
             /*===============
             Normal map pass
             ===============*/
-            graphics.GraphicsDevice.SetRenderTarget(0, null);
+            graphics.GraphicsDevice.SetRenderTarget(frame_target);
 
             // Draws the normal map and then writes the refracted scene onto the back buffer. It
             // must run after sprite_batch.End above, so that refraction_target is complete before
@@ -44,7 +43,7 @@ namespace Detonator {
             /*====================
             Final composition
             ====================*/
-            sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             // UI drawn here goes straight to the back buffer after refraction, so it is never
             // distorted. It is still fed into bloom by base.Draw.
@@ -65,12 +64,13 @@ namespace Detonator {
             /*====================
             Screen shaders
             ====================*/
-            graphics.GraphicsDevice.ResolveBackBuffer(previous_frame);
+            graphics.GraphicsDevice.SetRenderTarget(null);
+            RenderTarget2D frame = previous_frame; previous_frame = frame_target; frame_target = frame;
 
             // After the back buffer is resolved into previous_frame, that copy is drawn back over
             // the whole viewport unblended. This puts the resolved frame on screen again, and the
             // copy is also what the next frame's refraction samples.
-            sprite_batch.Begin(SpriteBlendMode.None);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
 
             sprite_batch.Draw(previous_frame, new Rectangle(
                 0, 0,
@@ -85,12 +85,12 @@ namespace Detonator {
             /*================
             Refraction pass
             ================*/
-            graphics.GraphicsDevice.SetRenderTarget(0, refraction_target);
+            graphics.GraphicsDevice.SetRenderTarget(refraction_target);
             
             // Sprites are drawn in call order, so each call below paints over the ones before it.
             // Background comes first, then blockers and borders, particles, items, friendlies, UI
             // back, enemies, projectiles, and players on top.
-            sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             
             DrawBGShading();
             DrawBreakableBlockers();
@@ -123,14 +123,14 @@ namespace Detonator {
             /*===============
             Normal map pass
             ===============*/
-            graphics.GraphicsDevice.SetRenderTarget(0, null);
+            graphics.GraphicsDevice.SetRenderTarget(frame_target);
 
             RenderNormalMap();
             
             /*====================
             Final composition
             ====================*/
-            sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             DrawUITop();
             DrawFadeFill();
@@ -148,11 +148,12 @@ namespace Detonator {
             /*====================
             Screen shaders
             ====================*/
-            graphics.GraphicsDevice.ResolveBackBuffer(previous_frame);
+            graphics.GraphicsDevice.SetRenderTarget(null);
+            RenderTarget2D frame = previous_frame; previous_frame = frame_target; frame_target = frame;
 
             // Redraws the frame just resolved into previous_frame, so the back buffer holds it
             // again and the next frame's refraction has it to sample.
-            sprite_batch.Begin(SpriteBlendMode.None);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
 
             sprite_batch.Draw(previous_frame, new Rectangle(
                 0, 0,
@@ -165,52 +166,46 @@ namespace Detonator {
         public void RenderNormalMap() {
             // Every normal map sprite below is drawn into normal_target, which is separate from
             // the scene target.
-            graphics.GraphicsDevice.SetRenderTarget(0, normal_target);
+            graphics.GraphicsDevice.SetRenderTarget(normal_target);
 
             // Cleared to transparent black so any pixel that no normal sprite covers carries zero
             // normal data.
-            graphics.GraphicsDevice.Clear(Color.TransparentBlack);
-            sprite_batch.Begin(SpriteBlendMode.AlphaBlend);
+            graphics.GraphicsDevice.Clear(Color.Transparent);
+            sprite_batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             DrawNormalMaps();
 
             sprite_batch.End();
 
-            graphics.GraphicsDevice.SetRenderTarget(0, null);
+            graphics.GraphicsDevice.SetRenderTarget(frame_target);
 
             // GetTexture is called only after the device has been pointed back at the back buffer.
             // A render target's texture cannot be sampled while it is still bound as the target
             // being drawn to.
-            graphics.GraphicsDevice.Textures[1] = normal_target.GetTexture();
             // previous_frame is the frame resolved at the end of the last draw. Refraction
             // therefore samples a picture that is one frame old, and on the very first frame it
             // holds whatever the resolve target started with.
-            graphics.GraphicsDevice.Textures[2] = previous_frame;
 
             // Blend mode None makes the refracted image replace the back buffer outright instead
             // of blending over it.
-            sprite_batch.Begin(SpriteBlendMode.None);
-
-            refraction_effect.Begin();
+            sprite_batch.Begin(SpriteSortMode.Immediate, BlendState.Opaque);
 
             foreach (EffectPass pass in refraction_effect.CurrentTechnique.Passes) {
-                pass.Begin();
+                pass.Apply();
+                graphics.GraphicsDevice.Textures[1] = normal_target;
+                graphics.GraphicsDevice.Textures[2] = previous_frame;
 
                 // Copies the scene from refraction_target onto the back buffer through the
                 // refraction effect. SpriteBatch binds refraction_target to texture slot 0, so the
                 // normal map and previous frame must stay in slots 1 and 2 to match the samplers
                 // the effect reads.
-                sprite_batch.Draw(refraction_target.GetTexture(),
+                sprite_batch.Draw(refraction_target,
                     new Rectangle(
                         0, 0,
                         graphics.GraphicsDevice.PresentationParameters.BackBufferWidth,
                         graphics.GraphicsDevice.PresentationParameters.BackBufferHeight),
                         Color.White);
-
-                pass.End();
             }
-
-            refraction_effect.End();
 
             sprite_batch.End();
         }
@@ -219,14 +214,14 @@ namespace Detonator {
 
             // Only glow particles add to the normal map, so only they refract what lies behind
             // them.
-            for (int r = 0; r < particle_manager[(int)ParticleType.PT_GLOW].MAX_PARTICLES; r++) {
-                if (particle_manager[(int)ParticleType.PT_GLOW].particle[r].alive) {
-                    sprite_batch.Draw(textures[particle_manager[(int)ParticleType.PT_GLOW].texture_index],
-                        PositionTransform(particle_manager[(int)ParticleType.PT_GLOW].particle[r].position),
-                        null, particle_manager[(int)ParticleType.PT_GLOW].particle[r].color,
-                        particle_manager[(int)ParticleType.PT_GLOW].particle[r].rotation,
-                        texture_centers[particle_manager[(int)ParticleType.PT_GLOW].texture_index],
-                        ScaleTransform(particle_manager[(int)ParticleType.PT_GLOW].particle[r].scale),
+            for (int r = 0; r < particle_manager[(int)ParticleType.CIRCLE].MAX_PARTICLES; r++) {
+                if (particle_manager[(int)ParticleType.CIRCLE].particle[r].alive) {
+                    sprite_batch.Draw(textures[particle_manager[(int)ParticleType.CIRCLE].texture_index],
+                        PositionTransform(particle_manager[(int)ParticleType.CIRCLE].particle[r].position),
+                        null, particle_manager[(int)ParticleType.CIRCLE].particle[r].color,
+                        particle_manager[(int)ParticleType.CIRCLE].particle[r].rotation,
+                        texture_centers[particle_manager[(int)ParticleType.CIRCLE].texture_index],
+                        ScaleTransform(particle_manager[(int)ParticleType.CIRCLE].particle[r].scale),
                         SpriteEffects.None, 0.0f);
                 }
             }
@@ -245,11 +240,11 @@ namespace Detonator {
                     // A shielded friendly distorts the scene with a round light at half scale
                     // instead of its own normal texture.
                     if (friendly_manager.friendly[i].shield) {
-                        sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_LIGHT_200],
+                        sprite_batch.Draw(textures[(int)TextureList.NORMAL_CIRCLE],
                             PositionTransform(friendly_manager.friendly[i].position),
                             null, c,
                             friendly_manager.friendly[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_LIGHT_200],
+                            texture_centers[(int)TextureList.NORMAL_CIRCLE],
                             ScaleTransform(friendly_manager.friendly[i].scale * 0.5f), SpriteEffects.None, 0.0f);
                     } else {
                         sprite_batch.Draw(textures[friendly_manager.friendly[i].texture_index3],
@@ -286,21 +281,21 @@ namespace Detonator {
                     c = Color.White; c.A = (byte)Math.Min(255.0f, player_manager.player[i].alpha * 255.0f);
 
                     if (player_manager.player[i].phased) {
-                        sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_LIGHT_200],
+                        sprite_batch.Draw(textures[(int)TextureList.NORMAL_CIRCLE],
                             PositionTransform(player_manager.player[i].position),
                             null, c,
                             player_manager.player[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_LIGHT_200],
+                            texture_centers[(int)TextureList.NORMAL_CIRCLE],
                             ScaleTransform(player_manager.player[i].scale), SpriteEffects.None, 0.0f);
                     }
                     else {
                         // Player slot i picks its texture by offset, so the ship light textures
                         // must sit consecutively in TextureName, one per slot in player order.
-                        sprite_batch.Draw(textures[(int)TextureName.TN_SHIP_BLUE_MAINBODY_LIGHT + i],
+                        sprite_batch.Draw(textures[(int)TextureList.PLAYER_NORMAL + i],
                             PositionTransform(player_manager.player[i].position),
                             null, c,
                             player_manager.player[i].rotation,
-                            texture_centers[(int)TextureName.TN_SHIP_BLUE_MAINBODY_LIGHT + i],
+                            texture_centers[(int)TextureList.PLAYER_NORMAL + i],
                             ScaleTransform(player_manager.player[i].scale), SpriteEffects.None, 0.0f);
                     }
 
@@ -309,7 +304,7 @@ namespace Detonator {
                     DrawPlayerRingHealth(player_manager.player[i].position, player_manager.player[i],
                         player_manager.player[i].health,
                         TranslateControllerNumber(player_manager.player[i].quad) * DEGREES_90,
-                        (int)TextureName.TN_DC0110_LIGHT_200, true);
+                        (int)TextureList.NORMAL_CIRCLE, true);
                 }
             }
             //=====--
@@ -327,23 +322,23 @@ namespace Detonator {
 
             Color c = Color.Lerp(C_ui_bg1, C_ui_bg2, 0.6f + bg_pulse_out * 0.4f);
             c.A = (byte)192;
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_DETONATOR_SHADE],
+            sprite_batch.Draw(textures[(int)TextureList.RADIAN_LOGO1],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_DETONATOR_SHADE],
+                0.0f, texture_centers[(int)TextureList.RADIAN_LOGO1],
                 0.6f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(C_ui_bg2, C_ui_fg1, bg_pulse_out);
             c.A = (byte)64;
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_DETONATOR_OUTLINE],
+            sprite_batch.Draw(textures[(int)TextureList.RADIAN_TITLE1],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_DETONATOR_OUTLINE],
+                0.0f, texture_centers[(int)TextureList.RADIAN_TITLE1],
                 0.8f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(C_ui_fg1, C_ui_fg2, bg_pulse_out);
             c.A = (byte)192;
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_DETONATOR],
+            sprite_batch.Draw(textures[(int)TextureList.RADIAN_TITLE2],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_DETONATOR],
+                0.0f, texture_centers[(int)TextureList.RADIAN_TITLE2],
                 0.8f, SpriteEffects.None, 0.0f);
 
             position = Vector2.UnitY * 130.0f;
@@ -351,24 +346,24 @@ namespace Detonator {
             // Shade and outline keep their colours' own alpha, so they are not made translucent
             // like the other title layers.
             c = Color.Lerp(C_ui_bg2, C_ui_fg1, pulse_out);
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_RADIAN_SHADE],
+            sprite_batch.Draw(textures[(int)TextureList.TITLE1],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_RADIAN_SHADE],
+                0.0f, texture_centers[(int)TextureList.TITLE1],
                 1.0f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(C_ui_fg1, C_ui_fg2, pulse_out);
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_RADIAN_OUTLINE],
+            sprite_batch.Draw(textures[(int)TextureList.TITLE2],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_RADIAN_OUTLINE],
+                0.0f, texture_centers[(int)TextureList.TITLE2],
                 1.0f, SpriteEffects.None, 0.0f);
 
             // The lower logo's fill fades toward C_ff1 as pulse_out rises, but never gets more
             // than 60 percent of the way there.
             c = Color.Lerp(C_ff1, C_ff2, 1.0f - pulse_out * 0.6f);
             c.A = (byte)128;
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_RADIAN],
+            sprite_batch.Draw(textures[(int)TextureList.TITLE3],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_RADIAN],
+                0.0f, texture_centers[(int)TextureList.TITLE3],
                 1.0f, SpriteEffects.None, 0.0f);
         }
         //========================================
@@ -378,9 +373,9 @@ namespace Detonator {
 
             Color c = Color.White;
             c.A = (byte)220;
-            sprite_batch.Draw(textures[(int)TextureName.TN_HUD_RADIAN_NORMALS],
+            sprite_batch.Draw(textures[(int)TextureList.TITLE_NORMAL1],
                 SCREEN_CENTER - position, null, c,
-                0.0f, texture_centers[(int)TextureName.TN_HUD_RADIAN_NORMALS],
+                0.0f, texture_centers[(int)TextureList.TITLE_NORMAL1],
                 1.0f, SpriteEffects.None, 0.0f);
         }
         //========================================
@@ -465,9 +460,9 @@ namespace Detonator {
             // drift against each other.
             Vector2 offset = AngleToVector(bg_rot2) * 200.0f;
 
-            sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_HEX_2000],
+            sprite_batch.Draw(textures[(int)TextureList.BG_TILE],
                 position + offset + SCREEN_CENTER, null, c, bg_rot,
-                texture_centers[(int)TextureName.TN_DC0110_HEX_2000],
+                texture_centers[(int)TextureList.BG_TILE],
                 origin, SpriteEffects.None, 0.0f);
 
             //=====--
@@ -479,9 +474,9 @@ namespace Detonator {
             // This vector is the scale as well, 4.5x on both axes.
             origin = Vector2.UnitX * 4.5f + Vector2.UnitY * 4.5f;
 
-            sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_OUTLINE_4000],
+            sprite_batch.Draw(textures[(int)TextureList.BG_GRADIENT],
                 position - offset + SCREEN_CENTER, null, c, -bg_rot,
-                texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_OUTLINE_4000],
+                texture_centers[(int)TextureList.BG_GRADIENT],
                 origin, SpriteEffects.None, 0.0f);
         }
         //========================================
@@ -499,18 +494,18 @@ namespace Detonator {
                 Vector2 origin = Vector2.UnitX * 2.5f + Vector2.UnitY * 2.5f;
 
                 // The fill rotates with bg_rot, so it stays in step with the background shading.
-                sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_OUTLINE_4000],
+                sprite_batch.Draw(textures[(int)TextureList.BG_GRADIENT],
                     SCREEN_CENTER, null, c, bg_rot,
-                    texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_OUTLINE_4000],
+                    texture_centers[(int)TextureList.BG_GRADIENT],
                     origin, SpriteEffects.None, 0.0f);
 
                 c = C_ui_bg1;
                 c.A = (byte)(128.0f * fade_fill);
                 origin = Vector2.UnitX * 1.75f + Vector2.UnitY * 1.75f;
 
-                sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_HEX_2000],
+                sprite_batch.Draw(textures[(int)TextureList.BG_TILE],
                     SCREEN_CENTER, null, c, -bg_rot,
-                    texture_centers[(int)TextureName.TN_DC0110_HEX_2000],
+                    texture_centers[(int)TextureList.BG_TILE],
                     origin, SpriteEffects.None, 0.0f);
             }
         }
@@ -532,10 +527,10 @@ namespace Detonator {
                     c.A = (byte)Math.Min(255.0f, player_manager.player[i].alpha * 255.0f);
 
                     //=====--
-                    sprite_batch.Draw(textures[(int)TextureName.TN_SHIP_BLUE_BACK + i],
+                    sprite_batch.Draw(textures[(int)TextureList.PLAYER_OUTLINE + i],
                     draw_position, null, c,
                     player_manager.player[i].rotation,
-                    texture_centers[(int)TextureName.TN_SHIP_BLUE_BACK + i],
+                    texture_centers[(int)TextureList.PLAYER_OUTLINE + i],
                     ScaleTransform(player_manager.player[i].scale), SpriteEffects.None, 0.0f);
                 }
             }
@@ -554,10 +549,10 @@ namespace Detonator {
                     c.A = (byte)Math.Min(255.0f, player_manager.player[i].alpha * 255.0f);
                     //=====--
                     
-                    sprite_batch.Draw(textures[(int)TextureName.TN_SHIP_BLUE_MAINBODY + i],
+                    sprite_batch.Draw(textures[(int)TextureList.PLAYER_FILL + i],
                         draw_position, null, c,
                         player_manager.player[i].rotation,
-                        texture_centers[(int)TextureName.TN_SHIP_BLUE_MAINBODY + i],
+                        texture_centers[(int)TextureList.PLAYER_FILL + i],
                         ScaleTransform(player_manager.player[i].scale), SpriteEffects.None, 0.0f);
 
                     //=====--
@@ -568,10 +563,10 @@ namespace Detonator {
 
                         // Drawn after the hull so the flash lies on top. The colour is picked
                         // again each frame, so it flickers while damage_flash is set.
-                        sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_GLOW_2000],
+                        sprite_batch.Draw(textures[(int)TextureList.DOT_GLOW],
                             draw_position, null, c,
                         player_manager.player[i].rotation,
-                        texture_centers[(int)TextureName.TN_DC0110_CIRC_GLOW_2000],
+                        texture_centers[(int)TextureList.DOT_GLOW],
                         ScaleTransform(player_manager.player[i].scale * 1.8f), SpriteEffects.None, 0.0f);
                     }
 
@@ -581,19 +576,19 @@ namespace Detonator {
                         c = Color.Lerp(player_manager.player[i].color2, player_manager.player[i].color3,
                             RandomRange(0.0f, 1.0f));
 
-                        sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                        sprite_batch.Draw(textures[(int)TextureList.RING_200],
                             draw_position, null, c,
                             player_manager.player[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                            texture_centers[(int)TextureList.RING_200],
                             ScaleTransform(player_manager.player[i].scale * 2.75f), SpriteEffects.None, 0.0f);
 
                         c = Color.Lerp(player_manager.player[i].color, player_manager.player[i].color2, 
                             RandomRange(0.0f, 1.0f));
 
-                        sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                        sprite_batch.Draw(textures[(int)TextureList.RING_200],
                             draw_position, null, c,
                             player_manager.player[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                            texture_centers[(int)TextureList.RING_200],
                             ScaleTransform(player_manager.player[i].scale * 2.5f), SpriteEffects.None, 0.0f);
                     }
                 }
@@ -657,10 +652,10 @@ namespace Detonator {
                         // Only the shield ring depends on shield. The colour and position above
                         // are still worked out for every live friendly.
                         if (friendly_manager.friendly[i].shield) {
-                            sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                            sprite_batch.Draw(textures[(int)TextureList.RING_200],
                                 draw_position, null, c,
                                 friendly_manager.friendly[i].rotation,
-                                texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_200],
+                                texture_centers[(int)TextureList.RING_200],
                                 ScaleTransform(friendly_manager.friendly[i].scale * 1.35f), SpriteEffects.None, 0.0f);
                         }
                     }
@@ -681,10 +676,10 @@ namespace Detonator {
                     c = C_black;
                     c.A = (byte)(enemy_manager.enemy[i].alpha * 255.0f);
 
-                    sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_BEVEL_LIGHT_500],
+                    sprite_batch.Draw(textures[(int)TextureList.GRADIENT_CIRCLE],
                         draw_position, null, c,
                         enemy_manager.enemy[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_CIRC_BEVEL_LIGHT_500],
+                            texture_centers[(int)TextureList.GRADIENT_CIRCLE],
                             ScaleTransform(enemy_manager.enemy[i].scale * 1.25f), SpriteEffects.None, 0.0f);
                 }
             }
@@ -705,11 +700,11 @@ namespace Detonator {
                     // The glow reaches at most half opacity.
                     c.A = (byte)(enemy_manager.enemy[i].alpha * 128.0f);
 
-                    sprite_batch.Draw(textures[(int)TextureName.TN_DC0110_CIRC_GLOW_2000],
+                    sprite_batch.Draw(textures[(int)TextureList.DOT_GLOW],
                         PositionTransform(enemy_manager.enemy[i].position),
                         null, c,
                         enemy_manager.enemy[i].rotation,
-                            texture_centers[(int)TextureName.TN_DC0110_CIRC_GLOW_2000],
+                            texture_centers[(int)TextureList.DOT_GLOW],
                             ScaleTransform(enemy_manager.enemy[i].scale * enemy_manager.enemy[i].shield_draw),
                             SpriteEffects.None, 0.0f);
                 }

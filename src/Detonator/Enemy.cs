@@ -1900,7 +1900,7 @@ namespace Detonator
                         else if (game.cell_manager.cells[j].object_types[k] == EntityType.PROJECTILE)
                         {
                             p = game.cell_manager.cells[j].object_nums[k];
-                            if (game.projectile_manager.projectile[p].team == Team.PLAYER)
+                            if (game.projectile_manager.projectile[p].team == TeamType.PLAYER)
                             {
                                 V = position - game.projectile_manager.projectile[p].position;
                                 // A player projectile hits when within its size + 5 + this enemy's
@@ -1946,7 +1946,7 @@ namespace Detonator
                 {
                     if (game.projectile_manager.projectile[p].alive)
                     {
-                        if (game.projectile_manager.projectile[p].team == Team.PLAYER)
+                        if (game.projectile_manager.projectile[p].team == TeamType.PLAYER)
                         {
                             j = p;
                             V = position - game.projectile_manager.projectile[j].position;

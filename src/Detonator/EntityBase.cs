@@ -558,7 +558,7 @@ namespace Detonator {
             }
 
             // Check every entity type that can collide on blockers
-            if (this.entity_type == EntityType.PROJECTILE && ((Projectile)this).team == Team.PLAYER) {
+            if (this.entity_type == EntityType.PROJECTILE && ((Projectile)this).team == TeamType.PLAYER) {
                 return false;
             }
             if (this.entity_type == EntityType.PLAYER) {

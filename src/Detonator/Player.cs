@@ -16,7 +16,7 @@ namespace Detonator
         public int player_num;
         public int quad;
         public float alpha;
-        public Microsoft.Xna.Framework.Graphics.Color color0, color, color2, color3;
+        public Microsoft.Xna.Framework.Color color0, color, color2, color3;
         public Microsoft.Xna.Framework.Vector2 scale;
         public float pulse, pulse_out;
         public bool damage_flash;
@@ -300,15 +300,15 @@ namespace Detonator
                     last_friend = 3;// (int)FriendlyType.DRONE;
                 }
             }
-            ui_ring = game.ui_manager[(int)UIManagerType.FLOATING].CreateUIElement(position, 1000, UIElementType.PLAYER_RING);
+            ui_ring = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, 1000, UIElementType.PLAYER_RING);
             if (ui_ring > -1)
             {
-                game.ui_manager[(int)UIManagerType.FLOATING].ui_element[ui_ring].player = this;
+                game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_ring].player = this;
             }
-            ui_stats = game.ui_manager[(int)UIManagerType.INFO].CreateUIElement(position, 1000, UIElementType.PLAYER_STATS);
+            ui_stats = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 1000, UIElementType.PLAYER_STATS);
             if (ui_stats > -1)
             {
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].player = this;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].player = this;
             }
         }
         public void SpawnHeal()
@@ -346,16 +346,16 @@ namespace Detonator
             alive = false;
             exited = true;
             game.particle_manager[0].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.25f, 0.35f, 0.02f, 1.2f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 4f, 6f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 0.25f, 1.5f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
+            game.particle_manager[5].CreateDotExplosion2(position, 50, 4f, 6f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
+            game.particle_manager[5].CreateDotExplosion2(position, 50, 0.25f, 1.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
             PlayShake(VibrationType.PLAYER_DEATH, quick_out, false);
-            game.ui_manager[(int)UIManagerType.FLOATING].ui_element[ui_ring].FadeAndDie();
-            game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].FadeAndDie();
-            int ui = game.ui_manager[(int)UIManagerType.INFO].CreateUIElement(position, 1500, UIElementType.PLAYER_DONE, "EXITED");
+            game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_ring].FadeAndDie();
+            game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].FadeAndDie();
+            int ui = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 1500, UIElementType.PLAYER_DONE, "EXITED");
             if (ui > -1)
             {
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui].player = this;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui].PostInitialize();
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].player = this;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].PostInitialize();
             }
             // then transmute drones into ammo
             for (int i = first_friend; i <= last_friend; i++)
@@ -402,19 +402,19 @@ namespace Detonator
             game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.02f, 0.025f, 1f, 1.5f, 1f);
             game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.15f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
             game.particle_manager[0].CreateDotExplosion2(position, 50, 3.5f, 5.5f, color, color2, 0.2f, 0.25f, 0.005f, 1f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 3.5f, 6.0f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
-            game.particle_manager[5].CreateDotExplosion2(position, 60, 2.5f, 3.5f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
+            game.particle_manager[5].CreateDotExplosion2(position, 50, 3.5f, 6.0f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
+            game.particle_manager[5].CreateDotExplosion2(position, 60, 2.5f, 3.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
             PlayShake(VibrationType.PLAYER_DEATH, 1.0f, false);
             game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 1f, true);
             game.audio.PlayCue("player_death");
             alpha = 0;
-            game.ui_manager[(int)UIManagerType.FLOATING].ui_element[ui_ring].FadeAndDie();
-            game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].FadeAndDie();
-            int ui = game.ui_manager[(int)UIManagerType.INFO].CreateUIElement(position, 1500, UIElementType.PLAYER_DONE, "KILLED");
+            game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_ring].FadeAndDie();
+            game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].FadeAndDie();
+            int ui = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 1500, UIElementType.PLAYER_DONE, "KILLED");
             if (ui > -1)
             {
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui].player = this;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui].PostInitialize();
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].player = this;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].PostInitialize();
             }
             // lose any ammo
             int new_ent = -1;
@@ -544,7 +544,7 @@ namespace Detonator
                     if (alpha > 0)
                     {
                         game.particle_manager[0].CreateDotExplosion2(position, 1, 0.5f + 1.5f * alpha, 1f + 3f * alpha, color, color2, 0.15f, 0.2f, 0.01f, 1.2f, 1.5f, 1f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 2, 1f + 1.5f * alpha, 1.5f + 3f * alpha, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1f, 1.2f);
+                        game.particle_manager[5].CreateDotExplosion2(position, 2, 1f + 1.5f * alpha, 1.5f + 3f * alpha, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1f, 1.2f);
                     }
                     // 75 frames to fade in. Min pins alpha to exactly 1 so the equality test below
                     // fires once.
@@ -554,7 +554,7 @@ namespace Detonator
                         game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.25f, 0.015f, 0.025f, 1f, 1.5f, 1f);
                         game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
                         game.particle_manager[0].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.2f, 0.3f, 0.01f, 1.2f, 1.5f, 1f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 40, 3f, 4.5f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.5f);
+                        game.particle_manager[5].CreateDotExplosion2(position, 40, 3f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.5f);
                         PlayShake(VibrationType.PLAYER_SHIELD_DOWN, 1.0f, false);
                     }
                 }
@@ -621,7 +621,7 @@ namespace Detonator
                 ammo_drones--;
                 // Highlight slots 2, 3 and 4 of the stats element flash keys, bombs and drones
                 // respectively.
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[4] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[4] = 1f;
                 return true;
             }
             return false;
@@ -633,7 +633,7 @@ namespace Detonator
             if (ammo_drones < 99)
             {
                 ammo_drones++;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[4] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[4] = 1f;
                 return true;
             }
             return false;
@@ -643,7 +643,7 @@ namespace Detonator
             if (ammo_bombs > 0)
             {
                 ammo_bombs--;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[3] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[3] = 1f;
                 return true;
             }
             return false;
@@ -653,7 +653,7 @@ namespace Detonator
             if (ammo_bombs < 10)
             {
                 ammo_bombs++;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[3] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[3] = 1f;
                 return true;
             }
             return false;
@@ -663,7 +663,7 @@ namespace Detonator
             if (ammo_keys > 0)
             {
                 ammo_keys--;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[2] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[2] = 1f;
                 return true;
             }
             return false;
@@ -673,14 +673,14 @@ namespace Detonator
             if (ammo_keys < 10)
             {
                 ammo_keys++;
-                game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].highlight[2] = 1f;
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].highlight[2] = 1f;
                 return true;
             }
             return false;
         }
         public void ShowConvertHint()
         {
-            game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].anim_state4 = System.Math.Min(1, game.ui_manager[(int)UIManagerType.INFO].ui_element[ui_stats].anim_state4 + 0.1f);
+            game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].anim_state4 = System.Math.Min(1, game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].anim_state4 + 0.1f);
         }
         public void AvoidPlayers()
         {
@@ -712,22 +712,22 @@ namespace Detonator
                     color3 = game.C_friendly3;
                     break;
                 case 1:
-                    color0 = new Microsoft.Xna.Framework.Graphics.Color(0, (byte)110, (byte)60);
-                    color = new Microsoft.Xna.Framework.Graphics.Color(10, (byte)160, (byte)135);
-                    color2 = new Microsoft.Xna.Framework.Graphics.Color(40, (byte)195, (byte)190);
-                    color3 = new Microsoft.Xna.Framework.Graphics.Color(60, (byte)240, (byte)245);
+                    color0 = new Microsoft.Xna.Framework.Color(0, (byte)110, (byte)60);
+                    color = new Microsoft.Xna.Framework.Color(10, (byte)160, (byte)135);
+                    color2 = new Microsoft.Xna.Framework.Color(40, (byte)195, (byte)190);
+                    color3 = new Microsoft.Xna.Framework.Color(60, (byte)240, (byte)245);
                     break;
                 case 2:
-                    color0 = new Microsoft.Xna.Framework.Graphics.Color(140, 0, 0);
-                    color = new Microsoft.Xna.Framework.Graphics.Color(190, 50, 50);
-                    color2 = new Microsoft.Xna.Framework.Graphics.Color(210, 130, 130);
-                    color3 = new Microsoft.Xna.Framework.Graphics.Color(235, 165, 165);
+                    color0 = new Microsoft.Xna.Framework.Color(140, 0, 0);
+                    color = new Microsoft.Xna.Framework.Color(190, 50, 50);
+                    color2 = new Microsoft.Xna.Framework.Color(210, 130, 130);
+                    color3 = new Microsoft.Xna.Framework.Color(235, 165, 165);
                     break;
                 case 3:
-                    color0 = new Microsoft.Xna.Framework.Graphics.Color(0, 130, 0);
-                    color = new Microsoft.Xna.Framework.Graphics.Color(40, 180, 30);
-                    color2 = new Microsoft.Xna.Framework.Graphics.Color(135, 205, 110);
-                    color3 = new Microsoft.Xna.Framework.Graphics.Color(190, 235, 150);
+                    color0 = new Microsoft.Xna.Framework.Color(0, 130, 0);
+                    color = new Microsoft.Xna.Framework.Color(40, 180, 30);
+                    color2 = new Microsoft.Xna.Framework.Color(135, 205, 110);
+                    color3 = new Microsoft.Xna.Framework.Color(190, 235, 150);
                     break;
             }
         }
@@ -784,7 +784,7 @@ namespace Detonator
                                 game.audio.PlayCue("player_damage");
                                 game.particle_manager[3].CreateSimpleExplosion(position, 3, color2, color, 0.4f, 0.02f, 0.03f, 1.2f, 1.5f, 1f);
                                 game.particle_manager[0].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.15f, 0.25f, 0.005f, 1.2f, 1.5f, 1f);
-                                game.particle_manager[5].CreateDotExplosion2(position, 30, 3.5f, 4.5f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
+                                game.particle_manager[5].CreateDotExplosion2(position, 30, 3.5f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
                                 PlayShake(VibrationType.PLAYER_DAMAGE, 1.0f, false);
                                 game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1.5f, false);
                                 damage_timer = game.d_player_flash[game.difficulty];
@@ -885,7 +885,7 @@ namespace Detonator
             {
                 DetonateBomb();
             }
-            if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == UISubState.PLAYING)
+            if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == 4)
             {
                 PlayShake(VibrationType.MENU_PRESS, 1.0f, false);
                 game.audio.PlayCue("ui_select");
@@ -976,7 +976,7 @@ namespace Detonator
             game.particle_manager[4].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f, 0.03f, 1.3f, 1.7f, 1f);
             game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f, 0.02f, 1.3f, 1.5f, 1f);
             game.particle_manager[0].CreateDotExplosion2(position, (game.reduced_effects) ? 10 :MAX_ACTIVE_SHAKES, 2f, 3f, color, color2, 0.15f, 0.2f, 0.005f, 1.2f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, (game.reduced_effects) ? 15 : 25, 2.5f, 3f, Microsoft.Xna.Framework.Graphics.Color.White, Microsoft.Xna.Framework.Graphics.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1f);
+            game.particle_manager[5].CreateDotExplosion2(position, (game.reduced_effects) ? 15 : 25, 2.5f, 3f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1f);
             phased = false;
             for (int i = first_friend; i <= last_friend; i++)
             {

@@ -5,7 +5,6 @@ namespace Detonator
 {
     public partial class SpawnManager
     {
-        public BrivoLor game;
 
         #region Ender's Labyrinth!
 
@@ -683,7 +682,7 @@ namespace Detonator
         /// counts eighth-turns: 0.7853982 is pi/4, so r = 6 gives 3*pi/2 and r = 0 faces angle
         /// zero.
         /// </summary>
-        public void PlayerStart(float x, float y, int r)
+        public void PlayerStart(float x, float y, int r = 0)
         {
             game.player_manager.CreatePlayers(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y,
                 0.7853982f * r);

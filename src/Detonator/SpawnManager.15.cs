@@ -1,12 +1,12 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using MG_Helpers;
 
 namespace Detonator
 {
-	public class SpawnManager
+	public partial class SpawnManager
 	{
-		public BrivoLor game;
 		public static float PILL_OFFSET = 75;
 
 		/// <summary>
@@ -14,7 +14,7 @@ namespace Detonator
 		/// though replay mode swaps some for gold; extra items go in only when their condition
 		/// below holds.
 		/// </summary>
-		public void AddItem(float x, float y, ItemType it, bool extra)
+		public void AddItem(float x, float y, ItemType it, bool extra = false)
 		{
 			if (extra == false)
 			{
@@ -129,9 +129,10 @@ namespace Detonator
 
 
 		/// <summary>
-		/// Rotation r counts eighth turns, so r = 2 is a quarter turn.
+		/// Rotation r counts eighth turns, so r = 2 is a quarter turn. Some level files pass a fifth
+		/// argument, always null; nothing reads it.
 		/// </summary>
-		public void AddEnemy(float x, float y, int r, EnemyType et)
+		public void AddEnemy(float x, float y, int r, EnemyType et, object unused = null)
 		{
 			// Types 7 through 12 are built as generators that carry the requested type as what
 			// they produce.
@@ -143,7 +144,7 @@ namespace Detonator
 				game.enemy_manager.CreateEnemy(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, (float)Math.PI / 4 * r, et);
 		}
 
-		public void AddBlockerCircle(float x, float y, float radius, bool trap)
+		public void AddBlockerCircle(float x, float y, float radius = 50, bool trap = false)
 		{
 			int blocker_id = game.blocker_manager.CreateCircleBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
@@ -159,37 +160,45 @@ namespace Detonator
 			game.blocker_manager.CreateBreakableBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius);
 		}
 
-		public void AddBlockerCornerUL(float x, float y, float radius, bool trap)
+		/// <summary>
+		/// halfTile makes a corner half a 100-unit lattice tile (OBJECT_SIZE), whatever radius is
+		/// given.
+		/// </summary>
+		public void AddBlockerCornerUL(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
+			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.UPPER_LEFT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
-		public void AddBlockerCornerUR(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerUR(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
+			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.UPPER_RIGHT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
-		public void AddBlockerCornerLL(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerLL(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
+			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.LOWER_LEFT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
-		public void AddBlockerCornerLR(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerLR(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
+			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.LOWER_RIGHT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
-		public void AddBlockerWide(float x, float y, float w, float h, bool trap)
+		public void AddBlockerWide(float x, float y, float w = 100, float h = 50, bool trap = false)
 		{
 			int blocker_id = game.blocker_manager.CreateBoxBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, w, h, true);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
-		public void AddBlockerTall(float x, float y, float w, float h, bool trap)
+		public void AddBlockerTall(float x, float y, float w = 50, float h = 100, bool trap = false)
 		{
 			int blocker_id = game.blocker_manager.CreateBoxBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, w, h, false);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
@@ -200,7 +209,7 @@ namespace Detonator
 			game.blocker_manager.CreateFakeBoxBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, w, h, true);
 		}
 
-		public void AddBlockerFakeTall(float x, float y, float w, float h)
+		public void AddBlockerFakeTall(float x, float y, float w = 50, float h = 100)
 		{
 			game.blocker_manager.CreateFakeBoxBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, w, h, false);
 		}
@@ -226,7 +235,7 @@ namespace Detonator
 			game.blocker_manager.CreateBoxLaserBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, w, 2.5f, true);
 		}
 
-		public void AddBlockerLaserTall(float x, float y, float w, float h)
+		public void AddBlockerLaserTall(float x, float y, float w = 15, float h = 100)
 		{
 			// Width is ignored; tall lasers are always 2.5 thick.
 			game.blocker_manager.CreateBoxLaserBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, 2.5f, h, false);

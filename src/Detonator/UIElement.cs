@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Xna.Framework.Storage;
 using EasyStorage;
 
 namespace Detonator
@@ -242,14 +241,14 @@ namespace Detonator
                 {
                     // Clamped at 1, so a fade-in never overshoots. Repeated calls once at 1 leave
                     // alpha unchanged.
-                    alpha = Math.Min(1.0f, alpha + fade_speed * BrivoLor.ONE_FRAME);
+                    alpha = Math.Min(1.0f, alpha + fade_speed * BrivoLor.FRAMETIME);
                 }
             }
             else
             {
                 if (alpha > 0.0f)
                 {
-                    alpha = Math.Max(0.0f, alpha - fade_speed * BrivoLor.ONE_FRAME);
+                    alpha = Math.Max(0.0f, alpha - fade_speed * BrivoLor.FRAMETIME);
                     // The ring drives the player's own alpha while fading out, so the ship fades
                     // with its ring. Fading in does not touch player.alpha.
                     if(type == UIElementType.PLAYER_RING)
@@ -307,7 +306,7 @@ namespace Detonator
                     // part. Math.Max pins it at 0, which FadeAndDie then sees on that same update.
                     if(death_timer > -1.0f)
                     {
-                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.ONE_FRAME);
+                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.FRAMETIME);
                         if(death_timer == 0.0f)
                         {
                             FadeAndDie();
@@ -327,7 +326,7 @@ namespace Detonator
                     anim_state2 = 0.5f + (float)(Math.Sin(anim_state) * 0.5f);
                     if (death_timer > -1.0f)
                     {
-                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.ONE_FRAME);
+                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.FRAMETIME);
                         if (death_timer == 0.0f)
                         {
                             FadeAndDie();
@@ -340,7 +339,7 @@ namespace Detonator
                 case UIElementType.BONUS_TIMER:
                     if (!paused)
                     {
-                        anim_state -= BrivoLor.ONE_FRAME;
+                        anim_state -= BrivoLor.FRAMETIME;
                         anim_state2 = anim_state - (int)anim_state;
                     }
                     break;
@@ -349,19 +348,19 @@ namespace Detonator
                     anim_state2 = 0.5f + (float)(Math.Sin(anim_state) * 0.5f);
                     // These flashes decay per unit of ONE_FRAME. 0.1 * 20 is 2 per second, so a
                     // flash of 1 clears in half a second. The 0.05 rate takes one second.
-                    anim_state3 = Math.Max(0.0f, anim_state3 - 0.1f * BrivoLor.ONE_FRAME * 20);
-                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.ONE_FRAME * 20);
+                    anim_state3 = Math.Max(0.0f, anim_state3 - 0.1f * BrivoLor.FRAMETIME * 20);
+                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.FRAMETIME * 20);
                     break;
                 case UIElementType.SHOP_BACKDROP:
                     anim_state = (anim_state + 0.05f) % MathHelper.TwoPi;
                     anim_state2 = 0.5f + (float)(Math.Sin(anim_state) * 0.5f);
-                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.ONE_FRAME * 20);
+                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.FRAMETIME * 20);
                     break;
                 case UIElementType.SHOP_PLAYER:
                     anim_state = (anim_state + 0.05f) % MathHelper.TwoPi;
                     anim_state2 = 0.5f + (float)(Math.Sin(anim_state) * 0.5f);
                     anim_state3 = Math.Max(0.0f, anim_state3 - 0.05f);
-                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.1f * BrivoLor.ONE_FRAME * 20);
+                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.1f * BrivoLor.FRAMETIME * 20);
                     break;
                     
                 case UIElementType.MAIN_MENU:
@@ -378,7 +377,7 @@ namespace Detonator
                 case UIElementType.CREDIT_TITLE:
                     anim_state = (anim_state + 0.05f) % MathHelper.TwoPi;
                     anim_state2 = 0.5f + (float)(Math.Sin(anim_state) * 0.5f);
-                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.ONE_FRAME * 20);
+                    anim_state4 = Math.Max(0.0f, anim_state4 - 0.05f * BrivoLor.FRAMETIME * 20);
                     // anim_state4 works as a start delay. While it is above 0 the credit is held
                     // invisible and still. Once it reaches 0 the line rises 0.75 units per update
                     // and fades in from alpha 0.
@@ -395,7 +394,7 @@ namespace Detonator
                     }
                     if (death_timer > -1.0f)
                     {
-                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.ONE_FRAME);
+                        death_timer = Math.Max(0.0f, death_timer - BrivoLor.FRAMETIME);
                         if (death_timer == 0.0f)
                         {
                             FadeAndDie();
@@ -1755,13 +1754,13 @@ namespace Detonator
                     v = Vector2.UnitX * (X_OFFSET * x_mod) + Vector2.UnitY * (Y_OFFSET * y_mod);
                     break;
                 case 1:
-                    v = Vector2.UnitX * (BrivoLor.GAME_RES_WIDTH - X_OFFSET * x_mod) + Vector2.UnitY * (Y_OFFSET * y_mod);
+                    v = Vector2.UnitX * (BrivoLor.VIEWPORT_WIDTH - X_OFFSET * x_mod) + Vector2.UnitY * (Y_OFFSET * y_mod);
                     break;
                 case 2:
-                    v = Vector2.UnitX * (X_OFFSET * x_mod) + Vector2.UnitY * (BrivoLor.GAME_RES_HEIGHT - Y_OFFSET * y_mod);
+                    v = Vector2.UnitX * (X_OFFSET * x_mod) + Vector2.UnitY * (BrivoLor.VIEWPORT_HEIGHT - Y_OFFSET * y_mod);
                     break;
                 case 3:
-                    v = Vector2.UnitX * (BrivoLor.GAME_RES_WIDTH - X_OFFSET * x_mod) + Vector2.UnitY * (BrivoLor.GAME_RES_HEIGHT - Y_OFFSET * y_mod);
+                    v = Vector2.UnitX * (BrivoLor.VIEWPORT_WIDTH - X_OFFSET * x_mod) + Vector2.UnitY * (BrivoLor.VIEWPORT_HEIGHT - Y_OFFSET * y_mod);
                     break;
             }
             return v;
@@ -1777,13 +1776,13 @@ namespace Detonator
                     v = Vector2.UnitX * X_OFFSET2 + Vector2.UnitY * Y_OFFSET2;
                     break;
                 case 1:
-                    v = Vector2.UnitX * (BrivoLor.GAME_RES_WIDTH - X_OFFSET2) + Vector2.UnitY * Y_OFFSET2;
+                    v = Vector2.UnitX * (BrivoLor.VIEWPORT_WIDTH - X_OFFSET2) + Vector2.UnitY * Y_OFFSET2;
                     break;
                 case 2:
-                    v = Vector2.UnitX * X_OFFSET2 + Vector2.UnitY * (BrivoLor.GAME_RES_HEIGHT - Y_OFFSET2);
+                    v = Vector2.UnitX * X_OFFSET2 + Vector2.UnitY * (BrivoLor.VIEWPORT_HEIGHT - Y_OFFSET2);
                     break;
                 case 3:
-                    v = Vector2.UnitX * (BrivoLor.GAME_RES_WIDTH - X_OFFSET2) + Vector2.UnitY * (BrivoLor.GAME_RES_HEIGHT - Y_OFFSET2);
+                    v = Vector2.UnitX * (BrivoLor.VIEWPORT_WIDTH - X_OFFSET2) + Vector2.UnitY * (BrivoLor.VIEWPORT_HEIGHT - Y_OFFSET2);
                     break;
             }
             return v;
