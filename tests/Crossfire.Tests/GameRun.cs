@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using Crossfire;
 using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 
 namespace Crossfire.Tests
@@ -16,11 +17,21 @@ namespace Crossfire.Tests
 		public readonly CrossfireGame game;
 		public readonly string save_root;
 
-		public GameRun()
+		private bool owns_save_root;
+
+		public GameRun() : this(Path.Combine(Path.GetTempPath(), "crossfire-tests-" + Guid.NewGuid().ToString("N")))
+		{
+			owns_save_root = true;
+		}
+
+		/// <summary>
+		/// A game whose saves go to save_root, which is kept when the run ends.
+		/// </summary>
+		public GameRun(string save_root)
 		{
 			// A second game in one process needs OpenAL set up again.
 			typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
-			save_root = Path.Combine(Path.GetTempPath(), "crossfire-tests-" + Guid.NewGuid().ToString("N"));
+			this.save_root = save_root;
 			Environment.SetEnvironmentVariable("EASYSTORAGE_ROOT", save_root);
 			game = new CrossfireGame();
 			Frames(1);
@@ -77,8 +88,11 @@ namespace Crossfire.Tests
 		public void Dispose()
 		{
 			game.Dispose();
+			// The game never unhooks its sign-in handlers (a console ends the process instead).
+			foreach (string name in new[] { "SignedIn", "SignedOut" })
+				typeof(SignedInGamer).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 			VirtualPad.Reset();
-			if (Directory.Exists(save_root))
+			if (owns_save_root && Directory.Exists(save_root))
 				Directory.Delete(save_root, true);
 		}
 	}
