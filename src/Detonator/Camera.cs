@@ -77,6 +77,9 @@ namespace Detonator
 
         public void Update()
         {
+            // In play the view follows the players' center, which GetCenter eases toward them.
+            if (game.game_state == GameState.GS_GAMEPLAY)
+                focus = game.player_manager.GetCenter();
             CalculateShakes();
             CalculateCenter();
         }
