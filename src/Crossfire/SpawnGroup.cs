@@ -173,7 +173,21 @@ namespace Crossfire
 
         public void SpawnQuadDiagonal(int d)
         {
-
+            // Each quarter of the grid fills along diagonals from its outer corner: step d places
+            // the cells whose row and column distances from the nearest edges add up to d.
+            for (int i = row1; i < row2 + 1; i++)
+            {
+                for (int j = col1; j < col2 + 1; j++)
+                {
+                    if (System.Math.Min(i, RowManager.NUM_ROWS - 1 - i) + System.Math.Min(j, RowManager.NUM_COLUMNS - 1 - j) == d)
+                    {
+                        if (flipped)
+                            game.enemy_manager.CreateEnemyFlipped(GetSpawnLocation(i, j), enemy_type, i, j);
+                        else
+                            game.enemy_manager.CreateEnemy(GetSpawnLocation(i, j), enemy_type, i, j);
+                    }
+                }
+            }
         }
 
         public void SpawnLeftToRight(int c)
