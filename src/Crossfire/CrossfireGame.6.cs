@@ -384,9 +384,6 @@ namespace Crossfire
 			this.DrawNormalMaps();
 			this.sprite_batch.End();
 			this.graphics.GraphicsDevice.SetRenderTarget(this.frame_target);
-			// Sampler 1 holds the normal map and sampler 2 holds last frame's resolved image for
-			// the refraction shader. Both are set after the render target is released, because a
-			// texture cannot be read while it is bound as a target.
 			this.sprite_batch.Begin(SpriteSortMode.Immediate, BlendState.Opaque);
 			// The cycle moves 0.0008 per frame and wraps at 1, so one full cycle takes 1250
 			// frames.
@@ -398,6 +395,9 @@ namespace Crossfire
 				{
 					EffectPass effectPass = enumerator.Current;
 					effectPass.Apply();
+					// Sampler 1 holds the normal map and sampler 2 holds last frame's resolved image for
+					// the refraction shader. Both are set after the render target is released, because a
+					// texture cannot be read while it is bound as a target.
 					this.graphics.GraphicsDevice.Textures[1] = this.normal_target;
 					this.graphics.GraphicsDevice.Textures[2] = this.previous_frame;
 					this.sprite_batch.Draw(this.refraction_target, new Rectangle(0, 0, this.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth, (int)this.graphics.GraphicsDevice.PresentationParameters.BackBufferHeight), Color.White);

@@ -179,19 +179,18 @@ namespace Detonator {
 
             graphics.GraphicsDevice.SetRenderTarget(frame_target);
 
-            // GetTexture is called only after the device has been pointed back at the back buffer.
-            // A render target's texture cannot be sampled while it is still bound as the target
-            // being drawn to.
-            // previous_frame is the frame resolved at the end of the last draw. Refraction
-            // therefore samples a picture that is one frame old, and on the very first frame it
-            // holds whatever the resolve target started with.
-
             // Blend mode None makes the refracted image replace the back buffer outright instead
             // of blending over it.
             sprite_batch.Begin(SpriteSortMode.Immediate, BlendState.Opaque);
 
             foreach (EffectPass pass in refraction_effect.CurrentTechnique.Passes) {
                 pass.Apply();
+                // GetTexture is called only after the device has been pointed back at the back buffer.
+                // A render target's texture cannot be sampled while it is still bound as the target
+                // being drawn to.
+                // previous_frame is the frame resolved at the end of the last draw. Refraction
+                // therefore samples a picture that is one frame old, and on the very first frame it
+                // holds whatever the resolve target started with.
                 graphics.GraphicsDevice.Textures[1] = normal_target;
                 graphics.GraphicsDevice.Textures[2] = previous_frame;
 
