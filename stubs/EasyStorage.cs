@@ -81,18 +81,14 @@ namespace EasyStorage
 				return selected && File.Exists(PathOf(fileName));
 		}
 
-		// Writes to a temporary file first, so a failed save leaves the old file whole.
 		public bool Save(string fileName, FileAction saveAction)
 		{
 			if (!selected)
 				return false;
 			lock (file_lock)
 			{
-				string path = PathOf(fileName);
-				string temp = path + ".tmp";
-				using (FileStream stream = File.Create(temp))
+				using (FileStream stream = File.Create(PathOf(fileName)))
 					saveAction(stream);
-				File.Move(temp, path, true);
 				return true;
 			}
 		}

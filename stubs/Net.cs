@@ -13,11 +13,6 @@ namespace Microsoft.Xna.Framework.Net
 		{
 		}
 
-		public int Length
-		{
-			get { return (int)BaseStream.Length; }
-		}
-
 		public byte[] ToArray()
 		{
 			Flush();
@@ -44,11 +39,6 @@ namespace Microsoft.Xna.Framework.Net
 
 	public class NetworkSession : IDisposable
 	{
-		public int RemoteGamerCount
-		{
-			get { return 0; }
-		}
-
 		public static NetworkSession Create(int sessionProperty)
 		{
 			return new NetworkSession();

@@ -256,8 +256,8 @@ namespace Crossfire
 
         /// <summary>
         /// Each name's position in this list is its texture index, so inserting or removing a name
-        /// shifts every texture after it. LoadContent loads only indices 0 to 124, matching the
-        /// 125-slot textures array, so the trailing empty entry at index 125 is never loaded.
+        /// shifts every texture after it. LoadContent loads only indices 0 to 125, matching the
+        /// 126-slot textures array, so the trailing empty entry at index 126 is never loaded.
         /// </summary>
         string[] texture_files = {
                             "crossfire_title1","crossfire_title2","cf2","cf2_outline",
@@ -479,8 +479,8 @@ namespace Crossfire
             refraction_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
             normal_target = new RenderTarget2D(graphics.GraphicsDevice, graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, graphics.GraphicsDevice.PresentationParameters.MultiSampleCount, RenderTargetUsage.DiscardContents);
 
-            // Same size and format as the back buffer, which XNA requires for resolving the back
-            // buffer into it.
+            // Same size and format as the back buffer, so a whole frame drawn into it can be drawn
+            // onto the back buffer.
             previous_frame = new RenderTarget2D(
                 graphics.GraphicsDevice,
                 graphics.GraphicsDevice.Viewport.Width,

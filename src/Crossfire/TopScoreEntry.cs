@@ -9,7 +9,7 @@ namespace Crossfire
 		public string Gamertag;
 		public long Score;
 		public int Stages;
-		public int RankAtLastPageFill { get; internal set; }
+		public int RankAtLastPageFill;
 
 		public TopScoreEntry(string gamertag, long score, int stages)
 		{

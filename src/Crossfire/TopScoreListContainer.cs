@@ -13,8 +13,6 @@ namespace Crossfire
 	/// </summary>
 	public class TopScoreListContainer : IOnlineSyncTarget
 	{
-		public const int PAGE_SIZE = 10;
-
 		private List<TopScoreEntry>[] lists;
 		private int max_entries;
 		private readonly object list_lock = new object();

@@ -12,7 +12,6 @@ namespace Detonator
         private SoundBank sounds;
         public BrivoLor game;
         private Cue musicCue=null;
-        public bool enabled = true;
 
         /// <summary>
         /// The wave and sound banks are built on the engine, so the engine must be created first.

@@ -185,7 +185,7 @@ namespace Detonator {
 
             foreach (EffectPass pass in refraction_effect.CurrentTechnique.Passes) {
                 pass.Apply();
-                // GetTexture is called only after the device has been pointed back at the back buffer.
+                // normal_target is set here only after the device has been pointed at frame_target.
                 // A render target's texture cannot be sampled while it is still bound as the target
                 // being drawn to.
                 // previous_frame is the frame resolved at the end of the last draw. Refraction

@@ -30,7 +30,6 @@ namespace Detonator
         };
 
         public Vector2 focus;
-        public Vector2 edge_buffer;
         public Vector2 edge_buffer_scaled;
         public Vector2 world_topleft;
         public Vector2 world_bottomright;
@@ -57,7 +56,6 @@ namespace Detonator
         public void InitializeCamera(Vector2 f, Vector2 eb, Vector2 w1, Vector2 w2, Vector2 sc, float s)
         {
             focus = f;
-            edge_buffer = eb;
             world_topleft = w1;
             world_bottomright = w2;
             screen_center = sc;

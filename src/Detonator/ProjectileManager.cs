@@ -23,25 +23,21 @@ namespace Detonator
             }
             this.player_sorter = new int[ProjectileManager.MAX_PROJECTILES];
             this.enemy_sorter = new int[ProjectileManager.MAX_PROJECTILES];
-            this.sorter = new int[ProjectileManager.MAX_PROJECTILES];
         }
 
         /// <summary>
-        /// Rebuilds index lists of live shots: sorter for all, plus separate enemy and player
-        /// lists. Only the first num_enemy_projectiles and num_player_projectiles entries are
+        /// Rebuilds index lists of live shots: separate enemy and player lists. Only the first
+        /// num_enemy_projectiles and num_player_projectiles entries are
         /// current; older entries past those counts stay in the arrays.
         /// </summary>
         public void SortProjectiles()
         {
-            int numAlive = 0;
             int enemyCount = 0;
             int playerCount = 0;
             for (int i = 0; i < ProjectileManager.MAX_PROJECTILES; i++)
             {
                 if (this.projectile[i].alive)
                 {
-                    this.sorter[numAlive] = i;
-                    numAlive++;
                     // Anything not ENEMY counts as a player shot.
                     if (this.projectile[i].team == TeamType.ENEMY)
                     {
@@ -153,8 +149,6 @@ namespace Detonator
         public Projectile[] projectile;
         public int[] enemy_sorter;
         public int[] player_sorter;
-
-        public int[] sorter;
 
         public BrivoLor game;
     }

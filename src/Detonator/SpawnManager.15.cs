@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using MG_Helpers;
 
 namespace Detonator
 {
@@ -129,8 +128,7 @@ namespace Detonator
 
 
 		/// <summary>
-		/// Rotation r counts eighth turns, so r = 2 is a quarter turn. Some level files pass a fifth
-		/// argument, always null; nothing reads it.
+		/// Rotation r counts eighth turns, so r = 2 is a quarter turn.
 		/// </summary>
 		public void AddEnemy(float x, float y, int r, EnemyType et, object unused = null)
 		{
@@ -160,34 +158,26 @@ namespace Detonator
 			game.blocker_manager.CreateBreakableBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius);
 		}
 
-		/// <summary>
-		/// halfTile makes a corner half a 100-unit lattice tile (OBJECT_SIZE), whatever radius is
-		/// given.
-		/// </summary>
 		public void AddBlockerCornerUL(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
-			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.UPPER_LEFT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
 		public void AddBlockerCornerUR(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
-			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.UPPER_RIGHT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
 		public void AddBlockerCornerLL(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
-			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.LOWER_LEFT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}
 
 		public void AddBlockerCornerLR(float x, float y, float radius = 50, bool trap = false, bool halfTile = false)
 		{
-			if (halfTile) radius = Globals.OBJECT_SIZE;
 			int blocker_id = game.blocker_manager.CreateCornerBlocker(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y, radius, CornerType.LOWER_RIGHT);
 			game.blocker_manager.blocker[blocker_id].trap = trap;
 		}

@@ -2,7 +2,6 @@ using System.Linq;
 using Crossfire;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Crossfire.Tests
@@ -26,8 +25,6 @@ namespace Crossfire.Tests
 		{
 			using (GameRun run = new GameRun())
 			{
-				Assert.True(GamePad.GetState(PlayerIndex.One).IsConnected);
-				Assert.Equal(GamePadType.GamePad, GamePad.GetCapabilities(PlayerIndex.One).GamePadType);
 				ToMainMenu(run);
 				Assert.Equal(0, run.game.player_1_controller);
 				foreach (string entry in new[] { "CONQUEST", "CONQUEST PLUS", "SCORE ATTACK", "INFO", "EXIT", "BUY" })

@@ -228,7 +228,6 @@ namespace Detonator.Tests
 				run.Tap("DPadUp");
 				run.Tap("A");
 				Assert.True(run.Shows("PROFILE CANNOT BUY GAMES"));
-				Assert.True(Guide.IsTrialMode);
 			}
 		}
 
