@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
@@ -12,6 +13,7 @@ namespace Crossfire
         private SoundBank sounds;
         public CrossfireGame game;
         private Cue musicCue=null;
+        private List<Cue> playingCues = new List<Cue>();
         public bool enabled = true;
 
         /// <summary>
@@ -49,18 +51,39 @@ namespace Crossfire
 
    
         /// <summary>
-        /// Fire-and-forget: no Cue is kept, and nothing plays while option_sfx is off.
+        /// The Cue is kept so StopCue can reach it, and nothing plays while option_sfx is off.
         /// </summary>
         public void PlayCue(String cueName)
         {
             if(game.option_sfx)
-            sounds.PlayCue(cueName);
+            {
+                PruneCues();
+                Cue cue = GetCue(cueName);
+                cue.Play();
+                playingCues.Add(cue);
+            }
         }
 
         public void StopCue(String cueName)
         {
-            Cue cue = GetCue(cueName);
-            cue.Stop(AudioStopOptions.Immediate);
+            foreach (Cue cue in playingCues.Where(c => !c.IsDisposed && c.Name == cueName))
+            {
+                cue.Stop(AudioStopOptions.Immediate);
+                cue.Dispose();
+            }
+            PruneCues();
+            if (musicCue != null && musicCue.Name == cueName)
+            {
+                musicCue.Stop(AudioStopOptions.Immediate);
+                StopMusic();
+            }
+        }
+
+        private void PruneCues()
+        {
+            foreach (Cue cue in playingCues.Where(c => !c.IsDisposed && c.IsStopped))
+                cue.Dispose();
+            playingCues.RemoveAll(c => c.IsDisposed);
         }
 
         public void PlayMusic(String cueName)
@@ -108,6 +131,9 @@ namespace Crossfire
                 if (disposing)
                 {
                     StopMusic();
+                    foreach (Cue cue in playingCues.Where(c => !c.IsDisposed))
+                        cue.Dispose();
+                    playingCues.Clear();
                     if (sounds != null)
                     {
                         sounds.Dispose();
