@@ -411,8 +411,8 @@ namespace Crossfire
 
 		public void ResetScore()
 		{
-			// A two-player game starts with a score of 5 instead of 0.
-			score_total = player_manager.num_players == 2 ? 5 : 0;
+			// Every game starts with a score of 0.
+			score_total = 0;
 			saved_score = 0;
 			next_score = 100000;
 			total_kills = 0;

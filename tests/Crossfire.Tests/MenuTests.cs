@@ -69,6 +69,7 @@ namespace Crossfire.Tests
 				run.Tap("A");
 				run.Until(() => run.game.game_state == GameState.GS_GAMEPLAY && run.game.player_manager.player[1].alive);
 				Assert.True(run.game.player_manager.player[0].alive);
+				Assert.Equal(0, run.game.score_total);
 			}
 		}
 
