@@ -1180,12 +1180,16 @@ namespace Crossfire
 					// index counts the free slots in this row, and the enemy's own slot may be
 					// among them. If index is 0 the row is full, and dest_col[0] holds a value
 					// left from earlier.
-					byte num = game.RandomByteRange (0, (byte)index);
-					// This clamp does not stop num from equalling index, which is one past the
-					// last free slot written on this call.
-					if (num > index)
+					if (index == 0)
 					{
-						num = (byte)index;
+						break;
+					}
+					byte num = game.RandomByteRange (0, (byte)index);
+					// This clamp keeps num below index, within the free slots written on this
+					// call.
+					if (num >= index)
+					{
+						num = (byte)(index - 1);
 					}
 					// The old grid cell is cleared before the new column is set, so row_enemy
 					// never lists this enemy twice.
