@@ -52,7 +52,9 @@ namespace Crossfire
         /// </summary>
         public int CreateItem(Vector2 pos, ItemType pt, int r, int c)
         {
-            if (num_items < MAX_ITEMS)
+            if (next_item < 0)
+                FindNextItem();
+            if (num_items < MAX_ITEMS && next_item >= 0)
             {
                 item[next_item].Create(pos, next_item, pt, r, c);
                 num_items++;

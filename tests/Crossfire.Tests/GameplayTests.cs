@@ -86,6 +86,12 @@ namespace Crossfire.Tests
 				// the rest of the wave is gone at once
 				run.game.enemy_manager.DestroyAll();
 				run.Until(() => run.game.wave_num == 2 && run.game.enemy_manager.num_enemies > 0, 400);
+
+				// a full item pool takes items again once they are gone
+				for (int i = 0; i < ItemManager.MAX_ITEMS; i++)
+					run.game.item_manager.CreateItem(p.position, ItemType.ORB, -1, -1);
+				run.game.item_manager.DestroyAll();
+				Assert.NotEqual(-1, run.game.item_manager.CreateItem(p.position, ItemType.ORB, -1, -1));
 			}
 		}
 
