@@ -394,12 +394,18 @@ namespace Detonator
                 SaveGameData();
                 try
                 {
-                    // Any old file is removed before writing, so if the save fails there may be no
-                    // file at all.
-                    if (saveDevice.FileExists(fileName1))
-                        saveDevice.Delete(fileName1);
+                    // The data is first written to a temporary file, and the old file is removed
+                    // only after that write succeeds.
+                    bool success = saveDevice.Save(fileName1 + ".tmp", SerializeSaveData);
+                    if (success)
+                    {
+                        if (saveDevice.FileExists(fileName1))
+                            saveDevice.Delete(fileName1);
 
-                    bool success = saveDevice.Save(fileName1, SerializeSaveData);
+                        success = saveDevice.Save(fileName1, SerializeSaveData);
+                        if (success)
+                            saveDevice.Delete(fileName1 + ".tmp");
+                    }
 
                     if (success)
                         Trace.WriteLine("Saved game data.");
