@@ -757,7 +757,7 @@ namespace Detonator
 						dist = (float)Math.Sqrt(dist);
 						offset = offset / dist;
 					
-						dist = (range - dist) / range; //will be between 0.0 and 1.0
+						dist = Math.Max(0.0f, (range - dist) / range); //will be between 0.0 and 1.0
 				
 						//bosses will handle this oddly, just make sure to never explode with a huge amount of damage near the boss
 						enemy_manager.enemy[i].ApplyDamage(damage * dist, position, -offset);
