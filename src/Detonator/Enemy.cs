@@ -996,6 +996,8 @@ namespace Detonator
                         break;
                     case EnemyType.BOSS2:
                         break;
+                    case EnemyType.ROCKET:
+                        break;
                     default:
                         // Types with no firing pattern get a delay long enough that this branch
                         // effectively never repeats.
@@ -1160,8 +1162,8 @@ namespace Detonator
                         {
                             stage = 2;
                             // refire is reused here as the burn length in frames. MaybeFire counts
-                            // it down every frame through the default branch (ROCKET has no firing
-                            // case), and the else branch below ends the burn when it reaches 0.
+                            // it down every frame (its ROCKET case leaves the value alone), and
+                            // the else branch below ends the burn when it reaches 0.
                             refire = game.RandomRange(180f, 240f);
                             AddMotion(game.AngleToVector(rotation) * 0.3f * game.d_enemy_move[game.difficulty]);
                             game.particle_manager[3].CreateSimpleExplosion(position, 3, color, color2, 0.25f, 0.02f, 0.025f, 1f, 1.5f, 0.4f);
@@ -1739,6 +1741,10 @@ namespace Detonator
                         p = target_dir / P;
                         target_dir = p;
                     }
+                }
+                else
+                {
+                    target_mod = 0f;
                 }
             }
             // Applied every frame using the cached direction and factor, even on frames where they

@@ -154,6 +154,30 @@ namespace Detonator.Tests
 		}
 
 		[Fact]
+		public void A_rocket_that_launches_at_the_ship_burns_out_and_rests()
+		{
+			using (GameRun run = new GameRun())
+			{
+				BrivoLor game = run.game;
+				Player p = NewGame(run, 1);
+				Vector2 start = At(50, 500);
+				Enemy rocket = game.enemy_manager.enemy[game.enemy_manager.CreateEnemy(start, 0f, EnemyType.ROCKET)];
+
+				// The rocket is held where it started and the ship 400 units above it: near enough
+				// to launch it, never hit.
+				Func<bool, bool> hold = done =>
+				{
+					rocket.position = start;
+					p.position = game.player_manager.avg_position = start - Vector2.UnitY * 400f;
+					return done;
+				};
+				run.Until(() => hold(rocket.stage == 2), 200);
+				run.Until(() => hold(rocket.stage == 0), 300);
+				Assert.True(rocket.alive);
+			}
+		}
+
+		[Fact]
 		public void Dying_shows_the_death_menu_whose_first_choice_restarts_the_level()
 		{
 			using (GameRun run = new GameRun())
