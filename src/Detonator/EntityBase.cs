@@ -361,9 +361,9 @@ namespace Detonator {
                         // and the object is pushed back toward the centre.
                         if (dist_sq > ((b.size - this.size - corner_size) * (b.size - this.size - corner_size))) {
                             if (this.entity_type != EntityType.PROJECTILE) {
-                                // Unlike the other laser checks, this inner side has no
+                                // Like the other laser checks, this inner side keeps the
                                 // wave-multiple-of-15 limit.
-                                if (this.entity_type == EntityType.PLAYER && ((Player)this).ammo_keys > 0 && !b.dying) {
+                                if (this.entity_type == EntityType.PLAYER && ((Player)this).ammo_keys > 0 && !b.dying && this.game.wave_num % 15 != 0) {
                                     ((Player)this).UseKey();
                                     b.Deactivate();
                                 }
