@@ -283,7 +283,7 @@ namespace Detonator
 
             for (int i = 0; i < PlayerManager.MAX_PLAYERS; i++)
             {
-                if (game.player_manager.player[i].alive == true && game.player_manager.player[i].alpha > 0f)
+                if (alive == true && game.player_manager.player[i].alive == true && game.player_manager.player[i].alpha > 0f)
                 {
                     diff = game.player_manager.player[i].position - position;
                     float difflen = diff.LengthSquared();
