@@ -188,6 +188,11 @@ namespace Crossfire
 				// The owning manager's count drops exactly once per element, because alive is
 				// cleared in the same step and this branch requires alive to be true.
 				this.game.ui_manager[this.owner].num_elements--;
+				// A full pool left next_element at -1, so the slot freed here is found again.
+				if (this.game.ui_manager[this.owner].next_element < 0)
+				{
+					this.game.ui_manager[this.owner].FindNextElement();
+				}
 			}
 			switch (this.type)
 			{

@@ -263,6 +263,10 @@ namespace Detonator
                     {
                         alive = false;
                         game.ui_manager[owner].num_elements--;
+                        // A full pool left next_element at -1, so the slot freed here is
+                        // found again.
+                        if (game.ui_manager[owner].next_element < 0)
+                            game.ui_manager[owner].FindNextElement();
                     }
                 }
             }
