@@ -463,7 +463,7 @@ namespace Crossfire
             float collision_check = locked ? 0.25f : 1.0f;
             for (int i = 0; i < PlayerManager.MAX_PLAYERS; i++)
             {
-                if (game.player_manager.player[i].alive && game.player_manager.player[i].alpha > 0f)
+                if (alive && game.player_manager.player[i].alive && game.player_manager.player[i].alpha > 0f)
                 {
                     relative = game.player_manager.player[i].position - position;
                     rel_length = relative.LengthSquared();
