@@ -300,17 +300,20 @@ namespace Crossfire
 				try
 				{
 					// We want to overwrite this file, so delete any
-					// files which already exist by this name.
-					if (saveDevice.FileExists(fileName1))
+					// files which already exist by this name, but only
+					// once the data has been written to a temporary file.
+					bool success = saveDevice.Save(fileName1 + ".tmp", SerializeSaveData);
+					if (success && saveDevice.FileExists(fileName1))
 					{
 						saveDevice.Delete(fileName1);
 					}
-					if (!saveDevice.Save(fileName1, SerializeSaveData))
+					if (!success || !saveDevice.Save(fileName1, SerializeSaveData))
 					{
 						Trace.WriteLine("Failed to save file.");
 					}
 					else
 					{
+						saveDevice.Delete(fileName1 + ".tmp");
 						Trace.WriteLine("Saved game data.");
 					}
 				}
