@@ -156,7 +156,7 @@ namespace Crossfire
                     st *= shake_strength[i];
                     shake += ProcessShake(shake_type[i], time, st);
                     // Time advances one sixtieth of a second per call, not by elapsed game time.
-                    shake_time[i] += 0.016666668f;
+                    shake_time[i] += CrossfireGame.FRAMETIME;
                 }
             }
         }

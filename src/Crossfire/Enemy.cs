@@ -77,11 +77,11 @@ namespace Crossfire
 			movement = Vector2.Zero;
 			speed = 0.0f;
 			fade_in = true;
-			rotation = 3.14159274f;
+			rotation = CrossfireGame.DEGREES_180;
 			flash = 0.0f;
 			// The pulse phase is set by column, 2π/12 apart, so the pulse ripples across the 12
 			// columns. Column 3 gives π/2.
-			pulse_offset = c / 12f * (2f * 3.14159274f);
+			pulse_offset = c / 12f * (2f * CrossfireGame.DEGREES_180);
 			pulse_out = 0.0f;
 			scale.X = 0.3f;
 			scale.Y = 0.3f;
@@ -504,7 +504,7 @@ namespace Crossfire
 					// Moves the drawn position to the centre of the 2x2 block. Update applies the
 					// same 29 px offset every frame while locked.
 					position += (Vector2.One * 29f);
-					game.particle_manager [3].CreateSpreadGradient (position, 40f, 10f, 10, 1.57079637f, 0.5f, 2.5f, color2, color3, -0.025f, -0.02f, 0.3f, 0.8f, 1.1f);
+					game.particle_manager [3].CreateSpreadGradient (position, 40f, 10f, 10, CrossfireGame.DEGREES_90, 0.5f, 2.5f, color2, color3, -0.025f, -0.02f, 0.3f, 0.8f, 1.1f);
 					// The sound_* counters cap how often a cue plays. Each cue is skipped once its
 					// counter reaches the limit, which is 1 here and 2 for hits.
 					if (game.sound_mega_spawn < 1)
@@ -521,7 +521,7 @@ namespace Crossfire
 				}
 				else
 				{
-					game.particle_manager [3].CreateSpreadGradient (position, 20f, 5f, 10, 1.57079637f, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
+					game.particle_manager [3].CreateSpreadGradient (position, 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
 					if ((type == EnemyType.UFO1) || (type == EnemyType.UFO2))
 					{
 						game.audio.PlayCue ("enemy_spawn_ufo");
@@ -617,7 +617,7 @@ namespace Crossfire
 							Vector2 orb_pos = Vector2.Zero;
 							// Orbs are spaced evenly on a 10 px ring from a random start angle.
 							// With orb_count 6 they sit 60 degrees apart.
-							float start_angle = game.RandomRange (0f, (float)(2.0 * 3.1415927410125732));
+							float start_angle = game.RandomRange (0f, CrossfireGame.DEGREES_360);
 							int i = 0;
 							while (i < orb_count)
 							{
@@ -639,8 +639,8 @@ namespace Crossfire
 						game.particle_manager [3].CreateGradientDebris (position, (int)(40f * exp_modifier), 3.5f, 4.5f, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 45f);
 						game.particle_manager [0].CreateDotExplosion (position, (int)(50f * exp_modifier), 0.5f * exp_modifier, 1.5f * exp_modifier, color4, color3, -0.012f, -0.01f);
 						game.particle_manager [1].CreateStreakExplosion (position, (int)(70f * exp_modifier), 7f, 9f, color3, color2, -0.012f, -0.01f, (((Vector2.UnitX * 0.25f) + (Vector2.UnitY * 0.4f))));
-						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), 1.57079637f, 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), (3.14159274f + 1.57079637f), 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
+						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
+						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
 						game.player_manager.ExplosionShake (position, 1f);
 						game.camera.PlayShake (CameraShakeType.ENEMY_DESTROY, 1f, false);
 					}
@@ -649,22 +649,22 @@ namespace Crossfire
 						game.particle_manager [1].CreateStreakExplosion (position, (game.running_slow ? 30 : 40), 3f, 5f, color3, color2, -0.01f, -0.007f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.3f))));
 						game.particle_manager [3].CreateGradientDebris (position, (int)(20f * exp_modifier), 0.8f * exp_modifier, 1.2f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 5f);
 						game.particle_manager [0].CreateDotExplosion (position, (int)(30f * exp_modifier), 0.3f * exp_modifier, 0.7f * exp_modifier, color4, color3, -0.015f, -0.012f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), 1.57079637f, 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), (3.14159274f + 1.57079637f), 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
+						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
+						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
 					}
 					if (type == EnemyType.MINE)
 					{
 						// A 7-shot fan spaced 2π/16 apart, about 157 degrees in all. It starts
 						// within 45 degrees of +90 or -90 degrees, depending on the side of the
 						// killing shot.
-						float angle = game.RandomRange (0f, (float)(3.1415927410125732 / 4.0));
+						float angle = game.RandomRange (0f, CrossfireGame.DEGREES_45);
 						if (!alternate)
 						{
-							angle += 1.57079637f;
+							angle += CrossfireGame.DEGREES_90;
 						}
 						else
 						{
-							angle -= 1.57079637f;
+							angle -= CrossfireGame.DEGREES_90;
 						}
 						int i = 0;
 						while (i < 7)
@@ -677,14 +677,14 @@ namespace Crossfire
 					{
 						if (type == EnemyType.MEGABLOCKER)
 						{
-							float angle = game.RandomRange (0f, (float)(3.1415927410125732 / 4.0));
+							float angle = game.RandomRange (0f, CrossfireGame.DEGREES_45);
 							if (!alternate)
 							{
-								angle += 1.57079637f;
+								angle += CrossfireGame.DEGREES_90;
 							}
 							else
 							{
-								angle -= 1.57079637f;
+								angle -= CrossfireGame.DEGREES_90;
 							}
 							int i = 0;
 							while (i < 7)
@@ -761,7 +761,7 @@ namespace Crossfire
 						{
 							// Counts down one 60 fps frame, so flip_delay is in seconds. The flip
 							// sound plays as the countdown ends.
-							flip_delay = Math.Max (flip_delay - 0.0166666675f, 0f);
+							flip_delay = Math.Max (flip_delay - CrossfireGame.FRAMETIME, 0f);
 							if ((flip_delay <= 0f) && (game.sound_flip < 1))
 							{
 								game.sound_flip++;
@@ -811,14 +811,14 @@ namespace Crossfire
 				}
 				else
 				{
-					rotation = 3.14159274f;
+					rotation = CrossfireGame.DEGREES_180;
 				}
 			}
 			else
 			{
 				// MEGASPINNER rotates steadily in place of flipping, wrapped into 0 to 2π. Its
 				// shots follow the current rotation.
-				rotation = ((rotation + (0.002f * game.row_manager.accelerator)) % (2f * 3.14159274f));
+				rotation = ((rotation + (0.002f * game.row_manager.accelerator)) % (2f * CrossfireGame.DEGREES_180));
 			}
 			if (((super) && (type != EnemyType.SUPERVISOR)))
 			{
@@ -890,7 +890,7 @@ namespace Crossfire
 					{
 						Vector2 offset = (Vector2.UnitY * 15f);
 						game.projectile_manager.CreateEnemyProjectile ((position + offset), rotation, false, 4f, game.EnemyColor2Alt (0f), game.EnemyColor1Alt (0.5f), 0.1f);
-						game.projectile_manager.CreateEnemyProjectile ((position - offset), (rotation + 3.14159274f), false, 4f, game.EnemyColor2Alt (0f), game.EnemyColor1Alt (0.5f), 0.1f);
+						game.projectile_manager.CreateEnemyProjectile ((position - offset), (rotation + CrossfireGame.DEGREES_180), false, 4f, game.EnemyColor2Alt (0f), game.EnemyColor1Alt (0.5f), 0.1f);
 						refire = game.RandomRange (250f, 400f);
 						break;
 					}
@@ -905,7 +905,7 @@ namespace Crossfire
 						else
 						{
 							offset = (game.AngleToVector (rotation) * -50f);
-							game.projectile_manager.CreateEnemyProjectile ((position + offset), (rotation + 3.14159274f), false, 6.5f, color3, color2, 0.12f);
+							game.projectile_manager.CreateEnemyProjectile ((position + offset), (rotation + CrossfireGame.DEGREES_180), false, 6.5f, color3, color2, 0.12f);
 						}
 						alternate = !alternate;
 						refire = game.RandomRange (15f, 20f);
@@ -927,7 +927,7 @@ namespace Crossfire
 							int i = 0;
 							while (i < 5)
 							{
-								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 10f)), (rotation + 3.14159274f + ((2 - i) * 0.12f)), false, 5f, color3, color2, 0.1f);
+								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 10f)), (rotation + CrossfireGame.DEGREES_180 + ((2 - i) * 0.12f)), false, 5f, color3, color2, 0.1f);
 								i++;
 							}
 						}
@@ -956,11 +956,11 @@ namespace Crossfire
 						Vector2 offset = (Vector2.UnitX * (flipped ? 30f : -30f));
 						if (alternate)
 						{
-							game.projectile_manager.CreateEnemyProjectile ((position + offset), (rotation + 3.14159274f), false, 4.5f, color3, color2, 0.1f);
+							game.projectile_manager.CreateEnemyProjectile ((position + offset), (rotation + CrossfireGame.DEGREES_180), false, 4.5f, color3, color2, 0.1f);
 						}
 						else
 						{
-							game.projectile_manager.CreateEnemyProjectile ((position - offset), (rotation + 3.14159274f), false, 4.5f, color3, color2, 0.1f);
+							game.projectile_manager.CreateEnemyProjectile ((position - offset), (rotation + CrossfireGame.DEGREES_180), false, 4.5f, color3, color2, 0.1f);
 						}
 						alternate = !alternate;
 						refire = game.RandomRange (10f, 15f);
@@ -972,7 +972,7 @@ namespace Crossfire
 						Vector2 offset = (Vector2.UnitY * (flipped ? -26f : 26f));
 						if (game.RandomBool ())
 						{
-							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 15f, 3f, 1, ((1.57079637f + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.3f, 0.6f);
+							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 15f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.3f, 0.6f);
 						}
 						break;
 					}
@@ -982,7 +982,7 @@ namespace Crossfire
 						Vector2 offset = (Vector2.UnitY * (flipped ? -48f : 48f));
 						if (game.RandomBool ())
 						{
-							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 20f, 3f, 1, ((1.57079637f + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.6f, 0.9f);
+							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 20f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.6f, 0.9f);
 						}
 						break;
 					}
@@ -993,7 +993,7 @@ namespace Crossfire
 						// fire_time, counted in seconds, runs out. Then it waits 190 to 230.
 						refire = 1f;
 						game.particle_manager [4].CreateFlareExplosion (position, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
-						fire_time = Math.Max (0f, (fire_time - 0.0166666675f));
+						fire_time = Math.Max (0f, (fire_time - CrossfireGame.FRAMETIME));
 						if (fire_time <= 0f)
 						{
 							fire_time = game.RandomRange (1f, 1.5f);
@@ -1016,7 +1016,7 @@ namespace Crossfire
 						alternate = !alternate;
 						refire = 1f;
 						game.particle_manager [4].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
-						fire_time = Math.Max (0f, (fire_time - 0.0166666675f));
+						fire_time = Math.Max (0f, (fire_time - CrossfireGame.FRAMETIME));
 						if (fire_time <= 0f)
 						{
 							fire_time = game.RandomRange (1.5f, 2f);
@@ -1026,7 +1026,7 @@ namespace Crossfire
 					}
 					case EnemyType.MEGABLOCKER:
 					{
-						game.particle_manager [3].CreateSpreadGradient (position, 10f, 15f, 1, 1.57079637f, 1.5f, 3f, color, color3, -0.03f, -0.025f, 0.35f, 0.8f, 1f);
+						game.particle_manager [3].CreateSpreadGradient (position, 10f, 15f, 1, CrossfireGame.DEGREES_90, 1.5f, 3f, color, color3, -0.03f, -0.025f, 0.35f, 0.8f, 1f);
 						fire_time = Math.Max (0f, (fire_time - 0.0333333351f));
 						break;
 					}
@@ -1041,8 +1041,8 @@ namespace Crossfire
 							if (alternate)
 							{
 								offset = (Vector2.UnitY * 50f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 10f, 5f, 1, 1.57079637f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 10f, 5f, 1, 1.57079637f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
 							}
 							else
 							{
@@ -1062,8 +1062,8 @@ namespace Crossfire
 							}
 							else
 							{
-								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 50f)), (rotation + 3.14159274f + 0.1f), false, 3.5f, color3, color2, 0.1f);
-								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 50f)), (rotation + 3.14159274f - 0.1f), false, 3.5f, color3, color2, 0.1f);
+								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 50f)), (rotation + CrossfireGame.DEGREES_180 + 0.1f), false, 3.5f, color3, color2, 0.1f);
+								game.projectile_manager.CreateEnemyProjectile ((position - (Vector2.UnitY * 50f)), (rotation + CrossfireGame.DEGREES_180 - 0.1f), false, 3.5f, color3, color2, 0.1f);
 							}
 							refire2 = game.RandomRange (150f, 250f);
 						}
@@ -1078,8 +1078,8 @@ namespace Crossfire
 							if (alternate)
 							{
 								offset = (Vector2.UnitY * 24f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 5f, 1f, 1, 1.57079637f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 5f, 1f, 1, 1.57079637f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
 							}
 							else
 							{
@@ -1199,14 +1199,14 @@ namespace Crossfire
 					// Warping halves the remaining reload, so a warper fires sooner after moving.
 					refire *= 0.5f;
 					alpha = 0f;
-					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, 1.57079637f, 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
-					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, (3.14159274f + 1.57079637f), 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
+					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, CrossfireGame.DEGREES_90, 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
+					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
 					if (game.sound_warp < 1)
 					{
 						game.sound_warp++;
 						game.audio.PlayCue ("enemy_warp");
 					}
-					game.particle_manager [3].CreateSpreadGradient (game.row_manager.CalculatePosition (row, column), 20f, 5f, 10, 1.57079637f, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
+					game.particle_manager [3].CreateSpreadGradient (game.row_manager.CalculatePosition (row, column), 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
 					break;
 				}
 				case EnemyType.MEGABLOCKER:
@@ -1364,7 +1364,7 @@ namespace Crossfire
 						// with penetrating equal to 0 are blocked but not sent back.
 						if (penetrating < 0)
 						{
-							game.projectile_manager.CreateEnemyProjectile (pos, ((flipped ? 0f : 3.14159274f) + mod), true, 3f, color3, color2, 0.025f);
+							game.projectile_manager.CreateEnemyProjectile (pos, ((flipped ? 0f : CrossfireGame.DEGREES_180) + mod), true, 3f, color3, color2, 0.025f);
 						}
 						game.particle_manager [3].CreateGradientDebris (pos, (game.running_slow ? 5 : 10), 1.5f, 2f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 3f);
 						if (game.sound_deflect < 1)

@@ -110,7 +110,7 @@ namespace Crossfire
                 if (et == EnemyType.MEGASPINNER)
                 {
                     // Extra quarter turn (π/2), added on top of the rotation Create set.
-                    this.enemy[this.next_enemy].rotation += 1.5707964f;
+                    this.enemy[this.next_enemy].rotation += CrossfireGame.DEGREES_90;
                 }
                 this.num_enemies++;
                 int next_enemy = this.next_enemy;
@@ -243,7 +243,7 @@ namespace Crossfire
             {
                 if (this.enemy[i].alive && ((Math.Abs(this.enemy[i].column - c) <= 2) || (Math.Abs(this.enemy[i].row - r) <= 2)))
                 {
-                    if ((((Math.Abs((float)(this.enemy[i].position.X - pos.X)) < ((0x3a * range) + 15f)) && (Math.Abs((float)(this.enemy[i].position.Y - pos.Y)) < ((56f * range) + 15f))) && (((this.enemy[i].type != EnemyType.SUPERVISOR) && (this.enemy[i].type != EnemyType.MEGASHIELD)) && ((this.enemy[i].type != EnemyType.UFO1) && (this.enemy[i].type != EnemyType.UFO2)))))
+                    if ((((Math.Abs((float)(this.enemy[i].position.X - pos.X)) < ((RowManager.COLUMN_WIDTH * range) + 15f)) && (Math.Abs((float)(this.enemy[i].position.Y - pos.Y)) < ((RowManager.ROW_HEIGHT * range) + 15f))) && (((this.enemy[i].type != EnemyType.SUPERVISOR) && (this.enemy[i].type != EnemyType.MEGASHIELD)) && ((this.enemy[i].type != EnemyType.UFO1) && (this.enemy[i].type != EnemyType.UFO2)))))
                     {
                         this.enemy[i].super = true;
                     }

@@ -76,7 +76,7 @@ namespace Crossfire
         {
             // Decay is in alpha per second at a fixed 60 updates per second; decay 1.5 takes 0.025
             // alpha per frame, and a particle starting at 1 dies after 40 frames.
-            alpha -= (1f / 60f) * decay;
+            alpha -= CrossfireGame.FRAMETIME * decay;
             // While alpha is 1 or above the colour's own alpha byte stays as given, so starting
             // values above 1 hold full opacity longer.
             if (alpha < 1)

@@ -234,7 +234,7 @@ namespace Crossfire
 					{
 						vibr_left = Math.Max(vibr_left, num);
 						vibr_right = Math.Max(vibr_right, num2);
-						shake_time[i] += 1f / 60f;
+						shake_time[i] += CrossfireGame.FRAMETIME;
 					}
 					else
 					{
@@ -396,7 +396,7 @@ namespace Crossfire
 			game.particle_manager[1].CreateStreakExplosion(position, 80, 4.5f, 6f, color, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f);
 			game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.6f, 1f, 0.8f);
 			game.particle_manager[1].CreateDirectionalStreaks(position, 20f, 20f, 50, MathHelper.Pi / 2f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
-			game.particle_manager[1].CreateDirectionalStreaks(position, 20f, 20f, 50, 4.712389f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
+			game.particle_manager[1].CreateDirectionalStreaks(position, 20f, 20f, 50, CrossfireGame.DEGREES_270, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
 			PlayShake(VibrationType.PLAYER_DEATH, 0.5f, replace: false);
 			game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 0.5f, replace: true);
 			game.audio.PlayCue("player_damage");
@@ -443,11 +443,11 @@ namespace Crossfire
 				Vector2 vector;
 				if (flipped)
 				{
-					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(MathHelper.Pi / 2f, 4.712389f));
+					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(MathHelper.Pi / 2f, CrossfireGame.DEGREES_270));
 				}
 				else
 				{
-					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(4.712389f, 7.853982f));
+					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(CrossfireGame.DEGREES_270, 7.853982f));
 				}
 				game.item_manager.CreateItem(position + vector, ItemType.ORB, -1, -1);
 			}
@@ -483,7 +483,7 @@ namespace Crossfire
 						game.particle_manager[1].CreateDirectionalStreaks(position - Vector2.UnitY * num, 20f, num, 3, (float)Math.PI, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
 					}
 					PlayShake(VibrationType.PLAYER_HEAL, alpha, replace: false);
-					alpha = Math.Min(1f, alpha + 1f / 60f);
+					alpha = Math.Min(1f, alpha + CrossfireGame.FRAMETIME);
 					damage_flash = 121;
 					if (alpha == 1f)
 					{
@@ -493,7 +493,7 @@ namespace Crossfire
 					}
 				}
 				// pulse wraps at 2π, so pulse_out stays in 0..1.
-				pulse = (pulse + 0.05f) % 6.2831855f;
+				pulse = (pulse + 0.05f) % CrossfireGame.DEGREES_360;
 				pulse_out = 0.5f + (float)Math.Sin(pulse) * 0.5f;
 				refire = Math.Max(0, refire - 1);
 				meter_flash = Math.Max(0f, meter_flash - 0.0125f);
@@ -503,7 +503,7 @@ namespace Crossfire
 					// The shield lasts 11 s from StartShieldTimer. While it is up, it clears
 					// projectiles within 65 units each frame. The frame it expires, it clears a
 					// 550 unit radius once.
-					shield_timer = Math.Max(0f, shield_timer - 1f / 60f);
+					shield_timer = Math.Max(0f, shield_timer - CrossfireGame.FRAMETIME);
 					if (shield_timer > 0f)
 					{
 						game.particle_manager[3].CreateGradientDebris(position, 3, 0.25f, 0.75f, game.C_shield_color3, game.C_shield_color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 50f);
@@ -556,7 +556,7 @@ namespace Crossfire
 			}
 			else
 			{
-				respawn_delay = Math.Max(0f, respawn_delay - 1f / 60f);
+				respawn_delay = Math.Max(0f, respawn_delay - CrossfireGame.FRAMETIME);
 				if (respawn_delay <= 0f)
 				{
 					Respawn(CrossfireGame.ARENA_CENTER, player_num);
@@ -679,7 +679,7 @@ namespace Crossfire
 						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
 						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, 4.712389f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 						PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 					}
 					else
@@ -687,7 +687,7 @@ namespace Crossfire
 						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
 						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, 4.712389f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 						PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 					}
 				}
@@ -697,7 +697,7 @@ namespace Crossfire
 					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
 					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, 4.712389f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 					PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 				}
 				else
@@ -705,7 +705,7 @@ namespace Crossfire
 					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
 					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, 4.712389f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 					PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 				}
 			}

@@ -274,7 +274,7 @@ namespace Crossfire
 		public void MaybeExplode()
 		{
 			// Fixed step of 1/60 s, so one frame passes per call whatever the real frame time.
-			timer -= 0.016666668f;
+			timer -= CrossfireGame.FRAMETIME;
 			if (timer < 0f) {
 				Destroy(false);
 			}

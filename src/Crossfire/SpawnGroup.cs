@@ -98,7 +98,7 @@ namespace Crossfire
         {
             // Each call advances the timer by a fixed 1/60 second, whatever time really passed.
             // Spawn timing therefore assumes exactly one Update per frame at 60 frames per second.
-            timer += 0.016666668f;
+            timer += CrossfireGame.FRAMETIME;
 
             if (!done)
             {

@@ -152,7 +152,7 @@ namespace Crossfire
                 {
                     // This counts down one frame's worth, assuming Update runs 60 times a second,
                     // and clamps at zero so the ramp below never passes 1.0.
-                    game.time_bomb = Math.Max(0.0f, game.time_bomb - (1.0f / 60.0f));
+                    game.time_bomb = Math.Max(0.0f, game.time_bomb - CrossfireGame.FRAMETIME);
 
                     // For any time above two seconds, motion and music hold at a fifth of normal
                     // speed.
@@ -237,7 +237,7 @@ namespace Crossfire
 
             // The UFO timer slows with the row accelerator during a time bomb, but Math.Min keeps
             // it from ever running faster than real time when play speeds up.
-            ufo_timer -= (1.0f / 60.0f) * Math.Min(1.0f, game.row_manager.accelerator);
+            ufo_timer -= CrossfireGame.FRAMETIME * Math.Min(1.0f, game.row_manager.accelerator);
 
             //is it ready to spawn?
 

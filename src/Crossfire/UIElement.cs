@@ -175,12 +175,12 @@ namespace Crossfire
 					// Each call is one frame at a fixed 1/60 s step, so the default fade_speed of
 					// 1.5 brings alpha from 0 to 1 in 40 frames (about 0.67 s), and a speed of 3
 					// does it in 20 frames.
-					this.alpha = Math.Min(1f, this.alpha + this.fade_speed * 0.0166666675f);
+					this.alpha = Math.Min(1f, this.alpha + this.fade_speed * CrossfireGame.FRAMETIME);
 				}
 			}
 			else if (this.alpha > 0f)
 			{
-				this.alpha = Math.Max(0f, this.alpha - this.fade_speed * 0.0166666675f);
+				this.alpha = Math.Max(0f, this.alpha - this.fade_speed * CrossfireGame.FRAMETIME);
 			}
 			else if (this.fade_die && this.alive)
 			{
@@ -218,7 +218,7 @@ namespace Crossfire
 				{
 					// The phase wraps at 2π, so a flashing highlight pulses anim_state between 0
 					// and 0.8 about every 78 frames (6.28 / 0.08).
-					this.anim_state2 = (this.anim_state2 + 0.08f) % 6.28318548f;
+					this.anim_state2 = (this.anim_state2 + 0.08f) % CrossfireGame.DEGREES_360;
 					this.anim_state = 0.4f + 0.4f * (float)Math.Sin((double)this.anim_state2);
 				}
 				else if (this.anim_state > 0f)
@@ -231,7 +231,7 @@ namespace Crossfire
 				{
 					// The timer counts down in seconds at 1/60 per frame. When it reaches 0, the
 					// element starts its fade-out instead of disappearing at once.
-					this.death_timer = Math.Max(0f, this.death_timer - 0.0166666675f);
+					this.death_timer = Math.Max(0f, this.death_timer - CrossfireGame.FRAMETIME);
 					if (this.death_timer <= 0f)
 					{
 						this.FadeAndDie();
@@ -243,13 +243,13 @@ namespace Crossfire
 			case UIElementType.MENU_ITEM:
 				if (this.flash)
 				{
-					this.anim_state2 = (this.anim_state2 + 0.08f) % 6.28318548f;
+					this.anim_state2 = (this.anim_state2 + 0.08f) % CrossfireGame.DEGREES_360;
 					this.anim_state = 0.4f + 0.4f * (float)Math.Sin((double)this.anim_state2);
 					return;
 				}
 				// This parks the phase at π/2, the peak of the sine, so a highlight that starts
 				// flashing again begins at full brightness.
-				this.anim_state2 = 1.57079637f;
+				this.anim_state2 = CrossfireGame.DEGREES_90;
 				if (this.anim_state > 0f)
 				{
 					this.anim_state = Math.Max(0f, this.anim_state - 0.0666666701f);
@@ -257,20 +257,20 @@ namespace Crossfire
 				}
 				return;
 			case UIElementType.TITLE_CROSSFIRE:
-				this.anim_state2 = (this.anim_state2 + 0.04f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.04f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.TITLE_RALVELIA:
 				return;
 			case UIElementType.BACKGROUND_UI:
-				this.anim_state2 = (this.anim_state2 + 0.06f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.06f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.POWERUP_UI:
 				this.anim_state += 0.01f;
 				if (this.death_timer > 0f)
 				{
-					this.death_timer = Math.Max(0f, this.death_timer - 0.0166666675f);
+					this.death_timer = Math.Max(0f, this.death_timer - CrossfireGame.FRAMETIME);
 					if (this.death_timer <= 0f)
 					{
 						this.FadeAndDie();
@@ -293,11 +293,11 @@ namespace Crossfire
 			case UIElementType.CREDIT_TITLE:
 				// For credits, the sine phase is kept in anim_state and the resulting 0–1 pulse in
 				// anim_state2, which is the reverse of most other types.
-				this.anim_state = (this.anim_state + 0.05f) % 6.28318548f;
+				this.anim_state = (this.anim_state + 0.05f) % CrossfireGame.DEGREES_360;
 				this.anim_state2 = 0.5f + (float)Math.Sin((double)this.anim_state) * 0.5f;
 				// anim_state4 is a start delay in seconds. Until it runs out, the credit is held
 				// invisible (alpha forced to 0) and does not scroll.
-				this.anim_state4 = Math.Max(0f, this.anim_state4 - 0.0166666675f);
+				this.anim_state4 = Math.Max(0f, this.anim_state4 - CrossfireGame.FRAMETIME);
 				if (this.anim_state4 <= 0f)
 				{
 					this.position.Y -= 0.75f;
@@ -310,7 +310,7 @@ namespace Crossfire
 				// includes exactly 0. FadeAndDie is called when the timer equals 0.
 				if (this.death_timer > -1f)
 				{
-					this.death_timer = Math.Max(0f, this.death_timer - 0.0166666675f);
+					this.death_timer = Math.Max(0f, this.death_timer - CrossfireGame.FRAMETIME);
 					if (this.death_timer == 0f)
 					{
 						this.FadeAndDie();
@@ -380,7 +380,7 @@ namespace Crossfire
 				}
 				return;
 			case UIElementType.CONTROLS:
-				this.anim_state2 = (this.anim_state2 + 0.06f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.06f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				if (this.alpha >= 1f)
 				{
@@ -391,15 +391,15 @@ namespace Crossfire
 				}
 				return;
 			case UIElementType.GAMEOVER:
-				this.anim_state2 = (this.anim_state2 + 0.06f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.06f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.CONGRATS:
-				this.anim_state2 = (this.anim_state2 + 0.08f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.08f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.CONTROL_NUM:
-				this.anim_state2 = (this.anim_state2 + 0.06f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.06f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.HELP_UI:
@@ -409,24 +409,24 @@ namespace Crossfire
 			case UIElementType.HELP1:
 			case UIElementType.HELP2:
 			case UIElementType.HELP3:
-				this.anim_state2 = (this.anim_state2 + 0.04f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.04f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
 			case UIElementType.SCOREBOARD:
-				this.anim_state2 = (this.anim_state2 + 0.04f) % 6.28318548f;
+				this.anim_state2 = (this.anim_state2 + 0.04f) % CrossfireGame.DEGREES_360;
 				this.anim_state = 0.5f + 0.5f * (float)Math.Sin((double)this.anim_state2);
 				return;
             case UIElementType.UPGRADE_PLAYER:
-                this.anim_state = (this.anim_state + 0.05f) % 6.28318548f;
+                this.anim_state = (this.anim_state + 0.05f) % CrossfireGame.DEGREES_360;
                 this.anim_state2 = 0.5f + (float)Math.Sin((double)this.anim_state) * 0.5f;
-                this.anim_state3 = Math.Max(0f, this.anim_state3 - 0.0166666675f);
+                this.anim_state3 = Math.Max(0f, this.anim_state3 - CrossfireGame.FRAMETIME);
                 return;
             case UIElementType.UPGRADE_BG:
                 return;
             default:
                 return;
 			}
-			this.anim_state2 = (this.anim_state2 + 0.08f) % 6.28318548f;
+			this.anim_state2 = (this.anim_state2 + 0.08f) % CrossfireGame.DEGREES_360;
 			this.anim_state = 0.4f + 0.4f * (float)Math.Sin((double)this.anim_state2);
 		}
 

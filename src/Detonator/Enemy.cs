@@ -1049,7 +1049,7 @@ namespace Detonator
                 case (EnemyType.TANK):
                     SmoothTurnTowardsPlayer((0.02f + level * 0.02f) * game.d_enemy_turn[game.difficulty], 0.02f * level * game.d_enemy_turn[game.difficulty]);
                     // fire_time is in seconds, assuming 60 updates per second.
-                    fire_time -= 0.0166666666666f; //1 second
+                    fire_time -= BrivoLor.FRAMETIME; //1 second
                     if (fire_time < 0f)
                     {
                         // When the burst timer runs out, the next burst starts 60 to 90 frames
@@ -1061,7 +1061,7 @@ namespace Detonator
                     break;
                 case (EnemyType.PULSAR):
                     SmoothTurnTowardsPlayer(0.06f * game.d_enemy_turn[game.difficulty], 0.03f * game.d_enemy_turn[game.difficulty]);
-                    fire_time -= 0.0166666666666f; //1 second
+                    fire_time -= BrivoLor.FRAMETIME; //1 second
                     if (fire_time < 0f)
                     {
                         // The pulse only fires with a player within 250 units. Otherwise fire_time
@@ -1097,7 +1097,7 @@ namespace Detonator
                     // frame (25 frames) and then arms stage 3.
                     if (stage == 0 || stage == 3)
                     {
-                        fire_time -= 0.0166666666666f; //1 second
+                        fire_time -= BrivoLor.FRAMETIME; //1 second
                         if (fire_time <= 0f)
                         {
                             stage = 1;
@@ -1146,7 +1146,7 @@ namespace Detonator
                 case (EnemyType.ROCKET):
                     if (stage == 0)
                     {
-                        fire_time = Math.Max(0, fire_time - 0.0166666666666f);
+                        fire_time = Math.Max(0, fire_time - BrivoLor.FRAMETIME);
                         if (fire_time <= 0)
                         {
                             stage = 1;
@@ -1195,7 +1195,7 @@ namespace Detonator
                 case (EnemyType.BOSS1):
                     //Health meter
                     UpdateHealthMeter();
-                    fire_time += 0.0166666666666f; //1 second
+                    fire_time += BrivoLor.FRAMETIME; //1 second
                     // BOSS1 cycles 0 -> 1 -> 10 -> 2 -> 3 -> 4 -> 5 -> 0. Stage 0 raises the
                     // shield and sets a drift. Stage 1 tracks the player for 3 seconds. Stage 10
                     // is a half-second pause. Stage 2 drops the shield and bursts once. Stages 3
@@ -1269,7 +1269,7 @@ namespace Detonator
                                     // 0.7853982 is PI / 4, and times 0.5 it is PI / 8. The 16
                                     // leapers land 22.5 degrees apart, a full circle 100 units
                                     // out. Each one is skipped once 80 enemies exist.
-                                    angle = r * 0.7853982f * 0.5f;
+                                    angle = r * BrivoLor.DEGREES_45 * 0.5f;
                                     norm = game.AngleToVector(angle);
                                     game.enemy_manager.CreateEnemy(position + norm * 100f, angle, EnemyType.LEAPER);
                                 }
@@ -1312,7 +1312,7 @@ namespace Detonator
                 case (EnemyType.BOSS2):
                     //Health meter
                     UpdateHealthMeter();
-                    fire_time += 0.0166666666666f; //1 second
+                    fire_time += BrivoLor.FRAMETIME; //1 second
                     // BOSS2 cycles 0 -> 1 -> 2 -> 3 -> 0. Stage 0 fires homing fans for 3 seconds.
                     // Stage 1 strafes for 4 seconds, switching side each cycle. Stage 2 fades out,
                     // drops swarmers and warps. Stage 3 fades in.
@@ -1382,7 +1382,7 @@ namespace Detonator
                                         // therefore wrap past a full circle, so the last eight
                                         // share angles with the first eight. The random 20 to 50
                                         // radius keeps them from stacking exactly.
-                                        angle = i * 0.5235988f;
+                                        angle = i * BrivoLor.DEGREES_30;
                                         norm = game.AngleToVector(angle);
                                         game.enemy_manager.CreateEnemy(position + norm * game.RandomRange(20f, 50f), angle, EnemyType.SWARM);
                                     }

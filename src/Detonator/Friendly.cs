@@ -141,7 +141,7 @@ namespace Detonator
         public void Update()
         {
             // Fixed 1/60 step, so timings assume Update runs 60 times per second.
-            respawn_timer = Math.Max(0.0f, respawn_timer - (1.0f / 60.0f));
+            respawn_timer = Math.Max(0.0f, respawn_timer - BrivoLor.FRAMETIME);
 
             // Each respawn spends one of the owner's drone ammo. No respawn while the owner is
             // dead or has exited.

@@ -262,7 +262,7 @@ namespace Detonator
             {
                 if(alpha < 1f)
                 {
-                    alpha = Math.Min(1f, (alpha + 1f / 60f * fade_speed));
+                    alpha = Math.Min(1f, (alpha + BrivoLor.FRAMETIME * fade_speed));
                 }
             }
 

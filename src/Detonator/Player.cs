@@ -139,7 +139,7 @@ namespace Detonator
                             rm = System.Math.Max(rm, r);
                             // Time advances by a fixed 1/60 s per call, so envelope times assume
                             // the game calls this once per frame at 60 Hz.
-                            shake_time[i] += 1.0f / 60.0f;
+                            shake_time[i] += BrivoLor.FRAMETIME;
                         }
                         else
                         {
@@ -560,7 +560,7 @@ namespace Detonator
                 }
                 else
                 {
-                    damage_timer = System.Math.Max(0, damage_timer - 1.0f / 60.0f);
+                    damage_timer = System.Math.Max(0, damage_timer - BrivoLor.FRAMETIME);
                     if (damage_timer > 0)
                     {
                         damage_flash = true;
@@ -589,7 +589,7 @@ namespace Detonator
             }
             else
             {
-                respawn_delay = System.Math.Max(0, respawn_delay - 1.0f / 60.0f);
+                respawn_delay = System.Math.Max(0, respawn_delay - BrivoLor.FRAMETIME);
                 if (respawn_delay <= 0)
                 {
                     Respawn(BrivoLor.ARENA_CENTER, player_num);

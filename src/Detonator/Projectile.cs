@@ -532,7 +532,7 @@ namespace Detonator
 		public void MaybeExplode()
 		{
 			// Assumes a fixed 60 updates per second.
-			timer -= 1f / 60f;
+			timer -= BrivoLor.FRAMETIME;
 
 			if (timer < 0)
 				Destroy(false);

@@ -685,7 +685,7 @@ namespace Detonator
         public void PlayerStart(float x, float y, int r = 0)
         {
             game.player_manager.CreatePlayers(BrivoLor.ARENA_CENTER + Vector2.UnitX * x + Vector2.UnitY * y,
-                0.7853982f * r);
+                BrivoLor.DEGREES_45 * r);
 
         }
 
