@@ -134,7 +134,7 @@ namespace Crossfire
 		{
 			// The orb's horizontal spread grows with state_timer, at ±300 units per unit of timer.
 			// Its vertical offset is random between -50 and BORDERS_THICK.
-			Vector2 position = (Vector2.UnitY * ((float)ARENA_CENTER.Y + this.RandomRange(-50f, BORDERS_THICK))) + (Vector2.UnitX * ((float)ARENA_CENTER.X + this.RandomRange(this.state_timer * -300f, this.state_timer * 300f)));
+			Vector2 position = (Vector2.UnitY * (ARENA_CENTER.Y + this.RandomRange(-50f, BORDERS_THICK))) + (Vector2.UnitX * (ARENA_CENTER.X + this.RandomRange(this.state_timer * -300f, this.state_timer * 300f)));
 			int num = this.item_manager.CreateItem(position, ItemType.ORB, -1, -1);
 			if (num > -1)
 			{
@@ -400,7 +400,7 @@ namespace Crossfire
 					// texture cannot be read while it is bound as a target.
 					this.graphics.GraphicsDevice.Textures[1] = this.normal_target;
 					this.graphics.GraphicsDevice.Textures[2] = this.previous_frame;
-					this.sprite_batch.Draw(this.refraction_target, new Rectangle(0, 0, this.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth, (int)this.graphics.GraphicsDevice.PresentationParameters.BackBufferHeight), Color.White);
+					this.sprite_batch.Draw(this.refraction_target, new Rectangle(0, 0, this.graphics.GraphicsDevice.PresentationParameters.BackBufferWidth, this.graphics.GraphicsDevice.PresentationParameters.BackBufferHeight), Color.White);
 				}
 			}
 			this.sprite_batch.End();
@@ -434,18 +434,18 @@ namespace Crossfire
 						rectangle.Width = 128;
 						rectangle.Y = 64 - (int)(this.enemy_manager.enemy[j].alpha * 64f);
 						rectangle.Height = (int)(this.enemy_manager.enemy[j].alpha * 128f);
-						origin = (this.texture_centers[(int)this.enemy_manager.enemy[j].texture_index4].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[(int)this.enemy_manager.enemy[j].texture_index4].Y * this.enemy_manager.enemy[j].alpha));
+						origin = (this.texture_centers[this.enemy_manager.enemy[j].texture_index4].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[this.enemy_manager.enemy[j].texture_index4].Y * this.enemy_manager.enemy[j].alpha));
 					}
 					else
 					{
 						rectangle.Y = 0;
 						rectangle.Height = 128;
 						rectangle.Width = 128;
-						origin = this.texture_centers[(int)this.enemy_manager.enemy[j].texture_index4];
+						origin = this.texture_centers[this.enemy_manager.enemy[j].texture_index4];
 					}
 					Color color2 = Color.White;
 					color2.A = (byte)(this.enemy_manager.enemy[j].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[(int)this.enemy_manager.enemy[j].texture_index4], this.PositionTransform(this.enemy_manager.enemy[j].position), rectangle, color2, this.enemy_manager.enemy[j].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[j].scale * 1f), this.enemy_manager.enemy[j].sprite_flip, 0f);
+					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[j].texture_index4], this.PositionTransform(this.enemy_manager.enemy[j].position), rectangle, color2, this.enemy_manager.enemy[j].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[j].scale * 1f), this.enemy_manager.enemy[j].sprite_flip, 0f);
 				}
 			}
 		}
@@ -547,25 +547,25 @@ namespace Crossfire
 						rectangle.Width = 128;
 						rectangle.Y = 64 - (int)(this.enemy_manager.enemy[i].alpha * 64f);
 						rectangle.Height = (int)(this.enemy_manager.enemy[i].alpha * 128f);
-						origin = (this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index].Y * this.enemy_manager.enemy[i].alpha));
+						origin = (this.texture_centers[this.enemy_manager.enemy[i].texture_index].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[this.enemy_manager.enemy[i].texture_index].Y * this.enemy_manager.enemy[i].alpha));
 					}
 					else
 					{
 						rectangle.Y = 0;
 						rectangle.Height = 128;
 						rectangle.Width = 128;
-						origin = this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index];
+						origin = this.texture_centers[this.enemy_manager.enemy[i].texture_index];
 					}
 					if (this.enemy_manager.enemy[i].super_fade > 0f && this.enemy_manager.enemy[i].type != EnemyType.SUPERVISOR)
 					{
 						Color color = Color.Lerp(this.C_super_color1, this.C_super_color2, this.enemy_manager.enemy[i].pulse_out);
 						color.A = (byte)(this.enemy_manager.enemy[i].super_fade * this.enemy_manager.enemy[i].alpha * 255f);
-						this.sprite_batch.Draw(this.textures[(int)this.enemy_manager.enemy[i].texture_index3], this.PositionTransform(this.enemy_manager.enemy[i].position), null, color, this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index3], this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
+						this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index3], this.PositionTransform(this.enemy_manager.enemy[i].position), null, color, this.enemy_manager.enemy[i].rotation, this.texture_centers[this.enemy_manager.enemy[i].texture_index3], this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
 					}
 					Color color2 = Color.Lerp(this.enemy_manager.enemy[i].color, this.enemy_manager.enemy[i].color2, this.enemy_manager.enemy[i].pulse_out * 0.5f);
 					color2 = Color.Lerp(color2, this.enemy_manager.enemy[i].color3, this.enemy_manager.enemy[i].flash);
 					color2.A = (byte)(this.enemy_manager.enemy[i].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[(int)this.enemy_manager.enemy[i].texture_index], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, color2, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
+					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, color2, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
 				}
 			}
 		}
@@ -583,19 +583,19 @@ namespace Crossfire
 						rectangle.Width = 128;
 						rectangle.Y = 64 - (int)(this.enemy_manager.enemy[i].alpha * 64f);
 						rectangle.Height = (int)(this.enemy_manager.enemy[i].alpha * 128f);
-						origin = (this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index2].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index2].Y * this.enemy_manager.enemy[i].alpha));
+						origin = (this.texture_centers[this.enemy_manager.enemy[i].texture_index2].X * Vector2.UnitX) + (Vector2.UnitY * (this.texture_centers[this.enemy_manager.enemy[i].texture_index2].Y * this.enemy_manager.enemy[i].alpha));
 					}
 					else
 					{
 						rectangle.Y = 0;
 						rectangle.Height = 128;
 						rectangle.Width = 128;
-						origin = this.texture_centers[(int)this.enemy_manager.enemy[i].texture_index2];
+						origin = this.texture_centers[this.enemy_manager.enemy[i].texture_index2];
 					}
 					Color color = Color.Lerp(this.enemy_manager.enemy[i].color3, this.enemy_manager.enemy[i].color2, this.enemy_manager.enemy[i].pulse_out);
 					color = Color.Lerp(color, Color.White, this.enemy_manager.enemy[i].flash);
 					color.A = (byte)(this.enemy_manager.enemy[i].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[(int)this.enemy_manager.enemy[i].texture_index2], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, color, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
+					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index2], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, color, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
 					if (this.enemy_manager.enemy[i].alpha < 1f)
 					{
 						// As the enemy fades in, the two side streaks grow further apart and get

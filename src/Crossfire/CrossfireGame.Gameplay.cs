@@ -80,7 +80,7 @@ namespace Crossfire
                         {
                             if (wave_num % 5 != 1)
                             {
-                                wave_num = (int)((wave_num - 1) / 5) * 5 + 1;
+                                wave_num = ((wave_num - 1) / 5) * 5 + 1;
                             }
                         }
 
@@ -257,7 +257,7 @@ namespace Crossfire
                             // (capped at 100). This is recomputed every frame until the wave
                             // clears.
                             time_bonus = Math.Max(0, (int)(30 - wave_timer)) * 500;
-                            orb_drop_count = Math.Min(100, (int)(time_bonus / 100));
+                            orb_drop_count = Math.Min(100, (time_bonus / 100));
                         }
                         // The wave clears only when spawning has finished and no enemies remain.
                         // Clearing and dying can happen on the same frame. Death is checked after

@@ -1152,7 +1152,7 @@ namespace Crossfire
 					position.X = (position.X + (movement.X * Math.Min (1f, game.row_manager.accelerator)));
 					// 1280 is the screen width used here. A UFO that leaves it is removed quietly,
 					// with no reward.
-					if ((position.X < 0f) || (position.X > (float)1280))
+					if ((position.X < 0f) || (position.X > CrossfireGame.VIEWPORT_WIDTH))
 					{
 						Destroy (true);
 					}
@@ -1298,7 +1298,7 @@ namespace Crossfire
 					// Turning toward the far half is staggered by row and by distance from the
 					// centre columns. For example, row 2, column 8 gives 0.1*3 + 0.016667*2, which
 					// is about 0.33 seconds.
-					flip_delay = (((float)(0.1f * (5 - row)) + (0.016667f * ((column > 5) ? (column - 6) : (5 - column)))));
+					flip_delay = ((0.1f * (5 - row) + (0.016667f * ((column > 5) ? (column - 6) : (5 - column)))));
 					return;
 				}
 			}
@@ -1310,7 +1310,7 @@ namespace Crossfire
 					fade_in = false;
 					// This is the mirror of the delay above. Row 0 reacts first when turning to
 					// face the near half.
-					flip_delay = (((float)(0.1f * row) + (0.016667f * ((column > 5) ? (column - 6) : (5 - column)))));
+					flip_delay = ((0.1f * row + (0.016667f * ((column > 5) ? (column - 6) : (5 - column)))));
 				}
 			}
 		}

@@ -243,7 +243,7 @@ namespace Crossfire
             {
                 if (this.enemy[i].alive && ((Math.Abs(this.enemy[i].column - c) <= 2) || (Math.Abs(this.enemy[i].row - r) <= 2)))
                 {
-                    if ((((Math.Abs((float)(this.enemy[i].position.X - pos.X)) < ((RowManager.COLUMN_WIDTH * range) + 15f)) && (Math.Abs((float)(this.enemy[i].position.Y - pos.Y)) < ((RowManager.ROW_HEIGHT * range) + 15f))) && (((this.enemy[i].type != EnemyType.SUPERVISOR) && (this.enemy[i].type != EnemyType.MEGASHIELD)) && ((this.enemy[i].type != EnemyType.UFO1) && (this.enemy[i].type != EnemyType.UFO2)))))
+                    if ((((Math.Abs(this.enemy[i].position.X - pos.X) < ((RowManager.COLUMN_WIDTH * range) + 15f)) && (Math.Abs(this.enemy[i].position.Y - pos.Y) < ((RowManager.ROW_HEIGHT * range) + 15f))) && (((this.enemy[i].type != EnemyType.SUPERVISOR) && (this.enemy[i].type != EnemyType.MEGASHIELD)) && ((this.enemy[i].type != EnemyType.UFO1) && (this.enemy[i].type != EnemyType.UFO2)))))
                     {
                         this.enemy[i].super = true;
                     }

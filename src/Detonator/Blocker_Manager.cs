@@ -374,7 +374,7 @@ namespace Detonator
                 }
                 else
                 {
-                    game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 2f, box.Y, 2, (float)0f, -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.Y, 0.003f * box.Y);
+                    game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 2f, box.Y, 2, 0f, -0.2f, 0.2f, color, game.C_enemy_red3, -0.02f, -0.015f, 0.35f, 0.002f * box.Y, 0.003f * box.Y);
                 }
             }
         }

@@ -35,44 +35,44 @@ namespace Detonator
             }
             for(int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
                 index = projectile_manager.enemy_sorter[i];
-                sprite_batch.Draw(textures[(int)projectile_manager.projectile[index].texture_index], PositionTransform(projectile_manager.projectile[index].position), null, projectile_manager.projectile[index].color, projectile_manager.projectile[index].rotation, texture_centers[(int)projectile_manager.projectile[index].texture_index], ScaleTransform(projectile_manager.projectile[index].scale), SpriteEffects.None, 0);
+                sprite_batch.Draw(textures[projectile_manager.projectile[index].texture_index], PositionTransform(projectile_manager.projectile[index].position), null, projectile_manager.projectile[index].color, projectile_manager.projectile[index].rotation, texture_centers[projectile_manager.projectile[index].texture_index], ScaleTransform(projectile_manager.projectile[index].scale), SpriteEffects.None, 0);
             }
             for(int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
                 index = projectile_manager.enemy_sorter[i];
                 // The second layer uses its own texture, colour and scale (texture_index2, color2,
                 // scale2).
-                sprite_batch.Draw(textures[(int)projectile_manager.projectile[index].texture_index2], PositionTransform(projectile_manager.projectile[index].position), null, projectile_manager.projectile[index].color2, projectile_manager.projectile[index].rotation, texture_centers[(int)projectile_manager.projectile[index].texture_index2], ScaleTransform(projectile_manager.projectile[index].scale2), SpriteEffects.None, 0);
+                sprite_batch.Draw(textures[projectile_manager.projectile[index].texture_index2], PositionTransform(projectile_manager.projectile[index].position), null, projectile_manager.projectile[index].color2, projectile_manager.projectile[index].rotation, texture_centers[projectile_manager.projectile[index].texture_index2], ScaleTransform(projectile_manager.projectile[index].scale2), SpriteEffects.None, 0);
             }
         }
         private void DrawParticlesBack() {
             ParticleManager p_m = particle_manager[(int)ParticleType.DOT];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
-                    sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
             p_m = particle_manager[(int)ParticleType.STREAK];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
-                    sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
             p_m = particle_manager[(int)ParticleType.GRADIENT];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
-                    sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
             p_m = particle_manager[(int)ParticleType.RING_THIN];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
-                    sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
             p_m = particle_manager[(int)ParticleType.RING_THICK];
             for(int i = 0; i < p_m.MAX_PARTICLES; i++) {
                 if(p_m.particle[i].alive) {
-                    sprite_batch.Draw(textures[(int)p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[p_m.texture_index], PositionTransform(p_m.particle[i].position), null, p_m.particle[i].color, p_m.particle[i].rotation, texture_centers[p_m.texture_index], ScaleTransform(p_m.particle[i].scale), SpriteEffects.None, 0);
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace Detonator
                             // Adds 0.01 rad per drawn frame and wraps at a full turn, so the angle
                             // stays bounded.
                             blocker_manager.blocker[i].sprite_rotation = (blocker_manager.blocker[i].sprite_rotation + .01f) % DEGREES_360;
-                            float s = (float)(blocker_manager.blocker[i].size);
+                            float s = blocker_manager.blocker[i].size;
                             // A new random blend is picked every frame, so the laser flickers
                             // between C_ff1 and C_ff2. The 0.2 floor keeps it from sitting fully
                             // on C_ff1.
@@ -184,8 +184,8 @@ namespace Detonator
                             // Two copies of the ring spin in opposite directions at slightly
                             // different sizes. With s = 100, the inner one is drawn at 0.94 ×
                             // scale and the outer one at 1.10 × scale.
-                            sprite_batch.Draw(textures[(int)blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position), null, c3, blocker_manager.blocker[i].sprite_rotation, texture_centers[(int)blocker_manager.blocker[i].texture_index], ScaleTransform(blocker_manager.blocker[i].scale * ((s - 8f + 2.0f) / s)), SpriteEffects.None, 0);
-                            sprite_batch.Draw(textures[(int)blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position), null, c4, -blocker_manager.blocker[i].sprite_rotation, texture_centers[(int)blocker_manager.blocker[i].texture_index], ScaleTransform(blocker_manager.blocker[i].scale) * ((s + 8f + 2.0f) / s), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position), null, c3, blocker_manager.blocker[i].sprite_rotation, texture_centers[blocker_manager.blocker[i].texture_index], ScaleTransform(blocker_manager.blocker[i].scale * ((s - 8f + 2.0f) / s)), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position), null, c4, -blocker_manager.blocker[i].sprite_rotation, texture_centers[blocker_manager.blocker[i].texture_index], ScaleTransform(blocker_manager.blocker[i].scale) * ((s + 8f + 2.0f) / s), SpriteEffects.None, 0);
                             break;
                         case BlockerType.LASER_BOX:
                             // Offsets the two strips 8 units across the box's long axis. A
@@ -201,8 +201,8 @@ namespace Detonator
                             }
                             c1.A = (byte)(255f * blocker_manager.blocker[i].death_timer);
                             c2.A = c1.A;
-                            sprite_batch.Draw(textures[(int)blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position + p), null, c1, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
-                            sprite_batch.Draw(textures[(int)blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position - p), null, c2, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position + p), null, c1, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position - p), null, c2, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;
                     }
                 }
@@ -354,7 +354,7 @@ namespace Detonator
                     // The alpha is clamped to 255 so that an item alpha above 1 does not overflow
                     // the byte.
                     c.A = (byte)Math.Min(255, item_manager.item[i].alpha * 255f);
-                    sprite_batch.Draw(textures[(int)item_manager.item[i].texture_index2], PositionTransform(item_manager.item[i].position), null, c, item_manager.item[i].rotation, texture_centers[item_manager.item[i].texture_index2], ScaleTransform(item_manager.item[i].scale2), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[item_manager.item[i].texture_index2], PositionTransform(item_manager.item[i].position), null, c, item_manager.item[i].rotation, texture_centers[item_manager.item[i].texture_index2], ScaleTransform(item_manager.item[i].scale2), SpriteEffects.None, 0);
                 }
             }
         }
@@ -366,7 +366,7 @@ namespace Detonator
                     // The front layer flickers between color and color2 in the same way.
                     c = Color.Lerp(item_manager.item[i].color, item_manager.item[i].color2, RandomRange(0f, 1f));
                     c.A = (byte)Math.Min(255, item_manager.item[i].alpha * 255f);
-                    sprite_batch.Draw(textures[(int)item_manager.item[i].texture_index], PositionTransform(item_manager.item[i].position), null, c, item_manager.item[i].rotation, texture_centers[item_manager.item[i].texture_index], ScaleTransform(item_manager.item[i].scale), SpriteEffects.None, 0);
+                    sprite_batch.Draw(textures[item_manager.item[i].texture_index], PositionTransform(item_manager.item[i].position), null, c, item_manager.item[i].rotation, texture_centers[item_manager.item[i].texture_index], ScaleTransform(item_manager.item[i].scale), SpriteEffects.None, 0);
                 }
             }
         }

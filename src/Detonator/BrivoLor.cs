@@ -1010,53 +1010,53 @@ namespace Detonator
 			// "123,450". 1234567 becomes "12,345,670".
 			i *= 10; //after a 10 minute match, scores can still be just fine
 
-			if(i < (long)(1000000000))
+			if(i < 1000000000)
 			{
-				if(i < (long)1000000)
+				if(i < 1000000)
 				{
-					if(i < (long)1000)
+					if(i < 1000)
 						return i.ToString();
 					
-					str += (((i - i % (long)1000)/(long)1000)).ToString();
+					str += (((i - i % 1000)/1000)).ToString();
 					str += ",";
 					
-					str += PadThousandString(i % (long)1000);
+					str += PadThousandString(i % 1000);
 					
 					return str;
 				}
 				
-				str += (((i - i % (long)1000000)/(long)1000000)).ToString();
+				str += (((i - i % 1000000)/1000000)).ToString();
 				str += ","; 
 				// This takes the middle group only. For example 12345670 % 1000000 = 345670, minus
 				// 670, divided by 1000, gives 345.
-				str += PadThousandString(((i % (long)1000000) - (i % (long)1000))/(long)1000);
+				str += PadThousandString(((i % 1000000) - (i % 1000))/1000);
 				str += ",";
-				str += PadThousandString(i % (long)1000);
+				str += PadThousandString(i % 1000);
 
 				return str;
 			}
 
-			str += (((i - i % (long)1000000000)/(long)1000000000)).ToString();
+			str += (((i - i % 1000000000)/1000000000)).ToString();
 			str += ",";
 						
-			str += (PadThousandString((i % (long)1000000000 - i % (long)1000000)/(long)1000000));
+			str += (PadThousandString((i % 1000000000 - i % 1000000)/1000000));
 			str += ",";
 			
-			str += (PadThousandString((i % (long)1000000 - i % (long)1000)/(long)1000));
+			str += (PadThousandString((i % 1000000 - i % 1000)/1000));
 			str += ",";
 			
-			str += (PadThousandString(i % (long)1000));
+			str += (PadThousandString(i % 1000));
 			return str;
 		}
 		
 		public string PadThousandString(long i)
 		{
 			// This pads every group after the first to three digits. For example 7 gives "007" and
-			// 45 gives "045". The byte casts are just the numbers 100 and 10.
-			if(i >= (byte)(100))
+			// 45 gives "045".
+			if(i >= 100)
 				return i.ToString();
 			
-			if(i >= (byte)(10))
+			if(i >= 10)
 				return "0" + i.ToString();
 			
 			return "00" + i.ToString();

@@ -320,21 +320,21 @@ namespace Detonator {
             Vector2 position = Vector2.UnitY * 220.0f;
 
             Color c = Color.Lerp(C_ui_bg1, C_ui_bg2, 0.6f + bg_pulse_out * 0.4f);
-            c.A = (byte)192;
+            c.A = 192;
             sprite_batch.Draw(textures[(int)TextureList.RADIAN_LOGO1],
                 SCREEN_CENTER - position, null, c,
                 0.0f, texture_centers[(int)TextureList.RADIAN_LOGO1],
                 0.6f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(C_ui_bg2, C_ui_fg1, bg_pulse_out);
-            c.A = (byte)64;
+            c.A = 64;
             sprite_batch.Draw(textures[(int)TextureList.RADIAN_TITLE1],
                 SCREEN_CENTER - position, null, c,
                 0.0f, texture_centers[(int)TextureList.RADIAN_TITLE1],
                 0.8f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(C_ui_fg1, C_ui_fg2, bg_pulse_out);
-            c.A = (byte)192;
+            c.A = 192;
             sprite_batch.Draw(textures[(int)TextureList.RADIAN_TITLE2],
                 SCREEN_CENTER - position, null, c,
                 0.0f, texture_centers[(int)TextureList.RADIAN_TITLE2],
@@ -359,7 +359,7 @@ namespace Detonator {
             // The lower logo's fill fades toward C_ff1 as pulse_out rises, but never gets more
             // than 60 percent of the way there.
             c = Color.Lerp(C_ff1, C_ff2, 1.0f - pulse_out * 0.6f);
-            c.A = (byte)128;
+            c.A = 128;
             sprite_batch.Draw(textures[(int)TextureList.TITLE3],
                 SCREEN_CENTER - position, null, c,
                 0.0f, texture_centers[(int)TextureList.TITLE3],
@@ -371,7 +371,7 @@ namespace Detonator {
             Vector2 position = Vector2.UnitY * 130.0f;
 
             Color c = Color.White;
-            c.A = (byte)220;
+            c.A = 220;
             sprite_batch.Draw(textures[(int)TextureList.TITLE_NORMAL1],
                 SCREEN_CENTER - position, null, c,
                 0.0f, texture_centers[(int)TextureList.TITLE_NORMAL1],
@@ -447,7 +447,7 @@ namespace Detonator {
             // Fully opaque, so this first sprite covers the refraction target. This is why the
             // target needs no clear before it is drawn.
             Color c = Color.Lerp(C_ui_bg1, C_ui_bg2, 1.0f - bg_pulse_out * 0.45f);
-            c.A = (byte)255;
+            c.A = 255;
 
             // Despite its name, origin is passed in as the sprite's scale vector, here 3x on both
             // axes.

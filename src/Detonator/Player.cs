@@ -712,10 +712,10 @@ namespace Detonator
                     color3 = game.C_friendly3;
                     break;
                 case 1:
-                    color0 = new Microsoft.Xna.Framework.Color(0, (byte)110, (byte)60);
-                    color = new Microsoft.Xna.Framework.Color(10, (byte)160, (byte)135);
-                    color2 = new Microsoft.Xna.Framework.Color(40, (byte)195, (byte)190);
-                    color3 = new Microsoft.Xna.Framework.Color(60, (byte)240, (byte)245);
+                    color0 = new Microsoft.Xna.Framework.Color(0, 110, 60);
+                    color = new Microsoft.Xna.Framework.Color(10, 160, 135);
+                    color2 = new Microsoft.Xna.Framework.Color(40, 195, 190);
+                    color3 = new Microsoft.Xna.Framework.Color(60, 240, 245);
                     break;
                 case 2:
                     color0 = new Microsoft.Xna.Framework.Color(140, 0, 0);
