@@ -226,7 +226,7 @@ namespace Crossfire
 				// colours set through SetFinalWaveStars. The return skips the normal streaks, so
 				// only one set is spawned each update.
 				this.star_accel = Math.Min(5f, this.star_accel + 0.02f);
-				this.particle_manager[2].CreateStarStreaksRight(5, this.star_speed_min * this.star_accel, this.star_speed_max * this.star_accel, this.C_final1, this.C_final2, 0.5f, 0.7f, 0.35f, 0.01f, 0.05f);
+				this.particle_manager[(int)ParticleType.STAR].CreateStarStreaksRight(5, this.star_speed_min * this.star_accel, this.star_speed_max * this.star_accel, this.C_final1, this.C_final2, 0.5f, 0.7f, 0.35f, 0.01f, 0.05f);
 				return;
 			}
 			if (this.BonusWave())
@@ -239,7 +239,7 @@ namespace Crossfire
 			{
 				this.star_accel = Math.Max(1f, this.star_accel - 0.02f);
 			}
-			this.particle_manager[2].CreateStarStreaksRight(5, this.star_speed_min * this.star_accel, this.star_speed_max * this.star_accel, this.C_stars1, this.C_stars2, 0.5f, 0.7f, 0.35f, 0.01f, 0.05f);
+			this.particle_manager[(int)ParticleType.STAR].CreateStarStreaksRight(5, this.star_speed_min * this.star_accel, this.star_speed_max * this.star_accel, this.C_stars1, this.C_stars2, 0.5f, 0.7f, 0.35f, 0.01f, 0.05f);
 		}
 
 		public void SetFinalWaveStars(Color c1, Color c2)

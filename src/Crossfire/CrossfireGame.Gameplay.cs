@@ -746,16 +746,16 @@ namespace Crossfire
                 ui_manager[0].Update(true);
                 ui_manager[1].Update(true);
 
-                particle_manager[0].Update();
-                particle_manager[6].Update();
-                particle_manager[8].Update();
-                particle_manager[7].Update();
-                particle_manager[9].Update();
-                particle_manager[1].Update();
-                particle_manager[2].Update();
-                particle_manager[3].Update();
-                particle_manager[4].Update();
-                particle_manager[5].Update();
+                particle_manager[(int)ParticleType.DOT].Update();
+                particle_manager[(int)ParticleType.PLAYER1_FILL].Update();
+                particle_manager[(int)ParticleType.PLAYER1_OUTLINE].Update();
+                particle_manager[(int)ParticleType.PLAYER2_FILL].Update();
+                particle_manager[(int)ParticleType.PLAYER2_OUTLINE].Update();
+                particle_manager[(int)ParticleType.STREAK].Update();
+                particle_manager[(int)ParticleType.STAR].Update();
+                particle_manager[(int)ParticleType.GRADIENT].Update();
+                particle_manager[(int)ParticleType.FLARE].Update();
+                particle_manager[(int)ParticleType.SPARK].Update();
 
                 camera.Update();
 

@@ -373,7 +373,7 @@ namespace Crossfire
 
 			player_manager.UpdateVibration();
 
-			particle_manager[2].Update();
+			particle_manager[(int)ParticleType.STAR].Update();
 
 			BackgroundUpdate();
 
@@ -383,8 +383,8 @@ namespace Crossfire
 
 		#region Reset Gameplay
 		/// <summary>
-		/// Clears all play objects and score before a new game; particle_manager[2] is left alone,
-		/// as the menus keep updating it.
+		/// Clears all play objects and score before a new game; the STAR particle manager is left
+		/// alone, as the menus keep updating it.
 		/// </summary>
 		public void ResetGameplay()
 		{
@@ -394,15 +394,15 @@ namespace Crossfire
 			item_manager.DestroyAll();
 			spawn_manager.Reset();
 
-			particle_manager[0].DestroyAll();
-			particle_manager[6].DestroyAll();
-			particle_manager[8].DestroyAll();
-			particle_manager[7].DestroyAll();
-			particle_manager[9].DestroyAll();
-			particle_manager[1].DestroyAll();
-			particle_manager[3].DestroyAll();
-			particle_manager[4].DestroyAll();
-			particle_manager[5].DestroyAll();
+			particle_manager[(int)ParticleType.DOT].DestroyAll();
+			particle_manager[(int)ParticleType.PLAYER1_FILL].DestroyAll();
+			particle_manager[(int)ParticleType.PLAYER1_OUTLINE].DestroyAll();
+			particle_manager[(int)ParticleType.PLAYER2_FILL].DestroyAll();
+			particle_manager[(int)ParticleType.PLAYER2_OUTLINE].DestroyAll();
+			particle_manager[(int)ParticleType.STREAK].DestroyAll();
+			particle_manager[(int)ParticleType.GRADIENT].DestroyAll();
+			particle_manager[(int)ParticleType.FLARE].DestroyAll();
+			particle_manager[(int)ParticleType.SPARK].DestroyAll();
 
 			ResetScoreMultiplier();
 			ResetScore();

@@ -504,7 +504,7 @@ namespace Crossfire
 					// Moves the drawn position to the centre of the 2x2 block. Update applies the
 					// same 29 px offset every frame while locked.
 					position += (Vector2.One * 29f);
-					game.particle_manager [3].CreateSpreadGradient (position, 40f, 10f, 10, CrossfireGame.DEGREES_90, 0.5f, 2.5f, color2, color3, -0.025f, -0.02f, 0.3f, 0.8f, 1.1f);
+					game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (position, 40f, 10f, 10, CrossfireGame.DEGREES_90, 0.5f, 2.5f, color2, color3, -0.025f, -0.02f, 0.3f, 0.8f, 1.1f);
 					// The sound_* counters cap how often a cue plays. Each cue is skipped once its
 					// counter reaches the limit, which is 1 here and 2 for hits.
 					if (game.sound_mega_spawn < 1)
@@ -521,7 +521,7 @@ namespace Crossfire
 				}
 				else
 				{
-					game.particle_manager [3].CreateSpreadGradient (position, 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
+					game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (position, 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
 					if ((type == EnemyType.UFO1) || (type == EnemyType.UFO2))
 					{
 						game.audio.PlayCue ("enemy_spawn_ufo");
@@ -635,22 +635,22 @@ namespace Crossfire
 					}
 					if (mega)
 					{
-						game.particle_manager [3].CreateGradientDebris (position, (int)(30f * exp_modifier), 0.5f * exp_modifier, 0.8f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 35f);
-						game.particle_manager [3].CreateGradientDebris (position, (int)(40f * exp_modifier), 3.5f, 4.5f, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 45f);
-						game.particle_manager [0].CreateDotExplosion (position, (int)(50f * exp_modifier), 0.5f * exp_modifier, 1.5f * exp_modifier, color4, color3, -0.012f, -0.01f);
-						game.particle_manager [1].CreateStreakExplosion (position, (int)(70f * exp_modifier), 7f, 9f, color3, color2, -0.012f, -0.01f, (((Vector2.UnitX * 0.25f) + (Vector2.UnitY * 0.4f))));
-						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (position, (int)(30f * exp_modifier), 0.5f * exp_modifier, 0.8f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 35f);
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (position, (int)(40f * exp_modifier), 3.5f, 4.5f, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 45f);
+						game.particle_manager [(int)ParticleType.DOT].CreateDotExplosion (position, (int)(50f * exp_modifier), 0.5f * exp_modifier, 1.5f * exp_modifier, color4, color3, -0.012f, -0.01f);
+						game.particle_manager [(int)ParticleType.STREAK].CreateStreakExplosion (position, (int)(70f * exp_modifier), 7f, 9f, color3, color2, -0.012f, -0.01f, (((Vector2.UnitX * 0.25f) + (Vector2.UnitY * 0.4f))));
+						game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
+						game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 30f, 40f, (int)(30f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 14f, color2, color4, -0.015f, -0.012f, 0.3f, 0.6f, 0.9f);
 						game.player_manager.ExplosionShake (position, 1f);
 						game.camera.PlayShake (CameraShakeType.ENEMY_DESTROY, 1f, false);
 					}
 					else
 					{
-						game.particle_manager [1].CreateStreakExplosion (position, (game.running_slow ? 30 : 40), 3f, 5f, color3, color2, -0.01f, -0.007f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.3f))));
-						game.particle_manager [3].CreateGradientDebris (position, (int)(20f * exp_modifier), 0.8f * exp_modifier, 1.2f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 5f);
-						game.particle_manager [0].CreateDotExplosion (position, (int)(30f * exp_modifier), 0.3f * exp_modifier, 0.7f * exp_modifier, color4, color3, -0.015f, -0.012f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
-						game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
+						game.particle_manager [(int)ParticleType.STREAK].CreateStreakExplosion (position, (game.running_slow ? 30 : 40), 3f, 5f, color3, color2, -0.01f, -0.007f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.3f))));
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (position, (int)(20f * exp_modifier), 0.8f * exp_modifier, 1.2f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 5f);
+						game.particle_manager [(int)ParticleType.DOT].CreateDotExplosion (position, (int)(30f * exp_modifier), 0.3f * exp_modifier, 0.7f * exp_modifier, color4, color3, -0.015f, -0.012f);
+						game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), CrossfireGame.DEGREES_90, 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
+						game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 10f, 20f, (int)(10f * exp_modifier), (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 2f, 10f, color2, color4, -0.02f, -0.012f, 0.3f, 0.5f, 0.8f);
 					}
 					if (type == EnemyType.MINE)
 					{
@@ -720,10 +720,10 @@ namespace Crossfire
 					{
 						exp_modifier *= 0.75f;
 					}
-					game.particle_manager [1].CreateStreakExplosion (position, (int)(20f * exp_modifier), 5f, 8f, color3, color2, -0.015f, -0.01f, (((Vector2.UnitX * 0.25f) + (Vector2.UnitY * 0.4f))));
-					game.particle_manager [1].CreateStreakExplosion (position, 30, 4f, 5f, color3, color2, -0.01f, -0.007f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.3f))));
-					game.particle_manager [3].CreateGradientDebris (position, (int)(15f * exp_modifier), 0.8f * exp_modifier, 1.2f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 5f);
-					game.particle_manager [0].CreateDotExplosion (position, (int)(20f * exp_modifier), 0.3f * exp_modifier, 0.7f * exp_modifier, color3, color2, -0.015f, -0.012f);
+					game.particle_manager [(int)ParticleType.STREAK].CreateStreakExplosion (position, (int)(20f * exp_modifier), 5f, 8f, color3, color2, -0.015f, -0.01f, (((Vector2.UnitX * 0.25f) + (Vector2.UnitY * 0.4f))));
+					game.particle_manager [(int)ParticleType.STREAK].CreateStreakExplosion (position, 30, 4f, 5f, color3, color2, -0.01f, -0.007f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.3f))));
+					game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (position, (int)(15f * exp_modifier), 0.8f * exp_modifier, 1.2f * exp_modifier, color3, color2, -0.005f, -0.003f, 0.3f, 0.2f, 0.3f, -0.001f, 0.001f, 5f);
+					game.particle_manager [(int)ParticleType.DOT].CreateDotExplosion (position, (int)(20f * exp_modifier), 0.3f * exp_modifier, 0.7f * exp_modifier, color3, color2, -0.015f, -0.012f);
 				}
 			}
 		}
@@ -972,7 +972,7 @@ namespace Crossfire
 						Vector2 offset = (Vector2.UnitY * (flipped ? -26f : 26f));
 						if (game.RandomBool ())
 						{
-							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 15f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.3f, 0.6f);
+							game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 15f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.3f, 0.6f);
 						}
 						break;
 					}
@@ -982,7 +982,7 @@ namespace Crossfire
 						Vector2 offset = (Vector2.UnitY * (flipped ? -48f : 48f));
 						if (game.RandomBool ())
 						{
-							game.particle_manager [3].CreateSpreadGradient (((position + offset)), 20f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.6f, 0.9f);
+							game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 20f, 3f, 1, ((CrossfireGame.DEGREES_90 + angle_mod)), 0f, 0.5f, Color.White, color3, -0.03f, -0.02f, 0.3f, 0.6f, 0.9f);
 						}
 						break;
 					}
@@ -992,7 +992,7 @@ namespace Crossfire
 						// A BURNER with refire set to 1 fires a burner shot every frame until
 						// fire_time, counted in seconds, runs out. Then it waits 190 to 230.
 						refire = 1f;
-						game.particle_manager [4].CreateFlareExplosion (position, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
+						game.particle_manager [(int)ParticleType.FLARE].CreateFlareExplosion (position, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
 						fire_time = Math.Max (0f, (fire_time - CrossfireGame.FRAMETIME));
 						if (fire_time <= 0f)
 						{
@@ -1015,7 +1015,7 @@ namespace Crossfire
 						game.projectile_manager.CreateProjectile (offset, rotation, ProjectileType.ENEMY_BURNER, 0);
 						alternate = !alternate;
 						refire = 1f;
-						game.particle_manager [4].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
+						game.particle_manager [(int)ParticleType.FLARE].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (((Vector2.UnitX * 0.3f) + (Vector2.UnitY * 0.35f))), 8f);
 						fire_time = Math.Max (0f, (fire_time - CrossfireGame.FRAMETIME));
 						if (fire_time <= 0f)
 						{
@@ -1026,7 +1026,7 @@ namespace Crossfire
 					}
 					case EnemyType.MEGABLOCKER:
 					{
-						game.particle_manager [3].CreateSpreadGradient (position, 10f, 15f, 1, CrossfireGame.DEGREES_90, 1.5f, 3f, color, color3, -0.03f, -0.025f, 0.35f, 0.8f, 1f);
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (position, 10f, 15f, 1, CrossfireGame.DEGREES_90, 1.5f, 3f, color, color3, -0.03f, -0.025f, 0.35f, 0.8f, 1f);
 						fire_time = Math.Max (0f, (fire_time - 0.0333333351f));
 						break;
 					}
@@ -1041,14 +1041,14 @@ namespace Crossfire
 							if (alternate)
 							{
 								offset = (Vector2.UnitY * 50f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position - offset)), 10f, 5f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
 							}
 							else
 							{
 								offset = (Vector2.UnitX * 50f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 5f, 10f, 1, 0f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 5f, 10f, 1, 0f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 5f, 10f, 1, 0f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position - offset)), 5f, 10f, 1, 0f, 0f, 0.1f, color, color3, -0.03f, -0.02f, 0.35f, 0.6f, 0.7f);
 							}
 							alternate = !alternate;
 						}
@@ -1078,14 +1078,14 @@ namespace Crossfire
 							if (alternate)
 							{
 								offset = (Vector2.UnitY * 24f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position - offset)), 5f, 1f, 1, CrossfireGame.DEGREES_90, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
 							}
 							else
 							{
 								offset = (Vector2.UnitX * 24f);
-								game.particle_manager [3].CreateSpreadGradient (((position + offset)), 1f, 5f, 1, 0f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
-								game.particle_manager [3].CreateSpreadGradient (((position - offset)), 1f, 5f, 1, 0f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position + offset)), 1f, 5f, 1, 0f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
+								game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (((position - offset)), 1f, 5f, 1, 0f, 0f, 0.1f, color, color3, -0.015f, -0.01f, 0.35f, 0.3f, 0.4f);
 							}
 							alternate = !alternate;
 						}
@@ -1105,7 +1105,7 @@ namespace Crossfire
 						Vector2 offset = position;
 						if (game.RandomBool ())
 						{
-							game.particle_manager [4].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (Vector2.One * (0.4f - (refire * 0.0025f))), ((refire * 0.2f) + 6f));
+							game.particle_manager [(int)ParticleType.FLARE].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (Vector2.One * (0.4f - (refire * 0.0025f))), ((refire * 0.2f) + 6f));
 						}
 						game.projectile_manager.CreateProjectile (offset, rotation, ProjectileType.ENEMY_BURNER_LIGHT, 0);
 						alternate = !alternate;
@@ -1126,7 +1126,7 @@ namespace Crossfire
 						}
 						if (game.RandomBool ())
 						{
-							game.particle_manager [4].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (Vector2.One * (0.4f - (refire * 0.0025f))), ((refire * 0.2f) + 6f));
+							game.particle_manager [(int)ParticleType.FLARE].CreateFlareExplosion (offset, color, color2, 0.01f, 0.02f, (Vector2.One * (0.4f - (refire * 0.0025f))), ((refire * 0.2f) + 6f));
 						}
 						game.projectile_manager.CreateProjectile (offset, rotation, ProjectileType.ENEMY_BURNER_LIGHT, 0);
 						alternate = !alternate;
@@ -1135,7 +1135,7 @@ namespace Crossfire
 					{
 						if (((type == EnemyType.SPREAD) && (refire < 50f)) && (game.RandomBool ()))
 						{
-							game.particle_manager [4].CreateFlareExplosion (position, color, color2, 0.01f, 0.02f, (Vector2.One * (0.45f - (refire * 0.005f))), ((refire * 0.3f) + 6f));
+							game.particle_manager [(int)ParticleType.FLARE].CreateFlareExplosion (position, color, color2, 0.01f, 0.02f, (Vector2.One * (0.45f - (refire * 0.005f))), ((refire * 0.3f) + 6f));
 						}
 					}
 				}
@@ -1199,14 +1199,14 @@ namespace Crossfire
 					// Warping halves the remaining reload, so a warper fires sooner after moving.
 					refire *= 0.5f;
 					alpha = 0f;
-					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, CrossfireGame.DEGREES_90, 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
-					game.particle_manager [1].CreateDirectionalStreaks (position, 10f, 20f, 6, (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
+					game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 10f, 20f, 6, CrossfireGame.DEGREES_90, 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
+					game.particle_manager [(int)ParticleType.STREAK].CreateDirectionalStreaks (position, 10f, 20f, 6, (CrossfireGame.DEGREES_180 + CrossfireGame.DEGREES_90), 1f, 5f, color2, color4, -0.02f, -0.012f, 0.3f, 0.45f, 0.7f);
 					if (game.sound_warp < 1)
 					{
 						game.sound_warp++;
 						game.audio.PlayCue ("enemy_warp");
 					}
-					game.particle_manager [3].CreateSpreadGradient (game.row_manager.CalculatePosition (row, column), 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
+					game.particle_manager [(int)ParticleType.GRADIENT].CreateSpreadGradient (game.row_manager.CalculatePosition (row, column), 20f, 5f, 10, CrossfireGame.DEGREES_90, 0f, 1.5f, color2, color3, -0.02f, -0.015f, 0.3f, 0.6f, 0.9f);
 					break;
 				}
 				case EnemyType.MEGABLOCKER:
@@ -1366,7 +1366,7 @@ namespace Crossfire
 						{
 							game.projectile_manager.CreateEnemyProjectile (pos, ((flipped ? 0f : CrossfireGame.DEGREES_180) + mod), true, 3f, color3, color2, 0.025f);
 						}
-						game.particle_manager [3].CreateGradientDebris (pos, (game.running_slow ? 5 : 10), 1.5f, 2f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 3f);
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (pos, (game.running_slow ? 5 : 10), 1.5f, 2f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 3f);
 						if (game.sound_deflect < 1)
 						{
 							game.sound_deflect++;
@@ -1379,7 +1379,7 @@ namespace Crossfire
 				{
 					if (alternate)
 					{
-						game.particle_manager [3].CreateGradientDebris (pos, (game.running_slow ? 5 : 10), 1.5f, 2f, game.C_super_color2, game.C_super_color3, -0.02f, -0.012f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 5f);
+						game.particle_manager [(int)ParticleType.GRADIENT].CreateGradientDebris (pos, (game.running_slow ? 5 : 10), 1.5f, 2f, game.C_super_color2, game.C_super_color3, -0.02f, -0.012f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 5f);
 						if (game.sound_shield < 1)
 						{
 							game.sound_shield++;

@@ -169,9 +169,9 @@ namespace Crossfire
 
                         game.player_manager.player[p].AddPower(0.01f);
                         game.AddScoreNoBonus(25);
-                        game.particle_manager[1].CreateStreakExplosion(position, (game.running_slow ? 20 : 30), 4, 7, color, color2,
+                        game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, (game.running_slow ? 20 : 30), 4, 7, color, color2,
                             -0.02f, -0.012f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.3f);
-                        game.particle_manager[5].CreateSparkExplosion(position, (game.running_slow ? 15 : 20), 0, 2, 0.125f, color, color2,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, (game.running_slow ? 15 : 20), 0, 2, 0.125f, color, color2,
                             -0.005f, -0.004f);
                         // The pickup cue plays only while sound_ammo is below 1, and each play
                         // raises it. This limits how many dot cues can stack.
@@ -187,9 +187,9 @@ namespace Crossfire
                         // Powerups stay alive while they fade out. Update clears alive later
                         // without decrementing num_items again, because that was done below.
                         fade_die = true;
-                        game.particle_manager[1].CreateStreakExplosion(position, 100, 4, 7, color2, color3,
+                        game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 100, 4, 7, color2, color3,
                             -0.01f, -0.008f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
-                        game.particle_manager[5].CreateSparkExplosion(position, 100, 0, 4, 0.25f, color2, color3,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 100, 0, 4, 0.25f, color2, color3,
                             -0.012f, -0.01f);
                         int index = game.ui_manager[0].CreateUIElement(position, 8000, UIElementType.POWERUP_UI);
                         game.ui_manager[0].ui_element[index].death_timer = 1.75f;
@@ -197,7 +197,7 @@ namespace Crossfire
                         {
                             game.player_manager.player[p].AddPower(1f);
                             game.player_manager.player[p].meter_flash = 1.0f;
-                            game.particle_manager[5].CreateSparkExplosion(position, 100, 3.5f, 4.5f, 0.25f, color2, color3,
+                            game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 100, 3.5f, 4.5f, 0.25f, color2, color3,
                             -0.01f, -0.007f);
                             game.audio.PlayCue("pickup_superammo");
                             // player_index here picks the notice variant by powerup type: 0 for
@@ -207,7 +207,7 @@ namespace Crossfire
                         else if (type == ItemType.POWERUP_BOMB)
                         {
                             game.time_bomb = 8.5f;
-                            game.particle_manager[1].CreateStreakExplosion(position, 120, 3.5f, 4.5f, color2, color3,
+                            game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 120, 3.5f, 4.5f, color2, color3,
                                 -0.003f, -0.002f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.6f);
                             game.audio.PlayCue("pickup_slowdown");
                             game.ui_manager[0].ui_element[index].player_index = 1;
@@ -215,7 +215,7 @@ namespace Crossfire
                         else
                         {
                             game.player_manager.player[p].StartShieldTimer();
-                            game.particle_manager[3].CreateGradientDebris(position, 100, 3, 4, color2, color3, -0.03f, -0.02f, 0.35f, 0.5f, 0.7f, -0.01f, 0.01f, 20.0f);
+                            game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 100, 3, 4, color2, color3, -0.03f, -0.02f, 0.35f, 0.5f, 0.7f, -0.01f, 0.01f, 20.0f);
                             game.ui_manager[0].ui_element[index].player_index = 2;
                         }
 
@@ -230,9 +230,9 @@ namespace Crossfire
                     case ItemType.ORB:
                         alive = false;
                         // ammo extinguish!
-                        game.particle_manager[5].CreateSparkExplosion(position, (game.running_slow ? 10 : 15), 2, 3, 0.125f, color, color2,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, (game.running_slow ? 10 : 15), 2, 3, 0.125f, color, color2,
                             -0.01f, -0.007f);
-                        game.particle_manager[4].CreateFlareExplosion(position, color, color2, 0.03f, 0.04f, Vector2.UnitX * 0.15f + Vector2.UnitY * 0.2f, 3.0f);
+                        game.particle_manager[(int)ParticleType.FLARE].CreateFlareExplosion(position, color, color2, 0.03f, 0.04f, Vector2.UnitX * 0.15f + Vector2.UnitY * 0.2f, 3.0f);
 
                         break;
                     case ItemType.POWERUP_BOMB:
@@ -240,9 +240,9 @@ namespace Crossfire
                     case ItemType.POWERUP_SHIELD:
 
                         fade_die = true;
-                        game.particle_manager[5].CreateSparkExplosion(position, 80, 0, 3, 0.25f, color2, color3,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 80, 0, 3, 0.25f, color2, color3,
                             -0.01f, -0.008f);
-                        game.particle_manager[1].CreateStreakExplosion(position, 80, 3f, 6, color2, color3,
+                        game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 80, 3f, 6, color2, color3,
                             -0.01f, -0.008f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.4f);
 
                         break;
@@ -338,9 +338,9 @@ namespace Crossfire
             // Only powerups get a spawn burst. Orbs appear with just their fade-in.
             if (type != ItemType.ORB)
             {
-                game.particle_manager[1].CreateStreakExplosion(position, 80, 4, 6, color2, color3,
+                game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 80, 4, 6, color2, color3,
                     -0.01f, -0.008f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
-                game.particle_manager[5].CreateSparkExplosion(position, 60, 2, 4, 0.25f, color2, color3,
+                game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 60, 2, 4, 0.25f, color2, color3,
                     -0.012f, -0.01f);
             }
         }
@@ -412,7 +412,7 @@ namespace Crossfire
                     if (counter % (game.running_slow ? 6 : 4) == 0)
                     {
                         counter = 0;
-                        game.particle_manager[5].CreateSparkExplosion(position, 1, 0, 1, 0.125f, color, color2,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 1, 0, 1, 0.125f, color, color2,
                             -0.005f, -0.004f);
                     }
 
@@ -439,12 +439,12 @@ namespace Crossfire
                     counter++;
                     if (type == ItemType.POWERUP_SHIELD)
                     {
-                        game.particle_manager[3].CreateGradientDebris(position, 1, 0.25f, 0.75f, color3, color2, -0.015f, -0.012f, 0.3f, 0.3f, 0.4f, -0.001f, 0.001f, 20.0f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 1, 0.25f, 0.75f, color3, color2, -0.015f, -0.012f, 0.3f, 0.3f, 0.4f, -0.001f, 0.001f, 20.0f);
                     }
                     else if (counter % 2 == 0)
                     {
                         counter = 0;
-                        game.particle_manager[5].CreateSparkExplosion(position, 1, 1, 2, 0.25f, color2, color3,
+                        game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 1, 1, 2, 0.25f, color2, color3,
                             -0.01f, -0.008f);
                     }
                     break;
@@ -486,7 +486,7 @@ namespace Crossfire
                                 {
                                     // The spark count truncates to 0 until closeness reaches
                                     // 0.125, or 0.2 while running slow.
-                                    game.particle_manager[5].CreateSparkExplosion(position, (int)(closeness * (game.running_slow ? 5 : 8)), 0, 1, 0.125f, color, color2,
+                                    game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, (int)(closeness * (game.running_slow ? 5 : 8)), 0, 1, 0.125f, color, color2,
                             -0.005f, -0.004f);
                                     closeness += 0.03f;
                                     // This blends toward the player with weight closeness squared,

@@ -392,11 +392,11 @@ namespace Crossfire
 
 		public void DamageMe()
 		{
-			game.particle_manager[0].CreateDotExplosion(position, 80, 3f, 4f, color, color2, -0.01f, -0.005f);
-			game.particle_manager[1].CreateStreakExplosion(position, 80, 4.5f, 6f, color, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f);
-			game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.6f, 1f, 0.8f);
-			game.particle_manager[1].CreateDirectionalStreaks(position, 20f, 20f, 50, MathHelper.Pi / 2f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
-			game.particle_manager[1].CreateDirectionalStreaks(position, 20f, 20f, 50, CrossfireGame.DEGREES_270, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
+			game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion(position, 80, 3f, 4f, color, color2, -0.01f, -0.005f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 80, 4.5f, 6f, color, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f);
+			game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.6f, 1f, 0.8f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 20f, 20f, 50, MathHelper.Pi / 2f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 20f, 20f, 50, CrossfireGame.DEGREES_270, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
 			PlayShake(VibrationType.PLAYER_DEATH, 0.5f, replace: false);
 			game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 0.5f, replace: true);
 			game.audio.PlayCue("player_damage");
@@ -414,13 +414,13 @@ namespace Crossfire
 		{
 			alive = false;
 			DropOrbs();
-			game.particle_manager[0].CreateDotExplosion(position, 100, 1f, 4f, color, color2, -0.01f, -0.005f);
-			game.particle_manager[1].CreateStreakExplosion(position, 100, 5f, 6f, color, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f);
-			game.particle_manager[1].CreateStreakExplosion(position, 100, 6f, 12f, color3, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.5f);
-			game.particle_manager[3].CreateGradientDebris(position, 75, 4f, 5f, color3, color2, -0.004f, -0.003f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
-			game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.6f, 1f, 1f);
-			game.particle_manager[1].CreateDirectionalStreaks(position, 30f, 30f, 60, 0f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
-			game.particle_manager[1].CreateDirectionalStreaks(position, 30f, 30f, 60, (float)Math.PI, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
+			game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion(position, 100, 1f, 4f, color, color2, -0.01f, -0.005f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 100, 5f, 6f, color, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 100, 6f, 12f, color3, color2, -0.01f, -0.008f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.5f);
+			game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 75, 4f, 5f, color3, color2, -0.004f, -0.003f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
+			game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.6f, 1f, 1f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 30f, 30f, 60, 0f, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
+			game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 30f, 30f, 60, (float)Math.PI, 1f, 8f, color2, color3, -0.01f, -0.007f, 0.35f, 0.5f, 0.7f);
 			PlayShake(VibrationType.PLAYER_DEATH, 1f, replace: false);
 			game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 1f, replace: true);
 			game.audio.PlayCue("player_death");
@@ -478,17 +478,17 @@ namespace Crossfire
 						// Streak offset shrinks as alpha grows: 300 units at alpha 0, 50 units at
 						// alpha 1.
 						float num = (1.2f - alpha) * 250f;
-						game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale * 2f * (2f - alpha), -0.04f, 0f, -0.7f, -0.9f);
-						game.particle_manager[1].CreateDirectionalStreaks(position + Vector2.UnitY * num, 20f, num, 3, 0f, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
-						game.particle_manager[1].CreateDirectionalStreaks(position - Vector2.UnitY * num, 20f, num, 3, (float)Math.PI, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
+						game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale * 2f * (2f - alpha), -0.04f, 0f, -0.7f, -0.9f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + Vector2.UnitY * num, 20f, num, 3, 0f, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position - Vector2.UnitY * num, 20f, num, 3, (float)Math.PI, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
 					}
 					PlayShake(VibrationType.PLAYER_HEAL, alpha, replace: false);
 					alpha = Math.Min(1f, alpha + CrossfireGame.FRAMETIME);
 					damage_flash = 121;
 					if (alpha == 1f)
 					{
-						game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.02f, 0.8f, 2f, 2f);
-						game.particle_manager[3].CreateSpreadGradient(position, 10f, 30f, 50, 0f, 1.5f, 4.5f, color2, color3, -0.02f, -0.015f, 0.35f, 0.6f, 1f);
+						game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.02f, 0.8f, 2f, 2f);
+						game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 10f, 30f, 50, 0f, 1.5f, 4.5f, color2, color3, -0.02f, -0.015f, 0.35f, 0.6f, 1f);
 						PlayShake(VibrationType.PLAYER_DAMAGE, 1f, replace: false);
 					}
 				}
@@ -506,12 +506,12 @@ namespace Crossfire
 					shield_timer = Math.Max(0f, shield_timer - CrossfireGame.FRAMETIME);
 					if (shield_timer > 0f)
 					{
-						game.particle_manager[3].CreateGradientDebris(position, 3, 0.25f, 0.75f, game.C_shield_color3, game.C_shield_color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 50f);
+						game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 3, 0.25f, 0.75f, game.C_shield_color3, game.C_shield_color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 50f);
 						game.projectile_manager.PlayerSplash(position, 65f);
 					}
 					else
 					{
-						game.particle_manager[3].CreateGradientDebris(position, 80, 3f, 5f, game.C_shield_color3, game.C_shield_color2, -0.02f, -0.015f, 0.3f, 0.5f, 0.7f, -0.001f, 0.001f, 55f);
+						game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 80, 3f, 5f, game.C_shield_color3, game.C_shield_color2, -0.02f, -0.015f, 0.3f, 0.5f, 0.7f, -0.001f, 0.001f, 55f);
 						game.projectile_manager.PlayerSplash(position, 550f);
 						game.audio.PlayCue("shield_down");
 						PlayShake(VibrationType.PLAYER_DEATH, 0.5f, replace: false);
@@ -657,15 +657,15 @@ namespace Crossfire
 		{
 			if (warping)
 			{
-				game.particle_manager[8 + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.4f, 0.4f, 1f, 1f);
+				game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.4f, 0.4f, 1f, 1f);
 				Vector2 vector = Vector2.UnitY * (flipped ? 20f : (-20f));
-				game.particle_manager[1].CreateDirectionalStreaks(position + vector, 26f, 20f, (int)(speed * 0.1f), rotation, 3f, speed * 0.4f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.8f);
+				game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector, 26f, 20f, (int)(speed * 0.1f), rotation, 3f, speed * 0.4f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.8f);
 			}
 			else
 			{
 				float num = 0.2f + Math.Min(speed * 0.1f, 0.8f);
 				Color color = game.AdjustBrightness(this.color, 0.5f);
-				game.particle_manager[6 + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.12f * num, 0.18f * num, 0.3f, 0.3f);
+				game.particle_manager[(int)ParticleType.PLAYER1_FILL + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.12f * num, 0.18f * num, 0.3f, 0.3f);
 			}
 			// flipping lasts from the warp start until vertical movement stops or reverses
 			// relative to the new facing. The final burst fires once, when it clears.
@@ -677,17 +677,17 @@ namespace Crossfire
 					{
 						flipping = false;
 						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 						PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 					}
 					else
 					{
 						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 						PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 					}
 				}
@@ -695,23 +695,23 @@ namespace Crossfire
 				{
 					flipping = false;
 					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 					PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 				}
 				else
 				{
 					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[1].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 					PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 				}
 			}
 			if (power_active)
 			{
-				game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.003f, 0.25f, 1f, 1.5f);
+				game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.003f, 0.25f, 1f, 1.5f);
 			}
 		}
 
@@ -742,10 +742,10 @@ namespace Crossfire
 				{
 					warping = false;
 					rotation = (float)Math.PI;
-					game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.3f, 1.5f, 1.5f);
-					game.particle_manager[1].CreateDirectionalStreaks(position, 18f, 40f, 15, 0f, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
-					game.particle_manager[1].CreateDirectionalStreaks(position, 18f, 40f, 15, (float)Math.PI, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
-					game.particle_manager[3].CreateSpreadGradient(position, 5f, 50f, 30, 0f, 0f, 2f, color2, color3, -0.03f, -0.02f, 0.35f, 0.6f, 1f);
+					game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.3f, 1.5f, 1.5f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 18f, 40f, 15, 0f, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 18f, 40f, 15, (float)Math.PI, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
+					game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 5f, 50f, 30, 0f, 0f, 2f, color2, color3, -0.03f, -0.02f, 0.35f, 0.6f, 1f);
 					game.audio.PlayCue("warp_hit");
 					game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1f, replace: false);
 					PlayShake(VibrationType.PLAYER_WARP_HIT, 1f, replace: true);
@@ -763,10 +763,10 @@ namespace Crossfire
 				{
 					warping = false;
 					rotation = 0f;
-					game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.3f, 1.5f, 1.5f);
-					game.particle_manager[1].CreateDirectionalStreaks(position, 18f, 40f, 15, 0f, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
-					game.particle_manager[1].CreateDirectionalStreaks(position, 18f, 40f, 15, (float)Math.PI, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
-					game.particle_manager[3].CreateSpreadGradient(position, 5f, 50f, 30, 0f, 0f, 2f, color2, color3, -0.03f, -0.02f, 0.35f, 0.6f, 1f);
+					game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.01f, 0.3f, 1.5f, 1.5f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 18f, 40f, 15, 0f, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position, 18f, 40f, 15, (float)Math.PI, 1f, 7f, color2, color3, -0.02f, -0.012f, 0.3f, 0.7f, 0.9f);
+					game.particle_manager[(int)ParticleType.GRADIENT].CreateSpreadGradient(position, 5f, 50f, 30, 0f, 0f, 2f, color2, color3, -0.03f, -0.02f, 0.35f, 0.6f, 1f);
 					game.audio.PlayCue("warp_hit");
 					game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1f, replace: false);
 					PlayShake(VibrationType.PLAYER_WARP_HIT, 1f, replace: true);
@@ -965,7 +965,7 @@ namespace Crossfire
 			if (attraction > 6f)
 			{
 				int num3 = 1 + (int)(attraction / 12f);
-				game.particle_manager[1].CreateStreakWell(position, num3, attraction * 5f, attraction * 0.06f, attraction * 0.12f, color, color2, -0.02f, -0.015f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f, -0.5f);
+				game.particle_manager[(int)ParticleType.STREAK].CreateStreakWell(position, num3, attraction * 5f, attraction * 0.06f, attraction * 0.12f, color, color2, -0.02f, -0.015f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f, -0.5f);
 			}
 			// The warp triggers on the first frame of any shoulder button. With alternate
 			// controls, these are the same buttons held for fire and superfire, so the first press
@@ -1079,7 +1079,7 @@ namespace Crossfire
 			if (orb_meter > 0f)
 			{
 				PlayShake(VibrationType.BLAST_WEAK, 1f, replace: false);
-				game.particle_manager[3].CreateGradientDebris(position, 30, 2f, 4.5f, game.C_p0_1, game.C_p0_2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
+				game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 30, 2f, 4.5f, game.C_p0_1, game.C_p0_2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
 				game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 0.5f, replace: false);
 				power_active = true;
 			}
@@ -1094,9 +1094,9 @@ namespace Crossfire
 			// Skipped while the ship is still fading in.
 			if (alpha > 0.99f)
 			{
-				game.particle_manager[3].CreateGradientDebris(position, 20, 2f, 2.5f, color3, color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 25f);
-				game.particle_manager[3].CreateGradientDebris(position, 20, 4f, 5f, color3, color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
-				game.particle_manager[8 + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.02f, 0.5f, 1.5f, 1.5f);
+				game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 20, 2f, 2.5f, color3, color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 25f);
+				game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 20, 4f, 5f, color3, color2, -0.02f, -0.015f, 0.3f, 0.4f, 0.6f, -0.001f, 0.001f, 15f);
+				game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale, 0.02f, 0.5f, 1.5f, 1.5f);
 				PlayShake(VibrationType.PLAYER_DAMAGE, 0.25f, replace: false);
 				game.audio.PlayCue("super_out");
 			}

@@ -56,31 +56,31 @@ namespace Crossfire
 				case ProjectileType.PLAYER_VULCAN:
 					// Blocked hits make fewer dots and no streaks, and slow-running mode roughly
 					// halves particle counts.
-					game.particle_manager[0].CreateDotExplosion(position,blocked ? (game.running_slow ? 3 : 6) : (game.running_slow ? 4 : 8),0f,2f,color,color2,-0.03f,-0.02f);
-					game.particle_manager[1].CreateStreakExplosion(position, blocked ? 0 : (game.running_slow ? 4 : 8),2f,7f,color,color2,-0.02f,-0.012f,Vector2.UnitX*0.3f+Vector2.UnitY*0.3f);
+					game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion(position,blocked ? (game.running_slow ? 3 : 6) : (game.running_slow ? 4 : 8),0f,2f,color,color2,-0.03f,-0.02f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, blocked ? 0 : (game.running_slow ? 4 : 8),2f,7f,color,color2,-0.02f,-0.012f,Vector2.UnitX*0.3f+Vector2.UnitY*0.3f);
 					break;
 				case ProjectileType.PLAYER_MISSILE:
 					// Two streak bursts fired in opposite directions, 0 and pi radians.
-					game.particle_manager[1].CreateDirectionalStreaks(position,10f,15f,game.running_slow ? 2 : 4,0f,2.5f,5f,game.C_p0_1,game.C_p0_3,-0.02f,-0.015f, 0.3f, 0.5f, 0.6f);
-					game.particle_manager[1].CreateDirectionalStreaks(position,10f,15f,game.running_slow ? 2 : 4,MathHelper.Pi,2.5f,5f,game.C_p0_1,game.C_p0_3,-0.02f,-0.015f, 0.3f, 0.5f, 0.6f);
-					game.particle_manager[0].CreateDotExplosion(position,game.running_slow ? 3 : 7,0.5f,3f,color,color2,-0.03f,-0.02f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position,10f,15f,game.running_slow ? 2 : 4,0f,2.5f,5f,game.C_p0_1,game.C_p0_3,-0.02f,-0.015f, 0.3f, 0.5f, 0.6f);
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position,10f,15f,game.running_slow ? 2 : 4,MathHelper.Pi,2.5f,5f,game.C_p0_1,game.C_p0_3,-0.02f,-0.015f, 0.3f, 0.5f, 0.6f);
+					game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion(position,game.running_slow ? 3 : 7,0.5f,3f,color,color2,-0.03f,-0.02f);
 					break;
 				case ProjectileType.ENEMY_REDUCED:
-					game.particle_manager[0].CreateSpreadSparks(position,MathHelper.PiOver2,10f,10f,game.running_slow ? 10 : 18,0.5f,2f,color,color2,-0.02f,-0.015f);
-					game.particle_manager[4].CreateFlareExplosion(position,color,color2,0.02f,0.03f,Vector2.UnitX*0.2f+Vector2.UnitY*0.25f,2.5f);
+					game.particle_manager[(int)ParticleType.DOT].CreateSpreadSparks(position,MathHelper.PiOver2,10f,10f,game.running_slow ? 10 : 18,0.5f,2f,color,color2,-0.02f,-0.015f);
+					game.particle_manager[(int)ParticleType.FLARE].CreateFlareExplosion(position,color,color2,0.02f,0.03f,Vector2.UnitX*0.2f+Vector2.UnitY*0.25f,2.5f);
 					break;
 				case ProjectileType.ENEMY_DEFAULT:
-					game.particle_manager[0].CreateSpreadSparks(position,MathHelper.PiOver2,10f,10f,game.running_slow ? 15 : 30,0.5f,2.5f,color,color2,-0.02f,-0.015f);
-					game.particle_manager[4].CreateFlareExplosion(position,color,color2,0.03f,0.04f,Vector2.UnitX*0.2f+Vector2.UnitY*0.3f,2f);
+					game.particle_manager[(int)ParticleType.DOT].CreateSpreadSparks(position,MathHelper.PiOver2,10f,10f,game.running_slow ? 15 : 30,0.5f,2.5f,color,color2,-0.02f,-0.015f);
+					game.particle_manager[(int)ParticleType.FLARE].CreateFlareExplosion(position,color,color2,0.03f,0.04f,Vector2.UnitX*0.2f+Vector2.UnitY*0.3f,2f);
 					break;
 				case ProjectileType.ENEMY_BURNER:
-					game.particle_manager[0].CreateSpreadSparks1Way(position,rotation+MathHelper.Pi,15f,5f,game.running_slow ? 1 : 2,0f,3f,color,color2,-0.02f,-0.015f);
+					game.particle_manager[(int)ParticleType.DOT].CreateSpreadSparks1Way(position,rotation+MathHelper.Pi,15f,5f,game.running_slow ? 1 : 2,0f,3f,color,color2,-0.02f,-0.015f);
 					if (game.RandomBool()) {
-						game.particle_manager[4].CreateFlareExplosion(position,color,color2,0.01f,0.02f,Vector2.UnitX*0.3f+Vector2.UnitY*0.35f,12f);
+						game.particle_manager[(int)ParticleType.FLARE].CreateFlareExplosion(position,color,color2,0.01f,0.02f,Vector2.UnitX*0.3f+Vector2.UnitY*0.35f,12f);
 					}
 					break;
 				case ProjectileType.ENEMY_BURNER_LIGHT:
-					game.particle_manager[0].CreateSpreadSparks1Way(position,rotation+MathHelper.Pi,10f,5f,1,0f,2f,color,color2,-0.03f,-0.025f);
+					game.particle_manager[(int)ParticleType.DOT].CreateSpreadSparks1Way(position,rotation+MathHelper.Pi,10f,5f,1,0f,2f,color,color2,-0.03f,-0.025f);
 					break;
 				}
 				alive = false;

@@ -841,7 +841,7 @@ namespace Detonator
                     {
                         next_game_state = GameState.GS_MAIN_MENU;
                         sub_state = 0;
-                        particle_manager[0].DestroyAll();
+                        particle_manager[(int)ParticleType.DOT].DestroyAll();
                         
                         wave_num = 1;
                         new_game_plus = true;
@@ -903,8 +903,8 @@ namespace Detonator
             ui_manager[1].Update(true);
             ui_manager[2].Update(true);
             
-            particle_manager[0].Update();
-            particle_manager[5].Update();
+            particle_manager[(int)ParticleType.DOT].Update();
+            particle_manager[(int)ParticleType.CIRCLE].Update();
             
             player_manager.UpdateVibration();
             
@@ -921,8 +921,8 @@ namespace Detonator
             Vector2 p1 = Vector2.UnitY * 730f;
             Vector2 p2 = Vector2.UnitY * 750f + Vector2.UnitX * 1280f;
 
-            particle_manager[0].CreateParticlesVerticalLine(p1, p2, 2, 0.5f, 1.0f, 0.4f, 0.7f, 0.03f, -0.0004f, C_ui_bg2, C_ui_bg1, 0.25f * ending_fade);
-            particle_manager[0].CreateParticlesVerticalLine(p1, p2, 2, 0.5f, 1.5f, 0.2f, 0.4f, 0.03f, -0.0004f, C_ui_fg1, C_ui_bg2, 0.25f * ending_fade);
+            particle_manager[(int)ParticleType.DOT].CreateParticlesVerticalLine(p1, p2, 2, 0.5f, 1.0f, 0.4f, 0.7f, 0.03f, -0.0004f, C_ui_bg2, C_ui_bg1, 0.25f * ending_fade);
+            particle_manager[(int)ParticleType.DOT].CreateParticlesVerticalLine(p1, p2, 2, 0.5f, 1.5f, 0.2f, 0.4f, 0.03f, -0.0004f, C_ui_fg1, C_ui_bg2, 0.25f * ending_fade);
         }
 
         /// <summary>
@@ -939,12 +939,12 @@ namespace Detonator
             projectile_manager.DestroyAll();
             item_manager.DestroyAll();
             friendly_manager.DestroyAll();
-            particle_manager[0].DestroyAll();
-            particle_manager[1].DestroyAll();
-            particle_manager[2].DestroyAll();
-            particle_manager[3].DestroyAll();
-            particle_manager[4].DestroyAll();
-            particle_manager[5].DestroyAll();
+            particle_manager[(int)ParticleType.DOT].DestroyAll();
+            particle_manager[(int)ParticleType.STREAK].DestroyAll();
+            particle_manager[(int)ParticleType.GRADIENT].DestroyAll();
+            particle_manager[(int)ParticleType.RING_THIN].DestroyAll();
+            particle_manager[(int)ParticleType.RING_THICK].DestroyAll();
+            particle_manager[(int)ParticleType.CIRCLE].DestroyAll();
 
             if (all == true)
             {
@@ -1257,12 +1257,12 @@ namespace Detonator
                 ui_manager[0].Update(true);
                 ui_manager[1].Update(true);
                 ui_manager[2].Update(true);
-                particle_manager[0].Update();
-                particle_manager[1].Update();
-                particle_manager[2].Update();
-                particle_manager[3].Update();
-                particle_manager[4].Update();
-                particle_manager[5].Update();
+                particle_manager[(int)ParticleType.DOT].Update();
+                particle_manager[(int)ParticleType.STREAK].Update();
+                particle_manager[(int)ParticleType.GRADIENT].Update();
+                particle_manager[(int)ParticleType.RING_THIN].Update();
+                particle_manager[(int)ParticleType.RING_THICK].Update();
+                particle_manager[(int)ParticleType.CIRCLE].Update();
                 camera.Update();
 
                 BackgroundUpdate();

@@ -627,8 +627,8 @@ namespace Detonator
             if (spawn_effects && game.game_state != GameState.GS_HELP)
             {
                 // Spawn effects are skipped on the help screen.
-                game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, exp_modifier * 1f, -exp_modifier * 0.05f, -exp_modifier * 0.03f, -2.5f, -2f, 0f);
-                game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, exp_modifier * 0.8f, -exp_modifier * 0.04f, -exp_modifier * 0.03f, -1.5f, -1f, 0f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, exp_modifier * 1f, -exp_modifier * 0.05f, -exp_modifier * 0.03f, -2.5f, -2f, 0f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, exp_modifier * 0.8f, -exp_modifier * 0.04f, -exp_modifier * 0.03f, -1.5f, -1f, 0f);
                 if (!large)
                 {
                     // Only small enemies play the spawn cue.
@@ -674,15 +674,15 @@ namespace Detonator
                         game.camera.PlayShake(CameraShakeType.BOSS_DIE, 1.0f, false);
                         game.player_manager.AllShake(VibrationType.BOSS_DIE, 1.0f);
                         game.audio.PlayCue("enemy_boss_die");
-                        game.particle_manager[0].CreateDotExplosionOffset(position, 60, 2, 5, color, color2, 0.3f, 0.5f, 0.03f, 0.6f, 0.8f, 1f, 100f);
-                        game.particle_manager[0].CreateDotExplosionOffset(position, 40, 2, 5, color, color2, 0.5f, 0.7f, 0.03f, 0.6f, 0.8f, 1f, 10f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 3, color, color2, 2, 0.02f, 0.035f, 1, 1.2f, 1.25f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 3, color3, color2, 1.5f, 0.008f, 0.015f, 0.8f, 1, 1.5f);
-                        game.particle_manager[2].CreateStreakExplosion(position, 60, 4f, 8f, color3, color2, -0.008f, -0.006f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.8f);
-                        game.particle_manager[2].CreateStreakExplosion(position, 110, 6f, 10f, color3, color2, -0.010f, -0.008f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.9f);
-                        game.particle_manager[2].CreateStreakExplosion(position, 150, 9f, 15f, color, color2, -0.010f, -0.008f, Vector2.UnitX * 0.4f + Vector2.UnitY * 1.0f);
-                        game.particle_manager[5].CreateDotExplosionOffset(position, 70, 2, 5, Color.White, Color.White, 0.3f, 0.6f, -0.006f, 0.05f, 0.07f, 0.2f, 70f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 30, 1, 3, Color.White, Color.White, 0.6f, 1f, -0.008f, 0.05f, 0.07f, 0.2f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, 60, 2, 5, color, color2, 0.3f, 0.5f, 0.03f, 0.6f, 0.8f, 1f, 100f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, 40, 2, 5, color, color2, 0.5f, 0.7f, 0.03f, 0.6f, 0.8f, 1f, 10f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color, color2, 2, 0.02f, 0.035f, 1, 1.2f, 1.25f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color3, color2, 1.5f, 0.008f, 0.015f, 0.8f, 1, 1.5f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, 60, 4f, 8f, color3, color2, -0.008f, -0.006f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.8f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, 110, 6f, 10f, color3, color2, -0.010f, -0.008f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.9f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, 150, 9f, 15f, color, color2, -0.010f, -0.008f, Vector2.UnitX * 0.4f + Vector2.UnitY * 1.0f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosionOffset(position, 70, 2, 5, Color.White, Color.White, 0.3f, 0.6f, -0.006f, 0.05f, 0.07f, 0.2f, 70f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 30, 1, 3, Color.White, Color.White, 0.6f, 1f, -0.008f, 0.05f, 0.07f, 0.2f);
                         //Gold
                         SpewGold();
                         //Retire health meter
@@ -694,12 +694,12 @@ namespace Detonator
                         //Effects
                         game.camera.PlayShake(CameraShakeType.ENEMY_DIE, 0.6f, false);
                         game.player_manager.ExplosionShake(position, 0.7f);
-                        game.particle_manager[0].CreateDotExplosion2(position, (game.reduced_effects) ? 4 : 6, 1, 2, color, color2, 0.2f, 0.3f, 0.03f, 1.2f, 1.5f, 1f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 4, color, color2, 0.25f, 0.02f, 0.035f, 1f, 1.5f, 1.25f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 4, color3, color2, 0.2f, 0.008f, 0.018f, 1.2f, 1.8f, 1.5f);
-                        game.particle_manager[2].CreateStreakExplosion(position, (game.reduced_effects) ? 25 : 40, 4f, 8f, color3, color2, -0.012f, -0.010f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.7f);
-                        game.particle_manager[2].CreateStreakExplosion(position, (game.reduced_effects) ? 30 : 50, 7f, 10f, color, color2, -0.015f, -0.012f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.8f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 30, 1, 3, Color.White, Color.White, 0.2f, 0.3f, -0.005f, 0.2f, 0.25f, 0.3f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, (game.reduced_effects) ? 4 : 6, 1, 2, color, color2, 0.2f, 0.3f, 0.03f, 1.2f, 1.5f, 1f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 4, color, color2, 0.25f, 0.02f, 0.035f, 1f, 1.5f, 1.25f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 4, color3, color2, 0.2f, 0.008f, 0.018f, 1.2f, 1.8f, 1.5f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, (game.reduced_effects) ? 25 : 40, 4f, 8f, color3, color2, -0.012f, -0.010f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.7f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, (game.reduced_effects) ? 30 : 50, 7f, 10f, color, color2, -0.015f, -0.012f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.8f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 30, 1, 3, Color.White, Color.White, 0.2f, 0.3f, -0.005f, 0.2f, 0.25f, 0.3f);
                         //Spawn if it's a mine
                         if (type == EnemyType.MINE)
                         {
@@ -744,11 +744,11 @@ namespace Detonator
                             game.audio.PlayCue("enemy_die_small");
                             game.sound_small_die++;
                         }
-                        game.particle_manager[0].CreateDotExplosion2(position, (game.reduced_effects) ? 2 : 4, 0.5f, 1, color, color2, 0.15f, 0.2f, 0.03f, 1.5f, 2f, 1f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 3, color, color2, 0.1f, 0.02f, 0.035f, 1.3f, 2f, 1.25f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 3, color3, color2, 0.05f, 0.008f, 0.018f, 1.3f, 2f, 1.5f);
-                        game.particle_manager[2].CreateStreakExplosion(position, (game.reduced_effects) ? 25 : 35, 6f, 9f, color, color2, -0.018f, -0.012f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 10, 0.5f, 1.5f, Color.White, Color.White, 0.2f, 0.25f, -0.005f, 0.2f, 0.25f, 0.3f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, (game.reduced_effects) ? 2 : 4, 0.5f, 1, color, color2, 0.15f, 0.2f, 0.03f, 1.5f, 2f, 1f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color, color2, 0.1f, 0.02f, 0.035f, 1.3f, 2f, 1.25f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color3, color2, 0.05f, 0.008f, 0.018f, 1.3f, 2f, 1.5f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, (game.reduced_effects) ? 25 : 35, 6f, 9f, color, color2, -0.018f, -0.012f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 10, 0.5f, 1.5f, Color.White, Color.White, 0.2f, 0.25f, -0.005f, 0.2f, 0.25f, 0.3f);
                     }
                 }
             }
@@ -883,13 +883,13 @@ namespace Detonator
                 switch (type)
                 {
                     case (EnemyType.GENERATOR):
-                        game.particle_manager[5].CreateDotExplosionOffset(position, 1, 0.45f, 0.5f, Color.White, Color.White, 0.08f, 0.1f, -0.001f, 0.2f, 0.225f, 0.25f, 3f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosionOffset(position, 1, 0.45f, 0.5f, Color.White, Color.White, 0.08f, 0.1f, -0.001f, 0.2f, 0.225f, 0.25f, 3f);
                         refire = 1f;
                         break;
                     case (EnemyType.JAMMER):
                         AddRotation(0.08f);
-                        game.particle_manager[2].CreateStreakWell(position, 1, 300, 4, 6, game.C_ui_bg2, game.C_ui_fg1, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f, -0.7f);
-                        game.particle_manager[2].CreateStreakWell(position, 2, 250, 5, 7, game.C_ui_bg2, game.C_ui_fg1, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f, -0.8f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakWell(position, 1, 300, 4, 6, game.C_ui_bg2, game.C_ui_fg1, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f, -0.7f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakWell(position, 2, 250, 5, 7, game.C_ui_bg2, game.C_ui_fg1, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.5f, -0.8f);
                         //Draw and/or pull friendlies closer
                         Player p2;
                         for(int i = 0; i < game.player_manager.num_players; i++)
@@ -988,7 +988,7 @@ namespace Detonator
                             // applied to hp in Create, so the time until it bursts does not depend
                             // on difficulty. It runs every 3 frames (refire = 3).
                             ApplyDamageBypass((2 + (200 - dis) / 200 * 60f) / game.d_enemy_hp[game.difficulty], position, Vector2.Zero);
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.03f, 0.035f, 1.6f, 1.8f, 0.6f + 0.8f * ((200 - dis) / 200));
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.03f, 0.035f, 1.6f, 1.8f, 0.6f + 0.8f * ((200 - dis) / 200));
                         }
                         refire = 3f;
                         break;
@@ -1013,7 +1013,7 @@ namespace Detonator
                 // drops.
                 if (type == EnemyType.WARPER && stage == 3 && refire < 45)
                 {
-                    game.particle_manager[2].CreateStreakWell(position, 1 + (int)((45 - refire) * 0.1f), refire + 45, 3, 5, color2, color3, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.3f, -0.9f);
+                    game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakWell(position, 1 + (int)((45 - refire) * 0.1f), refire + 45, 3, 5, color2, color3, -0.02f, -0.015f, Vector2.UnitX * 0.4f + Vector2.UnitY * 0.3f, -0.9f);
                 }
             }
         }
@@ -1068,8 +1068,8 @@ namespace Detonator
                         // stays negative and the range is checked again every frame.
                         if (game.ClosestPlayerDistance(position) < 250f)
                         {
-                            game.particle_manager[3].CreateSimpleExplosion(position, 2, color, color2, 0.4f, 0.03f, 0.05f, 1f, 1.3f, 0.8f);
-                            game.particle_manager[3].CreateSimpleExplosion(position, 3, color2, color3, 0.5f, 0.09f, 0.12f, 1f, 1.3f, 0.5f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color, color2, 0.4f, 0.03f, 0.05f, 1f, 1.3f, 0.8f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color2, color3, 0.5f, 0.09f, 0.12f, 1f, 1.3f, 0.5f);
                             game.PushNearbyPlayers(position, 250f, 1100f, 15f * game.d_enemy_pulsar[game.difficulty]);
                             // Setting fire_time to 2.5 makes the branch below push for the first
                             // half second after the pulse. Its strength falls from 7.5 to 0 times
@@ -1101,7 +1101,7 @@ namespace Detonator
                         if (fire_time <= 0f)
                         {
                             stage = 1;
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.75f, -0.025f, -0.02f, -1.5f, -1.2f, 0f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 0.75f, -0.025f, -0.02f, -1.5f, -1.2f, 0f);
                         }
                     }
                     else if (stage == 1)
@@ -1112,7 +1112,7 @@ namespace Detonator
                             stage = 2;
                             //Move to a new spot
                             WarpToNewLocation(10000f, 1.0f);
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.25f, 0.02f, 0.025f, 1f, 1.5f, 1f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 0.25f, 0.02f, 0.025f, 1f, 1.5f, 1f);
                             game.audio.PlayCue("enemy_warp");
                         }
                     }
@@ -1166,14 +1166,14 @@ namespace Detonator
                             // the else branch below ends the burn when it reaches 0.
                             refire = game.RandomRange(180f, 240f);
                             AddMotion(game.AngleToVector(rotation) * 0.3f * game.d_enemy_move[game.difficulty]);
-                            game.particle_manager[3].CreateSimpleExplosion(position, 3, color, color2, 0.25f, 0.02f, 0.025f, 1f, 1.5f, 0.4f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color, color2, 0.25f, 0.02f, 0.025f, 1f, 1.5f, 0.4f);
                         }
                     }
                     else
                     {
                         //Here it's going pretty fast
                         AddMotion(game.AngleToVector(rotation) * 0.2f * game.d_enemy_move[game.difficulty]);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.0125f, 0.015f, 2.25f, 2.5f, 0.4f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.0125f, 0.015f, 2.25f, 2.5f, 0.4f);
                         if (refire <= 0)
                         {
                             stage = 0;
@@ -1212,7 +1212,7 @@ namespace Detonator
                             // Waking the boss raises the bloom brightness.
                             game.bloom.brightness_overload = 0.5f;
                             //Effects
-                            game.particle_manager[3].CreateSimpleExplosion(position, 5, color, color2, 2f, -0.03f, 0.03f, 1.5f, 1.8f, 1.5f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 5, color, color2, 2f, -0.03f, 0.03f, 1.5f, 1.8f, 1.5f);
                             //Shield
                             shield = true;
                             //Motion Drift
@@ -1228,7 +1228,7 @@ namespace Detonator
                             ////Track Player
                             SmoothTurnTowardsDirection(0.02f * game.d_enemy_move[game.difficulty], 0.01f * game.d_enemy_move[game.difficulty], game.ClosestPlayerPosition(position) - position);
                             AddMotion(game.AngleToVector(rotation) * 0.2f * game.d_enemy_move[game.difficulty]);
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 2f, -0.05f, -0.04f, 2f, 2.25f, 0.8f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 2f, -0.05f, -0.04f, 2f, 2.25f, 0.8f);
                             //End track, trigger bigger stage
                             if (fire_time > 3f)
                             {
@@ -1251,7 +1251,7 @@ namespace Detonator
                             color4 = game.EnemyColor4Red(0.5f);
                             shield = false;
                             game.audio.PlayCue("enemy_boss_shield_down");
-                            game.particle_manager[3].CreateSimpleExplosion(position, 3, color, color2, 2f, 0.01f, 0.05f, 1.5f, 1.8f, 1f);
+                            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color, color2, 2f, 0.01f, 0.05f, 1.5f, 1.8f, 1f);
                             //BULLET-CIRCLE
                             for (int r = 0; r < 720 / game.d_enemy_mine[game.difficulty]; r++)
                             {
@@ -1366,8 +1366,8 @@ namespace Detonator
                             {
                                 stage = 2;
                                 fire_time = 0f;
-                                game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 3f, -0.04f, -0.035f, -1.5f, -1.2f, 0f);
-                                game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 3.5f, -0.05f, -0.045f, -1.5f, -1.2f, 0f);
+                                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 3f, -0.04f, -0.035f, -1.5f, -1.2f, 0f);
+                                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 3.5f, -0.05f, -0.045f, -1.5f, -1.2f, 0f);
                             }
                             break;
                         case 2:
@@ -1389,8 +1389,8 @@ namespace Detonator
                                 }
                                 stage = 3;
                                 WarpToNewLocation(90000f, 3.0f);
-                                game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 2f, 0.035f, 0.04f, 0.8f, 1f, 1f);
-                                game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 1.8f, 0.03f, 0.035f, 0.8f, 1f, 1f);
+                                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 2f, 0.035f, 0.04f, 0.8f, 1f, 1f);
+                                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color, color2, 1.8f, 0.03f, 0.035f, 0.8f, 1f, 1f);
                                 game.audio.PlayCue("enemy_boss_warp");
                             }
                             break;
@@ -1827,8 +1827,8 @@ namespace Detonator
             }
             else
             {
-                game.particle_manager[3].CreateDotExplosion2(pos, (game.reduced_effects) ? 1 : 2, 1, 2, color, color2, 0.1f, 0.15f, 0.03f, 2.5f, 3f, 1f);
-                game.particle_manager[2].CreateStreakExplosion(pos, (game.reduced_effects) ? 5 : 10, 5f, 7f, color2, color, -0.02f, -0.03f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateDotExplosion2(pos, (game.reduced_effects) ? 1 : 2, 1, 2, color, color2, 0.1f, 0.15f, 0.03f, 2.5f, 3f, 1f);
+                game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(pos, (game.reduced_effects) ? 5 : 10, 5f, 7f, color2, color, -0.02f, -0.03f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
                 if (game.sound_shield < 1)
                 {
                     game.sound_shield++;

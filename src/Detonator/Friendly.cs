@@ -108,11 +108,11 @@ namespace Detonator
                 {
                     player.PlayShake(VibrationType.PLAYER_DAMAGE, 0.8f, false);
 
-                    game.particle_manager[3].CreateSimpleExplosion(position, 3, color2, color, 0.1f, 0.015f, 0.025f, 1.2f, 1.5f, 1.0f);
+                    game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color2, color, 0.1f, 0.015f, 0.025f, 1.2f, 1.5f, 1.0f);
                     game.audio.PlayCue("drone_die");
                 }
-                game.particle_manager[0].CreateDotExplosion2(position, 30, 2.0f, 5.0f, color, color2, SMOOTH_IN, 0.2f, 0.005f, 1.5f, 1.8f, 1.0f);
-                game.particle_manager[5].CreateDotExplosion2(position, 30, 1.5f, 5.0f, Color.White, Color.White, 0.2f, 0.25f, -0.005f, 0.8f, 1.0f, 1.0f);
+                game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 30, 2.0f, 5.0f, color, color2, SMOOTH_IN, 0.2f, 0.005f, 1.5f, 1.8f, 1.0f);
+                game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 30, 1.5f, 5.0f, Color.White, Color.White, 0.2f, 0.25f, -0.005f, 0.8f, 1.0f, 1.0f);
                 // Two seconds, which is 120 updates at the fixed 1/60 step in Update.
                 respawn_timer = 2.0f;
                 active = false;
@@ -129,7 +129,7 @@ namespace Detonator
             {
                 if (proj)
                 {
-                    game.particle_manager[1].CreateStreakExplosion(pos, 25, 3.0f, 4.5f, color2, color, -0.015f, -0.012f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
+                    game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(pos, 25, 3.0f, 4.5f, color2, color, -0.015f, -0.012f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
                 }
             }
             else
@@ -166,7 +166,7 @@ namespace Detonator
                 if (alpha < 1.0f)
                 {
                     alpha = Math.Min(alpha + 0.04f, 1.0f);
-                    game.particle_manager[5].CreateDotExplosion2(position, 1, 0.0f, 1.0f, Color.White, Color.White, SMOOTH_IN, 0.2f, -0.005f, 0.8f, 1.0f, 1.0f);
+                    game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 1, 0.0f, 1.0f, Color.White, Color.White, SMOOTH_IN, 0.2f, -0.005f, 0.8f, 1.0f, 1.0f);
                 }
 
                 MaybeMove();
@@ -407,14 +407,14 @@ namespace Detonator
         public void Shield()
         {
             shield = true;
-            game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.4f, -0.015f, -0.012f, -2.5f, -2.0f, 0.0f);
+            game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color2, color, 0.4f, -0.015f, -0.012f, -2.5f, -2.0f, 0.0f);
         }
 
         public void ShieldOff()
         {
             shield = false;
-            game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.3f, 0.010f, 0.015f, 1.6f, 2.0f, 1.0f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.25f, 0.010f, 0.012f, 1.5f, 2.0f, 1.0f);
+            game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color2, color, 0.3f, 0.010f, 0.015f, 1.6f, 2.0f, 1.0f);
+            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color3, color2, 0.25f, 0.010f, 0.012f, 1.5f, 2.0f, 1.0f);
         }
     }
 }

@@ -345,9 +345,9 @@ namespace Detonator
         {
             alive = false;
             exited = true;
-            game.particle_manager[0].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.25f, 0.35f, 0.02f, 1.2f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 4f, 6f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 0.25f, 1.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
+            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.25f, 0.35f, 0.02f, 1.2f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 50, 4f, 6f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
+            game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 50, 0.25f, 1.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
             PlayShake(VibrationType.PLAYER_DEATH, quick_out, false);
             game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_ring].FadeAndDie();
             game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].FadeAndDie();
@@ -397,13 +397,13 @@ namespace Detonator
                 alpha = 0;
             }
             // bigger sparks (green)
-            game.particle_manager[0].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.2f, 0.3f, 0.03f, 1.2f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.2f, 0.3f, 0.03f, 1.2f, 1.5f, 1f);
             // first green explosions
-            game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.02f, 0.025f, 1f, 1.5f, 1f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.15f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
-            game.particle_manager[0].CreateDotExplosion2(position, 50, 3.5f, 5.5f, color, color2, 0.2f, 0.25f, 0.005f, 1f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, 50, 3.5f, 6.0f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
-            game.particle_manager[5].CreateDotExplosion2(position, 60, 2.5f, 3.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
+            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.02f, 0.025f, 1f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.15f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
+            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 50, 3.5f, 5.5f, color, color2, 0.2f, 0.25f, 0.005f, 1f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 50, 3.5f, 6.0f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
+            game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 60, 2.5f, 3.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
             PlayShake(VibrationType.PLAYER_DEATH, 1.0f, false);
             game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 1f, true);
             game.audio.PlayCue("player_death");
@@ -543,18 +543,18 @@ namespace Detonator
                     }
                     if (alpha > 0)
                     {
-                        game.particle_manager[0].CreateDotExplosion2(position, 1, 0.5f + 1.5f * alpha, 1f + 3f * alpha, color, color2, 0.15f, 0.2f, 0.01f, 1.2f, 1.5f, 1f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 2, 1f + 1.5f * alpha, 1.5f + 3f * alpha, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1f, 1.2f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 1, 0.5f + 1.5f * alpha, 1f + 3f * alpha, color, color2, 0.15f, 0.2f, 0.01f, 1.2f, 1.5f, 1f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 2, 1f + 1.5f * alpha, 1.5f + 3f * alpha, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1f, 1.2f);
                     }
                     // 75 frames to fade in. Min pins alpha to exactly 1 so the equality test below
                     // fires once.
                     alpha = System.Math.Min(1, alpha + 1.0f / 75.0f);
                     if (alpha == 1)
                     {
-                        game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.25f, 0.015f, 0.025f, 1f, 1.5f, 1f);
-                        game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
-                        game.particle_manager[0].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.2f, 0.3f, 0.01f, 1.2f, 1.5f, 1f);
-                        game.particle_manager[5].CreateDotExplosion2(position, 40, 3f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.5f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.25f, 0.015f, 0.025f, 1f, 1.5f, 1f);
+                        game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.2f, 0.008f, 0.016f, 1.2f, 1.8f, 1.25f);
+                        game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.2f, 0.3f, 0.01f, 1.2f, 1.5f, 1f);
+                        game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 40, 3f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.5f);
                         PlayShake(VibrationType.PLAYER_SHIELD_DOWN, 1.0f, false);
                     }
                 }
@@ -583,7 +583,7 @@ namespace Detonator
                     CollideWithBlockers();
                     if (upgrade_speed > 0)
                     {
-                        game.particle_manager[0].CreateSimpleExplosion(position, 1, game.C_ui_fg1, game.C_ui_bg2, 0.5f, -0.002f, -0.001f, 0.35f, 0.4f, 0.1f + 0.01f * speed);
+                        game.particle_manager[(int)ParticleType.DOT].CreateSimpleExplosion(position, 1, game.C_ui_fg1, game.C_ui_bg2, 0.5f, -0.002f, -0.001f, 0.35f, 0.4f, 0.1f + 0.01f * speed);
                     }
                 }
             }
@@ -606,8 +606,8 @@ namespace Detonator
             if (health < max_health)
             {
                 health++;
-                game.particle_manager[3].CreateSimpleExplosion(position, 3, color3, color2, 0.4f, 0.01f, 0.025f, 1.2f, 1.5f, 1f);
-                game.particle_manager[3].CreateSimpleExplosion(position, 3, color3, color2, 0.45f, 0.02f, 0.035f, 1.2f, 1.5f, 1f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color3, color2, 0.4f, 0.01f, 0.025f, 1.2f, 1.5f, 1f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color3, color2, 0.45f, 0.02f, 0.035f, 1.2f, 1.5f, 1f);
                 PlayShake(VibrationType.PLAYER_SHIELD_DOWN, 0.5f, false);
                 damage_timer = game.d_player_flash[game.difficulty];
                 return true;
@@ -782,9 +782,9 @@ namespace Detonator
                             else
                             {
                                 game.audio.PlayCue("player_damage");
-                                game.particle_manager[3].CreateSimpleExplosion(position, 3, color2, color, 0.4f, 0.02f, 0.03f, 1.2f, 1.5f, 1f);
-                                game.particle_manager[0].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.15f, 0.25f, 0.005f, 1.2f, 1.5f, 1f);
-                                game.particle_manager[5].CreateDotExplosion2(position, 30, 3.5f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
+                                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color2, color, 0.4f, 0.02f, 0.03f, 1.2f, 1.5f, 1f);
+                                game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 30, 3f, 4f, color, color2, 0.15f, 0.25f, 0.005f, 1.2f, 1.5f, 1f);
+                                game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 30, 3.5f, 4.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
                                 PlayShake(VibrationType.PLAYER_DAMAGE, 1.0f, false);
                                 game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1.5f, false);
                                 damage_timer = game.d_player_flash[game.difficulty];
@@ -796,7 +796,7 @@ namespace Detonator
                 {
                     if (proj)
                     {
-                        game.particle_manager[2].CreateStreakExplosion(pos, game.reduced_effects? 25 : 40, 3, 5, color2, color, -0.015f, -0.012f, Microsoft.Xna.Framework.Vector2.UnitX * 0.35f + Microsoft.Xna.Framework.Vector2.UnitY * 0.6f);
+                        game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(pos, game.reduced_effects? 25 : 40, 3, 5, color2, color, -0.015f, -0.012f, Microsoft.Xna.Framework.Vector2.UnitX * 0.35f + Microsoft.Xna.Framework.Vector2.UnitY * 0.6f);
                         if (game.sound_player_shield < 1)
                         {
                             game.audio.PlayCue("player_shield_hit");
@@ -904,9 +904,9 @@ namespace Detonator
                 game.CreateScreenExplosion();
                 game.camera.PlayShake(CameraShakeType.BIG_EXPLOSION, 1.0f, false);
                 PlayShake(VibrationType.BLAST_STRONG, 1.0f, false);
-                game.particle_manager[3].CreateSimpleExplosion(position, 3, color2, color, 0.4f, 0.03f, 0.05f, 1.3f, 1.6f, 1f);
-                game.particle_manager[2].CreateStreakExplosion(position, 100, 6, 11, color, color3, -0.015f, -0.01f, Microsoft.Xna.Framework.Vector2.UnitX * 0.35f + Microsoft.Xna.Framework.Vector2.UnitY * 0.8f);
-                game.particle_manager[2].CreateStreakExplosion(position, 80, 5, 6, color, color2, -0.012f, -0.007f, Microsoft.Xna.Framework.Vector2.UnitX * 0.4f + Microsoft.Xna.Framework.Vector2.UnitY * 0.7f);
+                game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color2, color, 0.4f, 0.03f, 0.05f, 1.3f, 1.6f, 1f);
+                game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, 100, 6, 11, color, color3, -0.015f, -0.01f, Microsoft.Xna.Framework.Vector2.UnitX * 0.35f + Microsoft.Xna.Framework.Vector2.UnitY * 0.8f);
+                game.particle_manager[(int)ParticleType.GRADIENT].CreateStreakExplosion(position, 80, 5, 6, color, color2, -0.012f, -0.007f, Microsoft.Xna.Framework.Vector2.UnitX * 0.4f + Microsoft.Xna.Framework.Vector2.UnitY * 0.7f);
                 game.ScreenFlash(0.5f);
                 game.audio.PlayCue("player_bomb_use");
             }
@@ -928,9 +928,9 @@ namespace Detonator
                 {
                     phased = true;
                     phase_energy -= PHASE_USE * shield_use[upgrade_shield] * (game.difficulty > 0? 1 : quick_out);
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f, -0.015f, -2f, -1.5f, 0);
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f, -0.015f, -2f, -1.5f, 0);
-                    game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f, 0.01f, 1.5f, 1.8f, 0.8f);
+                    game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f, -0.015f, -2f, -1.5f, 0);
+                    game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f, -0.015f, -2f, -1.5f, 0);
+                    game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f, 0.01f, 1.5f, 1.8f, 0.8f);
                     phase_refire = 0;
                     for (int i = first_friend; i <= last_friend; i++)
                     {
@@ -949,10 +949,10 @@ namespace Detonator
                 if (upgrade_push > 0)
                 {
                     phase_refire = System.Math.Max(0, phase_refire - 1);
-                    game.particle_manager[0].CreateDotExplosionOffset(position, upgrade_push * 2, push_strength[upgrade_push] * 2, push_strength[upgrade_push] * 3, game.C_ui_bg2, game.C_ui_fg1, quick_in, 0.25f, 0.01f, 0.5f, 0.7f, 0.3f, 35.0f);
+                    game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, upgrade_push * 2, push_strength[upgrade_push] * 2, push_strength[upgrade_push] * 3, game.C_ui_bg2, game.C_ui_fg1, quick_in, 0.25f, 0.01f, 0.5f, 0.7f, 0.3f, 35.0f);
                     if (phase_refire <= 0)
                     {
-                        game.particle_manager[4].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, 0.55f, push_strength[upgrade_push] * 0.02f, push_strength[upgrade_push] * 0.025f, 0.15f, quick_in, 0.1f);
+                        game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, 0.55f, push_strength[upgrade_push] * 0.02f, push_strength[upgrade_push] * 0.025f, 0.15f, quick_in, 0.1f);
                         game.StunNearbyEnemies(position, push_dist[upgrade_push], push_strength[upgrade_push]);
                         phase_refire = 1;
                     }
@@ -973,10 +973,10 @@ namespace Detonator
             // A full-strength rumble signals a shield that ran dry, and a faint one signals a
             // voluntary release.
             PlayShake(VibrationType.PLAYER_SHIELD_DOWN, phase_energy == 0 ? 1.0f : 0.1f, false);
-            game.particle_manager[4].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f, 0.03f, 1.3f, 1.7f, 1f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f, 0.02f, 1.3f, 1.5f, 1f);
-            game.particle_manager[0].CreateDotExplosion2(position, (game.reduced_effects) ? 10 :MAX_ACTIVE_SHAKES, 2f, 3f, color, color2, 0.15f, 0.2f, 0.005f, 1.2f, 1.5f, 1f);
-            game.particle_manager[5].CreateDotExplosion2(position, (game.reduced_effects) ? 15 : 25, 2.5f, 3f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1f);
+            game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f, 0.03f, 1.3f, 1.7f, 1f);
+            game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f, 0.02f, 1.3f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, (game.reduced_effects) ? 10 :MAX_ACTIVE_SHAKES, 2f, 3f, color, color2, 0.15f, 0.2f, 0.005f, 1.2f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, (game.reduced_effects) ? 15 : 25, 2.5f, 3f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1f);
             phased = false;
             for (int i = first_friend; i <= last_friend; i++)
             {

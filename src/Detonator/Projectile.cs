@@ -60,16 +60,16 @@ namespace Detonator
 						case ProjectileType.PLAYER_VULCAN:
 						case ProjectileType.PLAYER_HOMING:
 
-							game.particle_manager[0].CreateDotExplosion2(position, game.reduced_effects ? 1 : 3, 0, 1.0f, color, color2, 0.1f, 0.2f, 0.025f, 2, 3, 1);
-							game.particle_manager[3].CreateSimpleExplosion(position, game.reduced_effects ? 2 : 3, color, color2, 0.15f, 0.013f, 0.025f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, game.reduced_effects ? 1 : 3, 0, 1.0f, color, color2, 0.1f, 0.2f, 0.025f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, game.reduced_effects ? 2 : 3, color, color2, 0.15f, 0.013f, 0.025f, 2, 3, 1);
 
 							break;
 
 						case ProjectileType.PLAYER_LASER:
 						case ProjectileType.PLAYER_HOMING_LASER:
 
-							game.particle_manager[0].CreateDotExplosion2(position, game.reduced_effects ? 1 : 2, 0, 1.0f, color, color2, 0.15f, 0.25f, 0.025f, 2, 3, 1);
-							game.particle_manager[3].CreateSimpleExplosion(position, game.reduced_effects ? 3 : 4, color, color2, 0.175f, 0.015f, 0.028f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, game.reduced_effects ? 1 : 2, 0, 1.0f, color, color2, 0.15f, 0.25f, 0.025f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, game.reduced_effects ? 3 : 4, color, color2, 0.175f, 0.015f, 0.028f, 2, 3, 1);
 
 							break;
 
@@ -79,8 +79,8 @@ namespace Detonator
 						case ProjectileType.ENEMY_WARPER:
 						case ProjectileType.ENEMY_HOMING:
 
-							game.particle_manager[3].CreateSimpleExplosion(position, game.reduced_effects ? 2 : 3, color, color2, 0.15f, 0.013f, 0.02f, 2, 3, 1);
-							game.particle_manager[0].CreateDotExplosion2(position, game.reduced_effects ? 1 : 3, 0, 1.0f, color, color2, 0.15f, 0.2f, 0.025f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, game.reduced_effects ? 2 : 3, color, color2, 0.15f, 0.013f, 0.02f, 2, 3, 1);
+							game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, game.reduced_effects ? 1 : 3, 0, 1.0f, color, color2, 0.15f, 0.2f, 0.025f, 2, 3, 1);
 							break;
 					}
 				}
@@ -443,7 +443,7 @@ namespace Detonator
 
 					CollideWithBordersDie();
 
-					game.particle_manager[1].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
+					game.particle_manager[(int)ParticleType.STREAK].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
 					break;
 
 				case ProjectileType.PLAYER_VULCAN:
@@ -452,7 +452,7 @@ namespace Detonator
 					UpdateMotionSimple();
 					CollideWithBordersDie();
 
-					game.particle_manager[1].CreateParticles(position - (15 * direction), 1, direction, 0, 7, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
+					game.particle_manager[(int)ParticleType.STREAK].CreateParticles(position - (15 * direction), 1, direction, 0, 7, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
 					break;
 
 				case ProjectileType.ENEMY_MINE:
@@ -466,7 +466,7 @@ namespace Detonator
 					// Enemy trails are thinned to every third frame per shot, staggered by
 					// proj_num so the cost spreads across frames.
 					if (proj_num % 3 == game.frame_counter_3)
-						game.particle_manager[1].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
+						game.particle_manager[(int)ParticleType.STREAK].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
 					break;
 
 				case ProjectileType.ENEMY_HOMING:
@@ -478,7 +478,7 @@ namespace Detonator
 					CollideWithBordersDie();
 
 					if (proj_num % 2 == game.frame_counter_2)
-						game.particle_manager[1].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
+						game.particle_manager[(int)ParticleType.STREAK].CreateParticles(position - (15 * direction), 1, direction, 0, 6, 0, rotation, 0, draw_vec1, draw_vec2, color, 1);
 					break;
 			}
 		}
