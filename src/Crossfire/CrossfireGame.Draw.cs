@@ -17,17 +17,17 @@ namespace Crossfire
 		{
 			// CreateUIElement returns -1 when no element is made, so the timer is set only on a
 			// valid index. The second pop-up lives 0.5 s longer than the first.
-			int num = this.ui_manager[1].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), 4000, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
+			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), 4000, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
 			if (num > -1)
 			{
-				this.ui_manager[1].ui_element[num].death_timer = 2.5f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;
 			}
 			int nextExtraLifeScore = this.GetNextExtraLifeScore();
 			string s = "NEXT - " + this.ConvertToScore(nextExtraLifeScore);
-			num = this.ui_manager[1].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), 4000, UIElementType.PAUSE_POPUP, s);
+			num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), 4000, UIElementType.PAUSE_POPUP, s);
 			if (num > -1)
 			{
-				this.ui_manager[1].ui_element[num].death_timer = 3f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 3f;
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace Crossfire
 		{
 			if (this.ui_score > -1)
 			{
-				this.ui_manager[1].ui_element[this.ui_score].anim_state = 1f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[this.ui_score].anim_state = 1f;
 			}
 		}
 
@@ -126,7 +126,7 @@ namespace Crossfire
 		{
 			if (this.ui_wave > -1)
 			{
-				this.ui_manager[1].ui_element[this.ui_wave].anim_state = 1f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[this.ui_wave].anim_state = 1f;
 			}
 		}
 
@@ -257,14 +257,14 @@ namespace Crossfire
 				Guide.ShowMarketplace((PlayerIndex)controller);
 				return;
 			}
-			this.ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+			this.ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 			// During gameplay the message sits higher, 120 instead of 60, likely to keep it clear
 			// of other gameplay pop-ups.
 			Vector2 position = SCREEN_CENTER - (Vector2.UnitY * ((this.game_state == GameState.GS_GAMEPLAY) ? 120f : 60f));
-			int num = this.ui_manager[1].CreateUIElement(position, 8000, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
+			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
 			if (num > -1)
 			{
-				this.ui_manager[1].ui_element[num].death_timer = 2.5f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;
 			}
 		}
 

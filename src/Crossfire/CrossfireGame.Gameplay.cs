@@ -103,11 +103,11 @@ namespace Crossfire
                     case 9:
                         if (story_state == 0)
                         {
-                            ui_manager[1].DestroyType(UIElementType.ROUND_BONUS);
-                            ui_manager[1].DestroyType(UIElementType.BIG_POPUP);
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.ROUND_BONUS);
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
 
-                            ui_manager[1].CreateUIElement(position - Vector2.UnitY * 80, 5000, UIElementType.BIG_POPUP, GetPlanetName(wave_num));
-                            ui_manager[1].CreateUIElement(position + Vector2.UnitY * 220, 5000, UIElementType.SMALL_POPUP, "B - SKIP");
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 80, 5000, UIElementType.BIG_POPUP, GetPlanetName(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 220, 5000, UIElementType.SMALL_POPUP, "B - SKIP");
                             story_state = 1;
                         }
                         // The story lines appear in steps: planet name at once, first line after
@@ -115,12 +115,12 @@ namespace Crossfire
                         // once.
                         if (state_timer > 1.5f && story_state == 1)
                         {
-                            ui_manager[1].CreateUIElement(position + Vector2.UnitY * 20, 5000, UIElementType.MEDIUM_POPUP, GetStory1(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 20, 5000, UIElementType.MEDIUM_POPUP, GetStory1(wave_num));
                             story_state = 2;
                         }
                         if (state_timer > 3 && story_state == 2)
                         {
-                            ui_manager[1].CreateUIElement(position + Vector2.UnitY * 100, 5000, UIElementType.MEDIUM_POPUP, GetStory2(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 100, 5000, UIElementType.MEDIUM_POPUP, GetStory2(wave_num));
                             story_state = 3;
                         }
 
@@ -128,9 +128,9 @@ namespace Crossfire
                         // types it created.
                         if (PressedStart() || state_timer >= 5.5f)
                         {
-                            ui_manager[1].DestroyType(UIElementType.BIG_POPUP);
-                            ui_manager[1].DestroyType(UIElementType.MEDIUM_POPUP);
-                            ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
                             sub_state = 10;
                         }
 
@@ -151,7 +151,7 @@ namespace Crossfire
                         // sub_state 2 runs next frame even if the shop just paused play. Paused
                         // frames do not advance the switch, so the wave spawns after the shop
                         // closes.
-                        ui_manager[0].CreateUIElement(ARENA_CENTER, 1000, UIElementType.BACKGROUND_UI);
+                        ui_manager[(int)UILayerTypes.BACK].CreateUIElement(ARENA_CENTER, 1000, UIElementType.BACKGROUND_UI);
                         sub_state = 2;
                         break;
 
@@ -173,37 +173,37 @@ namespace Crossfire
                         {
                             player_manager.RespawnPlayers(ARENA_CENTER);
                         }
-                        ui_manager[1].DestroyType(UIElementType.ROUND_BONUS);
-                        ui_manager[1].DestroyType(UIElementType.BIG_POPUP);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.ROUND_BONUS);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
 
                         position = SCREEN_CENTER + Vector2.UnitY * 100;
                         // At most one wave-type banner is shown. Priority is speed, then final,
                         // then boss.
                         if (BonusWave())
                         {
-                            int new_ui = ui_manager[1].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "SPEED WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "SPEED WAVE!");
                             if (new_ui > -1)
                             {
-                                ui_manager[1].ui_element[new_ui].death_timer = 2.0f;
-                                ui_manager[1].ui_element[new_ui].flash = true;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                             }
                         }
                         else if (FinalWave())
                         {
-                            int new_ui = ui_manager[1].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "FINAL WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "FINAL WAVE!");
                             if (new_ui > -1)
                             {
-                                ui_manager[1].ui_element[new_ui].death_timer = 2.0f;
-                                ui_manager[1].ui_element[new_ui].flash = true;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                             }
                         }
                         else if (RedWave())
                         {
-                            int new_ui = ui_manager[1].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "BOSS WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "BOSS WAVE!");
                             if (new_ui > -1)
                             {
-                                ui_manager[1].ui_element[new_ui].death_timer = 2.0f;
-                                ui_manager[1].ui_element[new_ui].flash = true;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                             }
                         }
                         // Start unlocks are recorded only outside score attack, and they use the
@@ -227,11 +227,11 @@ namespace Crossfire
 
                                 show_ammo_hint = true;
 
-                                int new_ui = ui_manager[1].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "X - SUPERFIRE");
+                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "X - SUPERFIRE");
                                 if (new_ui > -1)
                                 {
-                                    ui_manager[1].ui_element[new_ui].death_timer = 3.0f;
-                                    ui_manager[1].ui_element[new_ui].flash = true;
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 3.0f;
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                                 }
                             }
                         }
@@ -243,11 +243,11 @@ namespace Crossfire
                             // before the popup.
                             used_warp = true;
 
-                            int new_ui = ui_manager[1].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "LT/LB/RT/RB/Y - WARP");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "LT/LB/RT/RB/Y - WARP");
                             if (new_ui > -1)
                             {
-                                ui_manager[1].ui_element[new_ui].death_timer = 3.0f;
-                                ui_manager[1].ui_element[new_ui].flash = true;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 3.0f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                             }
                         }
                         if (BonusWave())
@@ -281,11 +281,11 @@ namespace Crossfire
                                 // under 30. For example, 18.7 s gives 11 * 1000 = 11000. The
                                 // completion bonus is 5000 with no hits recorded, otherwise 2500.
                                 time_bonus = Math.Max(0, (int)(30 - wave_timer)) * 1000;
-                                ui_time_bonus = ui_manager[1].CreateUIElement(position + Vector2.UnitY * 140, 7500, UIElementType.ROUND_BONUS);
+                                ui_time_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 140, 7500, UIElementType.ROUND_BONUS);
                                 if (ui_time_bonus > -1)
                                 {
-                                    ui_manager[1].ui_element[ui_time_bonus].display_string = "SPEED BONUS";
-                                    ui_manager[1].ui_element[ui_time_bonus].display_string2 = ConvertToScore(time_bonus);
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_time_bonus].display_string = "SPEED BONUS";
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_time_bonus].display_string2 = ConvertToScore(time_bonus);
                                 }
                                 hit_bonus = 0;
                                 if (hit_count == 0)
@@ -300,40 +300,40 @@ namespace Crossfire
                                 score_bonus = hit_bonus + time_bonus;
 
 
-                                ui_hit_bonus = ui_manager[1].CreateUIElement(position + Vector2.UnitY * 200, 7500, UIElementType.ROUND_BONUS);
+                                ui_hit_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 200, 7500, UIElementType.ROUND_BONUS);
                                 if (ui_hit_bonus > -1)
                                 {
-                                    ui_manager[1].ui_element[ui_hit_bonus].display_string = "COMPLETION BONUS";
-                                    ui_manager[1].ui_element[ui_hit_bonus].display_string2 = ConvertToScore(hit_bonus);
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_hit_bonus].display_string = "COMPLETION BONUS";
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_hit_bonus].display_string2 = ConvertToScore(hit_bonus);
                                 }
 
                                 if (FinalWave())
                                 {
-                                    ui_wave_popup = ui_manager[1].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string = "SCORE ATTACK";
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string2 = "COMPLETE!";
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = "SCORE ATTACK";
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string2 = "COMPLETE!";
                                     }
                                 }
                                 else
                                 {
-                                    ui_wave_popup = ui_manager[1].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
                                         // wave_num has not been incremented yet, so the banner
                                         // describes the upcoming stage. The UPGRADE and POWERUP
                                         // tags use the current wave_num because the award in state
                                         // 4 checks wave_num % 10 == 1 after the increment.
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string = "STAGE " + GetPartNumName(wave_num + 1, sa_repeat);
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string3 = "SCORE ATTACK";
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = "STAGE " + GetPartNumName(wave_num + 1, sa_repeat);
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string3 = "SCORE ATTACK";
                                         if (wave_num % 10 == 0)
                                         {
-                                            ui_manager[1].ui_element[ui_wave_popup].display_string2 = "UPGRADE!";
+                                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string2 = "UPGRADE!";
                                         }
                                         else if (wave_num % 5 == 0 && item_manager.CurrentPowerups() == 0)
                                         {
-                                            ui_manager[1].ui_element[ui_wave_popup].display_string2 = "BONUS POWERUP!";
+                                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string2 = "BONUS POWERUP!";
                                         }
                                     }
                                 }
@@ -348,24 +348,24 @@ namespace Crossfire
                                 // instead of announcing the next wave.
                                 if (!RedWave())
                                 {
-                                    ui_wave_popup = ui_manager[1].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string = "WAVE " + GetWaveNumName(wave_num + 1);
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string3 = GetPlanetName(wave_num + 1);
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = "WAVE " + GetWaveNumName(wave_num + 1);
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string3 = GetPlanetName(wave_num + 1);
                                         if (UpgradeWave(wave_num + 1))
                                         {
-                                            ui_manager[1].ui_element[ui_wave_popup].display_string2 = "UPGRADE!";
+                                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string2 = "UPGRADE!";
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    ui_wave_popup = ui_manager[1].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string = GetPlanetName(wave_num);
-                                        ui_manager[1].ui_element[ui_wave_popup].display_string2 = "COMPLETE!";
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = GetPlanetName(wave_num);
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string2 = "COMPLETE!";
                                     }
                                 }
 
@@ -427,25 +427,25 @@ namespace Crossfire
                             if ((wave_num == 61 && !ScoreAttack()) || wave_num == 91)
                             {
                                 wave_num--;
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                                 ResetUI();
 
                                 if (!ScoreAttack())
                                 {
                                     PlayMusicTrack(4);
-                                    int new_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER, 7500, UIElementType.CONGRATS);
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, 7500, UIElementType.CONGRATS);
                                     if (new_ui > -1)
                                     {
-                                        ui_manager[1].ui_element[new_ui].alpha = 1.0f;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].alpha = 1.0f;
                                     }
                                     state_timer = 0;
                                 }
                                 else
                                 {
-                                    int new_ui = ui_manager[1].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
                                     if (new_ui > -1)
                                     {
-                                        ui_manager[1].ui_element[new_ui].display_string3 = "FINAL SCORE";
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].display_string3 = "FINAL SCORE";
                                     }
                                     // A timer of -1 adds one second to the 4 s wait in state 6
                                     // before the scoreboard.
@@ -556,8 +556,8 @@ namespace Crossfire
                                         SpawnRandomPowerup(ARENA_CENTER);
                                     }
                                 }
-                                ui_manager[1].DestroyType(UIElementType.ROUND_BONUS);
-                                ui_manager[1].DestroyType(UIElementType.BIG_POPUP);
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.ROUND_BONUS);
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
 
                                 // hit_count is also zeroed in state 2. Clearing it here keeps the
                                 // no-hit bonus check clean if the order changes.
@@ -573,7 +573,7 @@ namespace Crossfire
                             state_timer = 0;
                             border_fade_out = true;
                             pause_state = 0;
-                            ui_manager[1].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 
                             if (!ScoreAttack())
                             {
@@ -582,11 +582,11 @@ namespace Crossfire
                                 // reached.
                                 if (stats.high_wave_plus == 0)
                                 {
-                                    int new_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * TILE_SIZE, 7500, UIElementType.SMALL_POPUP, "CONQUEST PLUS UNLOCKED!");
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * TILE_SIZE, 7500, UIElementType.SMALL_POPUP, "CONQUEST PLUS UNLOCKED!");
                                     if (new_ui > -1)
                                     {
-                                        ui_manager[1].ui_element[new_ui].death_timer = 2.5f;
-                                        ui_manager[1].ui_element[new_ui].flash = true;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.5f;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                                     }
                                 }
                                 stats.high_wave_plus = Math.Max(1, stats.high_wave_plus);
@@ -598,7 +598,7 @@ namespace Crossfire
 
                             if (ScoreAttack())
                             {
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                                 next_game_state = GameState.GS_SCORES;
                             }
                             else
@@ -631,7 +631,7 @@ namespace Crossfire
                             {
                                 AddToLifetimeScore();
                             }
-                            ui_manager[1].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             ResetUI();
 
                             sub_state = 7;
@@ -640,28 +640,28 @@ namespace Crossfire
 
                             if (ScoreAttack())
                             {
-                                ui_manager[1].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
-                                int new_ui = ui_manager[1].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
+                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
                                 if (new_ui > -1)
                                 {
-                                    ui_manager[1].ui_element[new_ui].display_string3 = "FINAL SCORE";
+                                    ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].display_string3 = "FINAL SCORE";
                                 }
                             }
                             else
                             {
-                                ui_manager[1].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
                             }
 
                             if (ScoreAttack())
                             {
-                                ui_manager[1].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - RESTART");
-                                ui_manager[1].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - SCOREBARD");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - RESTART");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - SCOREBARD");
                             }
                             else
                             {
-                                ui_manager[1].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - CONTINUE");
-                                ui_manager[1].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - QUIT");
-                                ui_manager[1].CreateUIElement(position + Vector2.UnitY * 180 - Vector2.UnitX * 0, 7000, UIElementType.SMALL_POPUP, "X - RECONFIGURE SHIP");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - CONTINUE");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - QUIT");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 180 - Vector2.UnitX * 0, 7000, UIElementType.SMALL_POPUP, "X - RECONFIGURE SHIP");
                             }
 
                             // Both scores are zeroed, so a continue from the game-over menu
@@ -681,13 +681,13 @@ namespace Crossfire
                         {
                             re_upgrade = false;
                             sub_state = 1;
-                            ui_manager[1].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         }
                         if (input.Controllers[0].ButtonX == 1 && !ScoreAttack())
                         {
                             re_upgrade = true;
                             sub_state = 1;
-                            ui_manager[1].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         }
                         if (input.Controllers[0].ButtonB == 1)
                         {
@@ -708,13 +708,13 @@ namespace Crossfire
                             {
                                 re_upgrade = false;
                                 sub_state = 1;
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             }
                             if (input.Controllers[1].ButtonX == 1 && !ScoreAttack())
                             {
                                 re_upgrade = true;
                                 sub_state = 1;
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             }
                             if (input.Controllers[1].ButtonB == 1)
                             {
@@ -743,8 +743,8 @@ namespace Crossfire
 
                 row_manager.Update();
 
-                ui_manager[0].Update(true);
-                ui_manager[1].Update(true);
+                ui_manager[(int)UILayerTypes.BACK].Update(true);
+                ui_manager[(int)UILayerTypes.FRONT].Update(true);
 
                 particle_manager[(int)ParticleType.DOT].Update();
                 particle_manager[(int)ParticleType.PLAYER1_FILL].Update();
@@ -849,20 +849,20 @@ namespace Crossfire
             {
                 //SETUP
                 case 0:
-                    ui_manager[1].CreateUIElement(position, 7000, UIElementType.UPGRADE_BG);
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.UPGRADE_BG);
                     if (player_manager.num_players == 2)
                     {
-                        ui_player_shop[0] = ui_manager[1].CreateUIElement(position - Vector2.UnitX * 270, 8000, UIElementType.UPGRADE_PLAYER);
+                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 270, 8000, UIElementType.UPGRADE_PLAYER);
                         // The UI index is used without checking for -1, unlike other popups, so
                         // creation must succeed here.
-                        ui_manager[1].ui_element[ui_player_shop[0]].player_index = 0;
-                        ui_player_shop[1] = ui_manager[1].CreateUIElement(position + Vector2.UnitX * 270, 7500, UIElementType.UPGRADE_PLAYER);
-                        ui_manager[1].ui_element[ui_player_shop[1]].player_index = 1;
+                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[0]].player_index = 0;
+                        ui_player_shop[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 270, 7500, UIElementType.UPGRADE_PLAYER);
+                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[1]].player_index = 1;
                     }
                     else
                     {
-                        ui_player_shop[0] = ui_manager[1].CreateUIElement(position, 8000, UIElementType.UPGRADE_PLAYER);
-                        ui_manager[1].ui_element[ui_player_shop[0]].player_index = 0;
+                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.UPGRADE_PLAYER);
+                        ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[0]].player_index = 0;
                     }
 
                     player_select[0] = player_select[1] = 0;
@@ -888,13 +888,13 @@ namespace Crossfire
                             else if (input.Controllers[p].ButtonStart == 1)
                             {
                                 player_select[p] = 12;
-                                ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                                 audio.PlayCue("ui_select");
                             }
                             else if (input.Controllers[p].ButtonB == 1)
                             {
                                 player_select[p] = 0;
-                                ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                                 audio.PlayCue("ui_back");
                             }
 
@@ -906,7 +906,7 @@ namespace Crossfire
                             if (input.Controllers[p].ButtonA == 1 || input.Controllers[p].ButtonB == 1)
                             {
                                 player_select[p] = 0;
-                                ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                                 audio.PlayCue("ui_back");
                             }
                             else
@@ -930,7 +930,7 @@ namespace Crossfire
                         {
                             if (AddUpgradePoint(p, player_select[p]))
                             {
-                                ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                                 audio.PlayCue("ui_select");
                             }
                             else
@@ -942,7 +942,7 @@ namespace Crossfire
                         {
                             if (RemoveUpgradePoint(p, player_select[p]))
                             {
-                                ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                                 audio.PlayCue("ui_move_minor2");
                             }
                             else
@@ -954,7 +954,7 @@ namespace Crossfire
                         {
                             player_select[p] = 13;
                             audio.PlayCue("ui_back");
-                            ui_manager[1].ui_element[ui_player_shop[p]].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[p]].anim_state3 = 1;
                         }
                     }
                     // The shop closes only when every player is ready on the same frame.
@@ -967,8 +967,8 @@ namespace Crossfire
 
                 //CLOSE
                 case 2:
-                    ui_manager[1].DestroyType(UIElementType.UPGRADE_PLAYER);
-                    ui_manager[1].DestroyType(UIElementType.UPGRADE_BG);
+                    ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.UPGRADE_PLAYER);
+                    ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.UPGRADE_BG);
 
                     pause_shop = false;
                     pause_state = 0;
@@ -982,8 +982,8 @@ namespace Crossfire
             }
 
             input.Update();
-            ui_manager[0].Update(true);
-            ui_manager[1].Update(true);
+            ui_manager[(int)UILayerTypes.BACK].Update(true);
+            ui_manager[(int)UILayerTypes.FRONT].Update(true);
 
 
         }
@@ -1063,19 +1063,19 @@ namespace Crossfire
                     switch (stats.high_wave_plus)
                     {
                         case 11:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
                             break;
                         case 21:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
                             break;
                         case 31:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
                             break;
                         case 41:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
                             break;
                         case 51:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
                             break;
                     }
                 }
@@ -1089,19 +1089,19 @@ namespace Crossfire
                     switch (stats.high_wave)
                     {
                         case 11:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
                             break;
                         case 21:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
                             break;
                         case 31:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
                             break;
                         case 41:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
                             break;
                         case 51:
-                            new_ui = ui_manager[1].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
                             break;
                     }
                 }
@@ -1109,7 +1109,7 @@ namespace Crossfire
 
             if (new_ui > -1)
             {
-                ui_manager[1].ui_element[new_ui].death_timer = 2.5f;
+                ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.5f;
             }
 
         }
@@ -1128,26 +1128,26 @@ namespace Crossfire
                 case 0:
                     if (!pause_hide)
                     {
-                        ui_manager[1].CreateUIElement(position - Vector2.UnitY * 160, 7000, UIElementType.CONTROLS);
+                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 160, 7000, UIElementType.CONTROLS);
                         position += Vector2.UnitY * 20;
-                        int new_ui = ui_manager[1].CreateUIElement(position, 8000, UIElementType.PAUSE_POPUP, "PAUSED");
+                        int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.PAUSE_POPUP, "PAUSED");
                         if (new_ui > -1)
                         {
-                            ui_manager[1].ui_element[new_ui].flash = true;
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
                         }
                         // Health is saved on pause, so a difficulty change here can rescale it
                         // through UpdateHealth.
                         player_manager.SaveHealth();
                         position += Vector2.UnitY * 80;
-                        new_ui = ui_manager[1].CreateUIElement(position - Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, ScoreAttack() ? "BACK - SCOREBOARD" : "BACK - QUIT");
+                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, ScoreAttack() ? "BACK - SCOREBOARD" : "BACK - QUIT");
 
-                        new_ui = ui_manager[1].CreateUIElement(position + Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, "START - RESUME");
+                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, "START - RESUME");
 
                         if (!ScoreAttack())
                         {
                             // Difficulty can be changed only outside score attack and cycles
                             // through 3 levels, indexing d_name.
-                            ui_manager[1].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
                         }
                     }
                     pause_state = 1;
@@ -1160,9 +1160,9 @@ namespace Crossfire
                     {
                         pause_state = 0;
                         paused = false;
-                        ui_manager[1].DestroyType(UIElementType.PAUSE_POPUP);
-                        ui_manager[1].DestroyType(UIElementType.MICRO_POPUP);
-                        ui_manager[1].DestroyType(UIElementType.CONTROLS);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.PAUSE_POPUP);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MICRO_POPUP);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.CONTROLS);
                         audio.PlayCue("ui_select");
                     }
                     else if (input.Controllers[pause_player].ButtonBack == 1)
@@ -1174,8 +1174,8 @@ namespace Crossfire
                     {
                         difficulty = (difficulty + 1) % 3;
                         player_manager.UpdateHealth();
-                        ui_manager[1].DestroyType(UIElementType.MICRO_POPUP);
-                        ui_manager[1].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MICRO_POPUP);
+                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
                         audio.PlayCue("ui_select");
                     }
                     break;
@@ -1193,8 +1193,8 @@ namespace Crossfire
 
 
             input.Update();
-            ui_manager[0].Update(true);
-            ui_manager[1].Update(true);
+            ui_manager[(int)UILayerTypes.BACK].Update(true);
+            ui_manager[(int)UILayerTypes.FRONT].Update(true);
 
         }
 
@@ -1203,7 +1203,7 @@ namespace Crossfire
         /// </summary>
         public void ReturnToMenu()
         {
-            ui_manager[1].DestroyAll();
+            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
             ResetUI();
 
             border_fade_out = true;
@@ -1216,7 +1216,7 @@ namespace Crossfire
         }
         public void GoToMenu()
         {
-            ui_manager[1].DestroyAll();
+            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
             ResetUI();
 
             border_fade_out = true;

@@ -24,36 +24,36 @@ namespace Crossfire
 				case 0/*ENTER*/:
 					// The title elements persist across menu re-entries, so they are only created
 					// when missing.
-					if (!ui_manager[1].TypeExists(UIElementType.TITLE_CROSSFIRE))
+					if (!ui_manager[(int)UILayerTypes.FRONT].TypeExists(UIElementType.TITLE_CROSSFIRE))
 					{
-						ui_manager[1].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 160.0f, 8000, UIElementType.TITLE_CROSSFIRE);
-						ui_manager[1].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * (305.0f - BORDERS_THICK), 7500, UIElementType.TITLE_RALVELIA);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 160.0f, 8000, UIElementType.TITLE_CROSSFIRE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * (305.0f - BORDERS_THICK), 7500, UIElementType.TITLE_RALVELIA);
 					}
 
 					menu_pos = SCREEN_CENTER - Vector2.UnitX * 0.0f + Vector2.UnitY * (0.0f);
 
-					menu_ui[0] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST");
-					menu_ui[1] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * (0.5f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST PLUS");
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST");
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (0.5f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST PLUS");
 					if (stats.high_wave_plus == 0)
 					{
-						ui_manager[1].ui_element[menu_ui[1]].unlocked = false;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[1]].unlocked = false;
 					}
-					menu_ui[2] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * (1.0f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "SCORE ATTACK");
-					menu_ui[3] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * (1.5f * 120.0f - 5.0f), 7500, UIElementType.MENU_ITEM, "INFO");
-					menu_ui[4] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * (2.0f * 120.0f - 15.0f), 7500, UIElementType.MENU_ITEM, "EXIT");
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.0f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "SCORE ATTACK");
+					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.5f * 120.0f - 5.0f), 7500, UIElementType.MENU_ITEM, "INFO");
+					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.0f * 120.0f - 15.0f), 7500, UIElementType.MENU_ITEM, "EXIT");
 
 					menu_selection = 0;
 
 					if (trial_mode)
 					{
-						menu_ui[5] = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * (2.5f * 120.0f - 25.0f), 7500, UIElementType.MENU_ITEM, "BUY");
+						menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.5f * 120.0f - 25.0f), 7500, UIElementType.MENU_ITEM, "BUY");
 					}
 
 					// CreateUIElement can return -1 when no element is made, so the index is
 					// checked before use.
 					if (menu_ui[0] > -1)
 					{
-						ui_manager[1].ui_element[menu_ui[0]].flash = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[0]].flash = true;
 					}
 
 					// Entering the main menu always drops back to one player with no second
@@ -80,7 +80,7 @@ namespace Crossfire
 					}
 					if (stats.high_wave_plus > 0)
 					{
-						ui_manager[1].ui_element[menu_ui[1]].unlocked = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[1]].unlocked = true;
 					}
 					break;
 				case 2/*LEAVE*/:
@@ -127,10 +127,10 @@ namespace Crossfire
 					// in trial mode, so the loop bound must match the menu length.
 					for (i = 0; i < (trial_mode ? 6 : 5); i++)
 					{
-						ui_manager[1].ui_element[menu_ui[i]].flash = false;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[i]].flash = false;
 					}
 
-					ui_manager[1].ui_element[menu_ui[menu_selection]].flash = true;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[menu_selection]].flash = true;
 				}
 
 				if (input.PushedStart(0))
@@ -141,8 +141,8 @@ namespace Crossfire
 					{
 						case 0/*CONQUEST*/:
 							next_game_state = GameState.GS_WAVE_SELECT;
-							ui_manager[1].DestroyType(UIElementType.MENU_ITEM);
-							ui_manager[1].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
+							ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MENU_ITEM);
+							ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
 							sub_state = 0;
 							turbo_mode = false;
 							break;
@@ -151,17 +151,17 @@ namespace Crossfire
 							// popup is destroyed first so they do not stack.
 							if (stats.high_wave_plus == 0)
 							{
-								ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+								ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 								menu_pos = SCREEN_CENTER - Vector2.UnitY * 60.0f;
-								ui_temp = ui_manager[1].CreateUIElement(menu_pos, 8000, UIElementType.SMALL_POPUP, "DEFEAT CONQUEST TO UNLOCK");
+								ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos, 8000, UIElementType.SMALL_POPUP, "DEFEAT CONQUEST TO UNLOCK");
 								if(ui_temp > -1)
-									ui_manager[1].ui_element[ui_temp].death_timer = 2.5f;
+									ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].death_timer = 2.5f;
 							}
 							else
 							{
 								next_game_state = GameState.GS_WAVE_SELECT;
-								ui_manager[1].DestroyType(UIElementType.MENU_ITEM);
-								ui_manager[1].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
+								ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MENU_ITEM);
+								ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
 								sub_state = 0;
 								turbo_mode = true;
 							}
@@ -178,16 +178,16 @@ namespace Crossfire
 							// is unlocked.
 							wave_num = 61;
 							score_attack = true;
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							break;
 						case 3/*INFO*/:
 							next_game_state = GameState.GS_HELP;
 							sub_state = 0;
 							state_timer = 0.0f;
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							break;
 						case 4/*EXIT*/:
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							// Exit moves to the LEAVE sub-state and resets the timer that bounds
 							// the wait for saving.
 							sub_state = 2;
@@ -208,7 +208,7 @@ namespace Crossfire
 								next_game_state = GameState.GS_MAIN_MENU;
 								sub_state = 0;
 								state_timer = 0.0f;
-								ui_manager[1].DestroyAll();
+								ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 
 								MaybeBuyGame(player_1_controller);
 							}
@@ -250,28 +250,28 @@ namespace Crossfire
 
 					menu_pos = SCREEN_CENTER - Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
 
-					ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 1");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 1");
 
-					ui_temp = ui_manager[1].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
+					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
 					if(ui_temp > -1)
-						ui_manager[1].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[0].ControllerIndex);
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[0].ControllerIndex);
 
-					join_ui = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
 					if(join_ui > -1)
-						ui_manager[1].ui_element[join_ui].flash = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
 					// join_ui is reused: after entry it refers to player two's "A - JOIN" element,
 					// which is the one faded out when player two joins.
-					control1_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 140.0f, 8000, UIElementType.CONTROLS);
+					control1_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 140.0f, 8000, UIElementType.CONTROLS);
 
 					menu_pos = SCREEN_CENTER + Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
-					ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 2");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 2");
 
-					join_ui = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - JOIN");
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - JOIN");
 					if(join_ui > -1)
-						ui_manager[1].ui_element[join_ui].flash = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
-					ui_manager[1].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 240.0f, 7500, UIElementType.SMALL_POPUP, "B - BACK");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 240.0f, 7500, UIElementType.SMALL_POPUP, "B - BACK");
 
 					sub_state++;
 
@@ -315,14 +315,14 @@ namespace Crossfire
 					// frame.
 					input.Controllers[1].ButtonA = 2;
 
-					ui_manager[1].ui_element[join_ui].FadeAndDie();
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].FadeAndDie();
 
 					menu_pos = SCREEN_CENTER + Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
 
-					ui_temp = ui_manager[1].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
-					if(ui_temp > -1) ui_manager[1].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[1].ControllerIndex);
-					join_ui = ui_manager[1].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
-					if(join_ui > -1) ui_manager[1].ui_element[join_ui].flash = true;
+					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
+					if(ui_temp > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[1].ControllerIndex);
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
+					if(join_ui > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
 					player_manager.num_players = 2;
 
@@ -340,7 +340,7 @@ namespace Crossfire
 					border_fade_out = false;
 					sub_state = 0;
 					score_attack = false;
-					ui_manager[1].DestroyAll();
+					ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 
 					audio.PlayCue("ui_select");
 				}
@@ -348,7 +348,7 @@ namespace Crossfire
 				{
 					next_game_state = GameState.GS_MAIN_MENU;
 					sub_state = 0;
-					ui_manager[1].DestroyAll();
+					ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 
 					audio.PlayCue("ui_back");
 				}
@@ -368,8 +368,8 @@ namespace Crossfire
 			input.Update();
 			camera.Update();
 
-			ui_manager[0].Update(true);
-			ui_manager[1].Update(true);
+			ui_manager[(int)UILayerTypes.BACK].Update(true);
+			ui_manager[(int)UILayerTypes.FRONT].Update(true);
 
 			player_manager.UpdateVibration();
 
@@ -421,7 +421,7 @@ namespace Crossfire
 		#region Reset UI
 		public void ResetUI()
 		{
-			ui_manager[0].DestroyAll();
+			ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 
 			// -1 marks each on-screen counter as not yet created, matching the failure value of
 			// CreateUIElement.

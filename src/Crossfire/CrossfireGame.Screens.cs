@@ -203,15 +203,15 @@ namespace Crossfire
 				// init
 				case 0:
 					// show messages
-					ui_manager[1].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.SCOREBOARD);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.SCOREBOARD);
 
 					// show menu items
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 240f;
-					int todel = ui_manager[1].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "A - PLAY");
-					if (todel > -1) ui_manager[1].ui_element[todel].flash = true;
+					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "A - PLAY");
+					if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].flash = true;
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 293f;
-					ui_manager[1].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "B - BACK");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "B - BACK");
 
 					// init
 					sub_state = 1;
@@ -243,7 +243,7 @@ namespace Crossfire
 						state_timer = 0;
 						border_fade = 0;
 						border_fade_out = false;
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 					}
 					// menu item 2: filter leaderboards
 					else if (input.Controllers[0].ButtonX == 1)
@@ -251,9 +251,9 @@ namespace Crossfire
 						if (trial_mode)
 						{
 							pos = SCREEN_CENTER + XNA.Vector2.UnitY * 218f;
-							ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
-							int todel_x = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "FULL GAME ONLY");
-							if (todel_x > -1) ui_manager[1].ui_element[todel_x].death_timer = 2.5f;
+							ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
+							int todel_x = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "FULL GAME ONLY");
+							if (todel_x > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel_x].death_timer = 2.5f;
 
 							// play fail sound
 							audio.PlayCue("ui_fail");
@@ -301,7 +301,7 @@ namespace Crossfire
 					// menu item 6: cancel
 					else if (input.Controllers[0].ButtonB == 1)
 					{
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 						next_game_state = GameState.GS_MAIN_MENU;
 						sub_state = 0;
 						state_timer = 0;
@@ -331,10 +331,10 @@ namespace Crossfire
 					item_manager.DestroyAllClear();
 
 					// show menu items
-					ui_manager[1].CreateUIElement( SCREEN_CENTER, 7000, UIElementType.HELP1 );
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( SCREEN_CENTER, 7000, UIElementType.HELP1 );
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 290f;
-					ui_manager[1].CreateUIElement( pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.SMALL_POPUP, "B - MENU" );
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.SMALL_POPUP, "B - MENU" );
 
 					// init
 					sub_state = 1;
@@ -347,7 +347,7 @@ namespace Crossfire
 					// menu 3: cancel
 					if ( input.Controllers[0].ButtonB == 1 )
 					{
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 						next_game_state = GameState.GS_MAIN_MENU;
 						sub_state = 0;
 						state_timer = 0;
@@ -359,9 +359,9 @@ namespace Crossfire
 					// modes.
 					if (!trial_mode && input.Controllers[0].ButtonRClick > 0 && input.Controllers[0].ButtonLT > 0 && input.Controllers[0].ButtonRT > 0 && input.Controllers[0].ButtonA > 0 && input.Controllers[0].ButtonX > 0)
 					{
-						ui_manager[1].DestroyType(UIElementType.MEDIUM_POPUP);
-						int unlc = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.MEDIUM_POPUP, "ALL WAVES UNLOCKED!");
-						ui_manager[1].ui_element[unlc].death_timer = 2.5f;
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);
+						int unlc = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.MEDIUM_POPUP, "ALL WAVES UNLOCKED!");
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[unlc].death_timer = 2.5f;
 						stats.high_wave = 60;
 						stats.high_wave_plus = 60;
 						audio.PlayCue("ui_select");
@@ -375,13 +375,13 @@ namespace Crossfire
 
 		public void CreatePowerupUI(XNA.Vector2 pos, string s1, string s2, string s3, ItemType type)
 		{
-			ui_manager[1].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
+			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
 			item_manager.CreateItem( pos, type, -1, -1 );
 		}
 
 		public void CreateEnemyUI(XNA.Vector2 pos, string s1, string s2, string s3, EnemyType type)
 		{
-			ui_manager[1].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
+			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
 			enemy_manager.CreateEnemy(pos, type, -1, -1);
 		}
 
@@ -399,12 +399,12 @@ namespace Crossfire
 					PlayMusicTrack(0);
 
 					// show menu items
-					ui_manager[1].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 160f, 8000, UIElementType.TITLE_CROSSFIRE);
-					ui_manager[1].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 255f, 7500, UIElementType.TITLE_RALVELIA);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 160f, 8000, UIElementType.TITLE_CROSSFIRE);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 255f, 7500, UIElementType.TITLE_RALVELIA);
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 80f;
-					int todel = ui_manager[1].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "PRESS START");
-					if ( todel > -1 ) ui_manager[1].ui_element[todel].flash = true;
+					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "PRESS START");
+					if ( todel > -1 ) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].flash = true;
 
 					// init
 					sub_state = 1;
@@ -416,7 +416,7 @@ namespace Crossfire
 					// start 1:
 					if ( input.PushedStart() )
 					{
-						ui_manager[1].DestroyType(UIElementType.MEDIUM_POPUP);
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);
 						sub_state = 2;
 						state_timer = 0;
 						audio.PlayCue("ui_select");
@@ -459,8 +459,8 @@ namespace Crossfire
 
 					if (state_timer >= 2f)
 					{
-						ui_manager[1].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "INVADERS FROM SPACE");
-						ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WERE PUT IN THEIR PLACE");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "INVADERS FROM SPACE");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WERE PUT IN THEIR PLACE");
 						sub_state = 1;
 						state_timer = 0f;
 					}
@@ -470,9 +470,9 @@ namespace Crossfire
 				case 1:
 					if (state_timer >= 5.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[1].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "AT THE END OF THE DAY");
-						ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WE BLEW THEM AWAY");
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "AT THE END OF THE DAY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WE BLEW THEM AWAY");
 						sub_state = 2;
 						state_timer = 0f;
 					}
@@ -482,7 +482,7 @@ namespace Crossfire
 				case 2:
 					if (state_timer >= 5.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
 						sub_state = 3;
 						state_timer = 0f;
 					}
@@ -492,7 +492,7 @@ namespace Crossfire
 				case 3:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CROSSFIRE 2", "RALVELIA");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CROSSFIRE 2", "RALVELIA");
 						sub_state = 4;
 						state_timer = 0f;
 					}
@@ -502,8 +502,8 @@ namespace Crossfire
 				case 4:
 					if (state_timer >= 4.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "ALEX MORGAN", "CREATED BY");
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "ALEX MORGAN", "CREATED BY");
 						sub_state = 5;
 						state_timer = 0f;
 					}
@@ -513,8 +513,8 @@ namespace Crossfire
 				case 5:
 					if (state_timer >= 4.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "KIM, LEE, AND PAT", "SPECIAL THANKS");
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "KIM, LEE, AND PAT", "SPECIAL THANKS");
 						// Substates are not in numeric order. The flow runs 5, 9, 10, 11, 12, 6,
 						// 7, so a new step must be linked through these assignments, not by its
 						// number.
@@ -527,7 +527,7 @@ namespace Crossfire
 				case 9:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "SAM AND JO RIVERS");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "SAM AND JO RIVERS");
 						sub_state = 10;
 						state_timer = 0f;
 					}
@@ -537,7 +537,7 @@ namespace Crossfire
 				case 10:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CHRIS BELL AND DANA FROST");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CHRIS BELL AND DANA FROST");
 						sub_state = 11;
 						state_timer = 0f;
 					}
@@ -547,7 +547,7 @@ namespace Crossfire
 				case 11:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THE XNA COMMUNITY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THE XNA COMMUNITY");
 						sub_state = 12;
 						state_timer = 0f;
 					}
@@ -557,8 +557,8 @@ namespace Crossfire
 				case 12:
 					if (state_timer >= 4.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[1].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THANKS FOR PLAYING!");
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THANKS FOR PLAYING!");
 						sub_state = 6;
 						state_timer = 0f;
 					}
@@ -568,7 +568,7 @@ namespace Crossfire
 				case 6:
 					if (state_timer >= 4.5f)
 					{
-						ui_manager[1].DestroyType(UIElementType.STORY_LINE);
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
 						sub_state = 7;
 						state_timer = 0f;
 					}
@@ -599,7 +599,7 @@ namespace Crossfire
 			}
 			if (skip)
 			{
-				ui_manager[1].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 				next_game_state = GameState.GS_MAIN_MENU;
 				sub_state = 0;
 				state_timer = 0f;
@@ -614,18 +614,18 @@ namespace Crossfire
 			// Delays add up in credit_timer, so each credit appears after the ones added before it
 			// and stays for 8 s past its own start time.
 			credit_timer += delay;
-			int ti = ui_manager[1].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT_TITLE, s);
-			ui_manager[1].ui_element[ti].anim_state4 = credit_timer;
-			ui_manager[1].ui_element[ti].death_timer = credit_timer + 8f;
+			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT_TITLE, s);
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].anim_state4 = credit_timer;
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].death_timer = credit_timer + 8f;
 		}
 
 		// add a single credit
 		public void AddCredit(string s, float delay)
 		{
 			credit_timer += delay;
-			int ti = ui_manager[1].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT, s);
-			ui_manager[1].ui_element[ti].anim_state4 = credit_timer;
-			ui_manager[1].ui_element[ti].death_timer = credit_timer + 8f;
+			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT, s);
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].anim_state4 = credit_timer;
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].death_timer = credit_timer + 8f;
 		}
 
 		// difficulty selection menu
@@ -638,15 +638,15 @@ namespace Crossfire
 				case 0:
 					// create menu items
 					pos = SCREEN_CENTER - XNA.Vector2.UnitX * 0f + XNA.Vector2.UnitY * 0f;
-					menu_ui[0] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 0f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[0]);
-					menu_ui[1] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 60f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[1]);
-					menu_ui[2] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 120f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[2]);
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 0f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[0]);
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 60f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[1]);
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 120f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[2]);
 					// Selection starts on the middle entry, and difficulty takes the menu index,
 					// from 0 to 2.
 					menu_selection = 1;
 
 					sub_state = 1;
-					ui_manager[1].ui_element[menu_ui[menu_selection]].flash = true;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[menu_selection]].flash = true;
 					// A value of 2 marks these buttons as already held, so the press that opened
 					// this menu does not also pick an item on the first idle frame.
 					input.Controllers[0].ButtonA = 2;
@@ -674,9 +674,9 @@ namespace Crossfire
 						audio.PlayCue("ui_move");
 						for (int i = 0; i < 3; i++)
 						{
-							ui_manager[1].ui_element[menu_ui[i]].flash = false;
+							ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[i]].flash = false;
 						}
-						ui_manager[1].ui_element[menu_ui[menu_selection]].flash = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[menu_selection]].flash = true;
 					}
 
 					// a/start 1: pick selection
@@ -686,12 +686,12 @@ namespace Crossfire
 						difficulty = menu_selection;
 						next_game_state = GameState.GS_CONTROL;
 						sub_state = 0;
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 					}
 					// b/back 1: cancel
 					else if (input.Controllers[0].ButtonB == 1 || input.Controllers[0].ButtonBack == 1)
 					{
-						ui_manager[1].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_MENU_ITEM);
 						next_game_state = GameState.GS_MAIN_MENU;
 						sub_state = 0;
 						audio.PlayCue("ui_back");
@@ -712,23 +712,23 @@ namespace Crossfire
 				case 0:
 					// create menu items
 					pos = SCREEN_CENTER - XNA.Vector2.UnitX * 0f + XNA.Vector2.UnitY * 0f;
-					menu_ui[0] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 00f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 1");
-					menu_ui[1] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 50f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 11");
-					menu_ui[2] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 100f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 21");
-					menu_ui[3] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 150f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 31");
-					menu_ui[4] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 200f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 41");
-					menu_ui[5] = ui_manager[1].CreateUIElement(pos + XNA.Vector2.UnitY * 250f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 51");
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 00f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 1");
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 50f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 11");
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 100f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 21");
+					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 150f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 31");
+					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 200f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 41");
+					menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 250f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 51");
 
 					// unlock menu items
-					ui_manager[1].ui_element[menu_ui[0]].flash = true;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[0]].flash = true;
 					// Each entry unlocks once the best wave reached in the current mode, turbo or
 					// normal, is above the entry's start wave minus 1. For example, wave 11 needs
 					// a best wave of more than 10.
-					ui_manager[1].ui_element[menu_ui[1]].unlocked = turbo_mode ? stats.high_wave_plus > 10 : stats.high_wave > 10;
-					ui_manager[1].ui_element[menu_ui[2]].unlocked = turbo_mode ? stats.high_wave_plus > 20 : stats.high_wave > 20;
-					ui_manager[1].ui_element[menu_ui[3]].unlocked = turbo_mode ? stats.high_wave_plus > 30 : stats.high_wave > 30;
-					ui_manager[1].ui_element[menu_ui[4]].unlocked = turbo_mode ? stats.high_wave_plus > 40 : stats.high_wave > 40;
-					ui_manager[1].ui_element[menu_ui[5]].unlocked = turbo_mode ? stats.high_wave_plus > 50 : stats.high_wave > 50;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[1]].unlocked = turbo_mode ? stats.high_wave_plus > 10 : stats.high_wave > 10;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[2]].unlocked = turbo_mode ? stats.high_wave_plus > 20 : stats.high_wave > 20;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[3]].unlocked = turbo_mode ? stats.high_wave_plus > 30 : stats.high_wave > 30;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[4]].unlocked = turbo_mode ? stats.high_wave_plus > 40 : stats.high_wave > 40;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[5]].unlocked = turbo_mode ? stats.high_wave_plus > 50 : stats.high_wave > 50;
 
 					menu_selection = 0;
 					sub_state = 1;
@@ -757,9 +757,9 @@ namespace Crossfire
 						audio.PlayCue("ui_move");
 						for (int i = 0; i < 6; i++)
 						{
-							ui_manager[1].ui_element[menu_ui[i]].flash = false;
+							ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[i]].flash = false;
 						}
-						ui_manager[1].ui_element[menu_ui[menu_selection]].flash = true;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[menu_selection]].flash = true;
 					}
 
 					// a/start 1: pick selection
@@ -778,12 +778,12 @@ namespace Crossfire
 								ps_ok = true;
 								break;
 							case 1:
-								if (ui_manager[1].ui_element[menu_ui[1]].unlocked == false)
+								if (ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[1]].unlocked == false)
 								{
-									ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 10 TO UNLOCK");
-									if (todel > -1) ui_manager[1].ui_element[todel].death_timer = 2.5f;
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 10 TO UNLOCK");
+									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
 								{
@@ -792,12 +792,12 @@ namespace Crossfire
 								}
 								break;
 							case 2:
-								if (ui_manager[1].ui_element[menu_ui[2]].unlocked == false)
+								if (ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[2]].unlocked == false)
 								{
-									ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 20 TO UNLOCK");
-									if (todel > -1) ui_manager[1].ui_element[todel].death_timer = 2.5f;
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 20 TO UNLOCK");
+									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
 								{
@@ -806,12 +806,12 @@ namespace Crossfire
 								}
 								break;
 							case 3:
-								if (ui_manager[1].ui_element[menu_ui[3]].unlocked == false)
+								if (ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[3]].unlocked == false)
 								{
-									ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 30 TO UNLOCK");
-									if (todel > -1) ui_manager[1].ui_element[todel].death_timer = 2.5f;
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 30 TO UNLOCK");
+									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
 								{
@@ -820,12 +820,12 @@ namespace Crossfire
 								}
 								break;
 							case 4:
-								if (ui_manager[1].ui_element[menu_ui[4]].unlocked == false)
+								if (ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[4]].unlocked == false)
 								{
-									ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 40 TO UNLOCK");
-									if (todel > -1) ui_manager[1].ui_element[todel].death_timer = 2.5f;
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 40 TO UNLOCK");
+									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
 								{
@@ -834,12 +834,12 @@ namespace Crossfire
 								}
 								break;
 							case 5:
-								if (ui_manager[1].ui_element[menu_ui[5]].unlocked == false)
+								if (ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[5]].unlocked == false)
 								{
-									ui_manager[1].DestroyType(UIElementType.SMALL_POPUP);
+									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[1].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT ORION - WAVE 50 TO UNLOCK");
-									if (todel > -1) ui_manager[1].ui_element[todel].death_timer = 2.5f;
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT ORION - WAVE 50 TO UNLOCK");
+									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
 								{
@@ -854,13 +854,13 @@ namespace Crossfire
 						{
 							next_game_state = GameState.GS_DIFFICULTY;
 							sub_state = 0;
-							ui_manager[1].DestroyType(UIElementType.MENU_ITEM);
+							ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MENU_ITEM);
 						}
 					}
 					// b/back 1: cancel
 					else if (input.Controllers[0].ButtonB == 1 || input.Controllers[0].ButtonBack == 1)
 					{
-						ui_manager[1].DestroyType(UIElementType.MENU_ITEM);
+						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MENU_ITEM);
 						next_game_state = GameState.GS_MAIN_MENU;
 						sub_state = 0;
 						// start_wave is copied on cancel as well. wave_num holds the last value

@@ -191,8 +191,8 @@ namespace Crossfire
                             -0.01f, -0.008f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
                         game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 100, 0, 4, 0.25f, color2, color3,
                             -0.012f, -0.01f);
-                        int index = game.ui_manager[0].CreateUIElement(position, 8000, UIElementType.POWERUP_UI);
-                        game.ui_manager[0].ui_element[index].death_timer = 1.75f;
+                        int index = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, 8000, UIElementType.POWERUP_UI);
+                        game.ui_manager[(int)UILayerTypes.BACK].ui_element[index].death_timer = 1.75f;
                         if (type == ItemType.POWERUP_ORB)
                         {
                             game.player_manager.player[p].AddPower(1f);
@@ -202,7 +202,7 @@ namespace Crossfire
                             game.audio.PlayCue("pickup_superammo");
                             // player_index here picks the notice variant by powerup type: 0 for
                             // the orb, 1 for the slowdown and 2 for the shield.
-                            game.ui_manager[0].ui_element[index].player_index = 0;
+                            game.ui_manager[(int)UILayerTypes.BACK].ui_element[index].player_index = 0;
                         }
                         else if (type == ItemType.POWERUP_BOMB)
                         {
@@ -210,13 +210,13 @@ namespace Crossfire
                             game.particle_manager[(int)ParticleType.STREAK].CreateStreakExplosion(position, 120, 3.5f, 4.5f, color2, color3,
                                 -0.003f, -0.002f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.6f);
                             game.audio.PlayCue("pickup_slowdown");
-                            game.ui_manager[0].ui_element[index].player_index = 1;
+                            game.ui_manager[(int)UILayerTypes.BACK].ui_element[index].player_index = 1;
                         }
                         else
                         {
                             game.player_manager.player[p].StartShieldTimer();
                             game.particle_manager[(int)ParticleType.GRADIENT].CreateGradientDebris(position, 100, 3, 4, color2, color3, -0.03f, -0.02f, 0.35f, 0.5f, 0.7f, -0.01f, 0.01f, 20.0f);
-                            game.ui_manager[0].ui_element[index].player_index = 2;
+                            game.ui_manager[(int)UILayerTypes.BACK].ui_element[index].player_index = 2;
                         }
 
                         game.bloom.brightness_overload = 0.2f;

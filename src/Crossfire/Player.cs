@@ -386,8 +386,8 @@ namespace Crossfire
 			alive = true;
 			// Snaps position onto the current edge before the meter is created at that position.
 			PlayerConstraints();
-			ui_meter = game.ui_manager[0].CreateUIElement(position, 7500, UIElementType.POWER_METER);
-			game.ui_manager[0].ui_element[ui_meter].player_index = player_num;
+			ui_meter = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, 7500, UIElementType.POWER_METER);
+			game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_meter].player_index = player_num;
 		}
 
 		public void DamageMe()
@@ -426,7 +426,7 @@ namespace Crossfire
 			game.audio.PlayCue("player_death");
 			if (ui_meter > -1)
 			{
-				game.ui_manager[0].Destroy(ui_meter);
+				game.ui_manager[(int)UILayerTypes.BACK].Destroy(ui_meter);
 				ui_meter = -1;
 			}
 			game.ResetScoreMultiplier();
@@ -528,7 +528,7 @@ namespace Crossfire
 				{
 					return;
 				}
-				UIElement uIElement = game.ui_manager[0].ui_element[ui_meter];
+				UIElement uIElement = game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_meter];
 				uIElement.anim_state = orb_meter;
 				// anim_state2 grows as the leftmost ship (player 0's meter) or rightmost ship
 				// (player 1's meter) goes past x 240 / 1040, measured over both living ships. For

@@ -92,7 +92,7 @@ namespace Detonator
             {
                 case 0:
                     //create our backdrop and select parts
-                    shop_bg_ui = ui_manager[2].CreateUIElement(pos, 1000, UIElementType.SHOP_BACKDROP);
+                    shop_bg_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, 1000, UIElementType.SHOP_BACKDROP);
 
                     // All four slots are reset even when fewer players are in, so the arrays start
                     // clean for every slot.
@@ -104,7 +104,7 @@ namespace Detonator
 
                     //display our JACKPOT CITY sign (only in 1-player mode)
                     if (player_manager.num_players == 1)
-                        ui_manager[2].CreateUIElement(pos + Vector2.UnitY * 113, 4500, UIElementType.SHOP_HELP);
+                        ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos + Vector2.UnitY * 113, 4500, UIElementType.SHOP_HELP);
 
                     pause_state = 1;
                     break;
@@ -122,9 +122,9 @@ namespace Detonator
                                 // Creating the element here, not in state 0, means a player who
                                 // re-enters state 0 gets a new element without the old index being
                                 // released.
-                                player_shop_ui[i] = ui_manager[2].CreateUIElement(pos, 4000, UIElementType.SHOP_PLAYER);
-                                ui_manager[2].ui_element[player_shop_ui[i]].player = player_manager.player[i];
-                                ui_manager[2].ui_element[player_shop_ui[i]].PostInitialize();    //need to call this manually
+                                player_shop_ui[i] = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, 4000, UIElementType.SHOP_PLAYER);
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].player = player_manager.player[i];
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].PostInitialize();    //need to call this manually
 
                                 //maybe we're in new game plus and don't have points. Immediately go to spending to alleviate confusion
                                 if (new_game_plus && CalculatePointsRemaining(i) == 0)
@@ -164,13 +164,13 @@ namespace Detonator
                                         // elsewhere.
                                         if (player_points_remaining[i] > 0)
                                         {
-                                            ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                             ModifyPlayerUpgrade(player_shop_selection[i], player_manager.player[i]);
                                         }
                                         else
                                         {
                                             ZeroPlayerUpgrade(player_shop_selection[i], player_manager.player[i]);
-                                            ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                             //play sound of refilling points
                                             audio.PlayCue("ui_upgrade_0");
                                         }
@@ -188,7 +188,7 @@ namespace Detonator
                                         player_shop_state[i] = 5;  //if all upgrades are actually used up, give player option to spend gold on another menu
                                         audio.PlayCue("ui_move");
                                     }
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonX == 1)    //unlock
                                 {
@@ -209,14 +209,14 @@ namespace Detonator
                                             player_shop_state[i] = 4;
                                             audio.PlayCue("ui_fail");
                                         }
-                                        ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                        ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     }
                                 }
                                 else if (input.Controllers[i].ButtonY == 1)    //go to shopping
                                 {
                                     player_shop_state[i] = 7;
                                     player_shop_selection[i] = 0;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 break;
@@ -236,12 +236,12 @@ namespace Detonator
                                         player_shop_state[i] = 4;
                                         audio.PlayCue("ui_fail");
                                     }
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonB == 1) //cancel
                                 {
                                     player_shop_state[i] = 1;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 break;
@@ -249,13 +249,13 @@ namespace Detonator
                                 if (input.Controllers[i].ButtonA == 1)   //ok - keep modifying our upgrades
                                 {
                                     player_shop_state[i] = 1;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 else if (input.Controllers[i].ButtonX == 1) //get out!
                                 {
                                     player_shop_state[i] = 5;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 break;
@@ -263,7 +263,7 @@ namespace Detonator
                                 if (input.Controllers[i].ButtonA == 1)
                                 {
                                     player_shop_state[i] = 1;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 break;
@@ -273,14 +273,14 @@ namespace Detonator
                                     player_shop_state[i] = 1;
                                     player_shop_selection[i] = 0;
                                     audio.PlayCue("ui_move");
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonY == 1) //go to shopping
                                 {
                                     player_shop_state[i] = 7;
                                     player_shop_selection[i] = 0;
                                     audio.PlayCue("ui_move");
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 // State 5 counts as finished even in the frame the player leaves
                                 // it. The count is rebuilt from zero every frame, so this is
@@ -308,7 +308,7 @@ namespace Detonator
                                     player_shop_state[i] = 1;
                                     player_shop_selection[i] = 0;
                                     audio.PlayCue("ui_move");
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonB == 1)    //back
                                 {
@@ -322,7 +322,7 @@ namespace Detonator
                                         player_shop_state[i] = 5;  //if all upgrades are actually used up, give player option to spend gold on another menu
                                         audio.PlayCue("ui_move");
                                     }
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonX == 1)    //purchase, if we can afford it and they can hold it
                                 {
@@ -340,7 +340,7 @@ namespace Detonator
                                             player_shop_state[i] = 9;
                                             audio.PlayCue("ui_fail");
                                         }
-                                        ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                        ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     }
                                 }
                                 break;
@@ -360,20 +360,20 @@ namespace Detonator
                                         player_shop_state[i] = 9;
                                         audio.PlayCue("ui_fail");
                                     }
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 else if (input.Controllers[i].ButtonB == 1) //get out!
                                 {
                                     player_shop_state[i] = 7;
                                     audio.PlayCue("ui_move");
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                 }
                                 break;
                             case 9: //Cannot afford our shopping!
                                 if (input.Controllers[i].ButtonA == 1)
                                 {
                                     player_shop_state[i] = 7;
-                                    ui_manager[2].ui_element[player_shop_ui[i]].anim_state3 = 1;
+                                    ui_manager[(int)UILayerTypes.PAUSE].ui_element[player_shop_ui[i]].anim_state3 = 1;
                                     audio.PlayCue("ui_move");
                                 }
                                 break;
@@ -398,7 +398,7 @@ namespace Detonator
                     paused = false;
                     // DestroyAll removes the backdrop and every player's element together. The
                     // per-player indices stored in player_shop_ui are stale after this.
-                    ui_manager[2].DestroyAll();
+                    ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                     audio.PlayCue("ui_back");
                     break;
             }
@@ -406,7 +406,7 @@ namespace Detonator
             // Input and UI update after the state logic. Presses seen this frame are therefore
             // consumed by the state code before input refreshes.
             input.Update();
-            ui_manager[2].Update(true);
+            ui_manager[(int)UILayerTypes.PAUSE].Update(true);
         }
 
         public bool CanBuyItem(int item)   
@@ -466,7 +466,7 @@ namespace Detonator
                         break;
                 }
                 // anim_state4 on the backdrop triggers its spend animation.
-                ui_manager[2].ui_element[shop_bg_ui].anim_state4 = 1;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[shop_bg_ui].anim_state4 = 1;
                 return true;
             }
             return false;
@@ -512,7 +512,7 @@ namespace Detonator
                     price = d_upgrade_price[difficulty] * upgrade2_prices[slot];
 
                 AddTotalGold(-price);
-                ui_manager[2].ui_element[shop_bg_ui].anim_state4 = 1;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[shop_bg_ui].anim_state4 = 1;
                 // The unlock count rises only after payment. Reading it before this line picks the
                 // correct price tier.
                 upgrade_unlocks[slot]++;
@@ -615,7 +615,7 @@ namespace Detonator
                 case 0: //initialize the display
                     //Create our pause screen, unless we've selected not to have one
                     if (!pause_hide)
-                        pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.DIED_MENU);
+                        pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, 7500, UIElementType.DIED_MENU);
                     else
                         pause_ui = -1;
                     pause_state = 1;
@@ -653,11 +653,11 @@ namespace Detonator
                             // a frame before BackgroundUpdate clamps it and starts fading out.
                             sub_state = 1; //restart the current level
                             fade_fill = 1.1f; //something to make the restart go smoother
-                            ui_manager[2].DestroyAll();
+                            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                         else
                         {
@@ -665,7 +665,7 @@ namespace Detonator
 
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                     }
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
@@ -674,10 +674,10 @@ namespace Detonator
                         sub_state = 1;
                         fade_fill = 1.1f;
                         paused = false;
-                        ui_manager[2].DestroyAll();
+                        ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                         audio.PlayCue("ui_select");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
                     else if (input.AnyPlayerPushedX(player_manager.num_players))
                     {
@@ -707,7 +707,7 @@ namespace Detonator
                             menu_selection = 0;
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                         else
                         {
@@ -715,7 +715,7 @@ namespace Detonator
 
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                     }
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
@@ -724,7 +724,7 @@ namespace Detonator
                         menu_selection = 0;
                         audio.PlayCue("ui_back");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
                     break;
                 case 4:
@@ -743,7 +743,7 @@ namespace Detonator
                 case 0: //initialize the display
                     //Create our pause screen, unless we've selected not to have one
                     if (!pause_hide)
-                        pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.PAUSE_MENU);
+                        pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, 7500, UIElementType.PAUSE_MENU);
                     else
                         pause_ui = -1;
                     pause_state = 1;
@@ -775,10 +775,10 @@ namespace Detonator
                         {
                             pause_state = 0;
                             paused = false;
-                            ui_manager[2].DestroyAll();
+                            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                         else if (menu_selection == 1)    //difficulty
                         {
@@ -788,7 +788,7 @@ namespace Detonator
                             menu_selection = difficulty;
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                         else    //exit
                         {
@@ -799,17 +799,17 @@ namespace Detonator
 
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                     }
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
                     {
                         pause_state = 0;
                         paused = false;
-                        ui_manager[2].DestroyAll();
+                        ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                         audio.PlayCue("ui_select");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
                     break;
                 case 3: //ARE YOU SURE
@@ -832,7 +832,7 @@ namespace Detonator
                             menu_selection = 0;
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                         else
                         {
@@ -840,7 +840,7 @@ namespace Detonator
 
                             audio.PlayCue("ui_select");
                             if (pause_ui > -1)
-                                ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                                ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                         }
                     }
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
@@ -849,7 +849,7 @@ namespace Detonator
                         menu_selection = 0;
                         audio.PlayCue("ui_back");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
                     break;
                 case 4: //exit to the main menu
@@ -878,19 +878,19 @@ namespace Detonator
                             pause_state = 0;
                             paused = false;
                             sub_state = 1;
-                            ui_manager[2].DestroyAll();
+                            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                             fade_fill = 1.1f; //something to make the restart go smoother
                         }
                         else
                         {
                             pause_state = 0;
                             paused = false;
-                            ui_manager[2].DestroyAll();
+                            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                         }
 
                         audio.PlayCue("ui_select");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
                     {
@@ -898,7 +898,7 @@ namespace Detonator
                         menu_selection = 0;
                         audio.PlayCue("ui_back");
                         if (pause_ui > -1)
-                            ui_manager[2].ui_element[pause_ui].anim_state3 = 1;
+                            ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1;
                     }
 
                     break;
@@ -906,16 +906,16 @@ namespace Detonator
             }
 
             input.Update();
-            ui_manager[2].Update(true);
+            ui_manager[(int)UILayerTypes.PAUSE].Update(true);
         }
 
         public void ReturnToMenu()
         {
             // All three UI layers are cleared, gameplay is reset, and the main menu is requested.
             // The switch happens through next_game_state, not game_state directly.
-            ui_manager[2].DestroyAll();
-            ui_manager[1].DestroyAll();
-            ui_manager[0].DestroyAll();
+            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+            ui_manager[(int)UILayerTypes.BACK].DestroyAll();
             paused = false;
             next_game_state = GameState.GS_MAIN_MENU;
             sub_state = 0;
@@ -933,8 +933,8 @@ namespace Detonator
                 if (player_manager.player[i].alive)
                     level_gold += player_manager.player[i].gold;
 
-            ui_manager[1].ui_element[ui_gold].anim_state3 = 1;   //pulse the gold display
-            ui_manager[1].ui_element[ui_gold].anim_state4 = 1;    //get that gold!
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_gold].anim_state3 = 1;   //pulse the gold display
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_gold].anim_state4 = 1;    //get that gold!
         }
 
         //Adds to the total team gold count (instead of the "only players who make it to shop get the gold" rule)
@@ -943,30 +943,30 @@ namespace Detonator
             // Spending passes a negative amount. No floor is enforced here, so callers must check
             // the balance first.
             total_gold += g;
-            ui_manager[1].ui_element[ui_gold].anim_state3 = 1;
-            ui_manager[1].ui_element[ui_gold].anim_state4 = 1;
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_gold].anim_state3 = 1;
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_gold].anim_state4 = 1;
         }
 
         public void ShowHint(bool alt)
         {
             // Only one hint can exist at a time. If one is already shown, its lifetime is
             // refreshed and its text is left unchanged.
-            int h = ui_manager[1].FirstOfType(UIElementType.HINT);
+            int h = ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.HINT);
             if (h == -1)
             {
                 String title = GetHintTitle(wave_num, alt);  //some hints have multiple variations. 
                 String text = GetHintText(wave_num, alt);
-                h = ui_manager[1].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 120, 7000, UIElementType.HINT, title, text);
+                h = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 120, 7000, UIElementType.HINT, title, text);
             }
             if (h > -1)
             {
                 // The hint lives only while this keeps being called. Each call restores half a
                 // second, and a hint that was fading out fades back in.
-                ui_manager[1].ui_element[h].death_timer = 0.5f;
-                if (ui_manager[1].ui_element[h].fade_die)
+                ui_manager[(int)UILayerTypes.FRONT].ui_element[h].death_timer = 0.5f;
+                if (ui_manager[(int)UILayerTypes.FRONT].ui_element[h].fade_die)
                 {
-                    ui_manager[1].ui_element[h].fade_die = false;
-                    ui_manager[1].ui_element[h].fade_in = true;
+                    ui_manager[(int)UILayerTypes.FRONT].ui_element[h].fade_die = false;
+                    ui_manager[(int)UILayerTypes.FRONT].ui_element[h].fade_in = true;
                 }
             }
         }
@@ -1113,11 +1113,11 @@ namespace Detonator
             {
                 // Any earlier text message is removed first, so repeated presses don't pile up
                 // copies.
-                ui_manager[1].DestroyType(UIElementType.JUST_TEXT);
+                ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.JUST_TEXT);
                 Vector2 tpos = SCREEN_CENTER + Vector2.UnitY * 260;
-                int id = ui_manager[1].CreateUIElement(tpos, 8000, UIElementType.JUST_TEXT, "PROFILE CANNOT BUY GAMES");
+                int id = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(tpos, 8000, UIElementType.JUST_TEXT, "PROFILE CANNOT BUY GAMES");
                 if (id > -1)
-                    ui_manager[1].ui_element[id].death_timer = 2.5f;
+                    ui_manager[(int)UILayerTypes.FRONT].ui_element[id].death_timer = 2.5f;
                 audio.PlayCue("ui_fail");
             }
         }

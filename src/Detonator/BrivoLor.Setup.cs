@@ -376,13 +376,13 @@ namespace Detonator
             if (Guide.IsTrialMode)
                 return;
 
-            // This is the on-screen "SAVING..." notice. It is drawn through ui_manager[1] and
-            // fades after 1.5 seconds whether or not the save succeeds.
-            int ui1 = ui_manager[1].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 230,8000,UIElementType.BASIC_TEXT,"SAVING...");
+            // This is the on-screen "SAVING..." notice. It is drawn on the FRONT UI layer and fades
+            // after 1.5 seconds whether or not the save succeeds.
+            int ui1 = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 230,8000,UIElementType.BASIC_TEXT,"SAVING...");
             if (ui1 > -1)
             {
-                ui_manager[1].ui_element[ui1].alpha = 1;
-                ui_manager[1].ui_element[ui1].death_timer = 1.5f;
+                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui1].alpha = 1;
+                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui1].death_timer = 1.5f;
             }
 
             // The snapshot and the write both run on this thread. SaveGameData therefore reads

@@ -132,11 +132,11 @@ namespace Detonator
             {
                 case 0:
                     
-                    ui_manager[1].CreateUIElement(center - Vector2.UnitY * 0f,   1000, UIElementType.BASIC_TEXT, "A - PLAYERS: " + player_manager.num_players.ToString());
-                    ui_manager[1].CreateUIElement(center + Vector2.UnitY * 60f,  1000, UIElementType.BASIC_TEXT, "X/Y - LEVEL: " + wave_num.ToString());
-                    ui_manager[1].CreateUIElement(center + Vector2.UnitY * 120f, 1000, UIElementType.BASIC_TEXT, "B - DIFFICULTY:");
-                    ui_manager[1].CreateUIElement(center + Vector2.UnitY * 120f + Vector2.UnitX * 270f, 1000, UIElementType.BASIC_TEXT, difficulty_string[difficulty]);
-                    ui_manager[1].CreateUIElement(center + Vector2.UnitY * 180f, 1000, UIElementType.BASIC_TEXT, "PRESS START");
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.UnitY * 0f,   1000, UIElementType.BASIC_TEXT, "A - PLAYERS: " + player_manager.num_players.ToString());
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 60f,  1000, UIElementType.BASIC_TEXT, "X/Y - LEVEL: " + wave_num.ToString());
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 120f, 1000, UIElementType.BASIC_TEXT, "B - DIFFICULTY:");
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 120f + Vector2.UnitX * 270f, 1000, UIElementType.BASIC_TEXT, difficulty_string[difficulty]);
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 180f, 1000, UIElementType.BASIC_TEXT, "PRESS START");
                     
                     sub_state = 1;
 
@@ -150,7 +150,7 @@ namespace Detonator
                         input.Controllers[0].ButtonA = 2;
                         // The player count cycles 1..4, and 4 wraps to 1.
                         player_manager.num_players = (player_manager.num_players % 4) + 1;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         // Going back to sub_state 0 rebuilds the text so it shows the changed
                         // value.
                         sub_state = 0;
@@ -161,7 +161,7 @@ namespace Detonator
                         input.Controllers[0].ButtonX = 2;
                         // This steps the level up with wraparound in 1..40, so 40 goes to 1.
                         wave_num = (wave_num % 40) + 1;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         sub_state = 0;
                         audio.PlayCue("ui_move");
                     }
@@ -171,7 +171,7 @@ namespace Detonator
                         // This steps the level down with wraparound in 1..40. (wave_num + 38) % 40
                         // + 1 equals wave_num - 1, and 1 wraps to 40.
                         wave_num = ((wave_num + 38) % 40) + 1;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         sub_state = 0;
                         audio.PlayCue("ui_move");
                     }
@@ -179,7 +179,7 @@ namespace Detonator
                     {
                         input.Controllers[0].ButtonB = 2;
                         difficulty = (difficulty + 1) % 3;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         sub_state = 0;
                         audio.PlayCue("ui_move");
                     }
@@ -187,7 +187,7 @@ namespace Detonator
                     {
                         sub_state = 2;
                         state_timer = 0f;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         audio.PlayCue("ui_select");
                     }
                     else if (input.Controllers[0].ButtonBack == 1)
@@ -207,7 +207,7 @@ namespace Detonator
                         next_game_state = GameState.GS_GAMEPLAY;
                         sub_state = 0;
                         state_timer = 0f;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         
                         if (dbl_control == true)
                         {
@@ -238,7 +238,7 @@ namespace Detonator
 
                     PlayMusicTrack(0);
                     
-                    start_ui = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 140f, 7000, UIElementType.JUST_TEXT, "PRESS START");
+                    start_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 140f, 7000, UIElementType.JUST_TEXT, "PRESS START");
                     
                     sub_state = 1;
 
@@ -250,8 +250,8 @@ namespace Detonator
                     {
                         // This flags the prompt element before DestroyAll. It is set on an element
                         // that is about to be removed.
-                        ui_manager[1].ui_element[start_ui].anim_state3 = 1f;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].ui_element[start_ui].anim_state3 = 1f;
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         sub_state = 2;
                         state_timer = 0f;
                         audio.PlayCue("ui_select");
@@ -292,7 +292,7 @@ namespace Detonator
 
                     center = SCREEN_CENTER + Vector2.UnitY * 140f;
 
-                    menu_ui = ui_manager[1].CreateUIElement(center, 7000, UIElementType.MAIN_MENU);
+                    menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center, 7000, UIElementType.MAIN_MENU);
                     
                     // Returning to the main menu clears all controller assignments. Players join
                     // again in ControlUpdate.
@@ -339,7 +339,7 @@ namespace Detonator
                                         wave_num = 1;
                                         difficulty = 1;
                                         load_data = false;
-                                        ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                         audio.PlayCue("ui_select");
                                         break;
 
@@ -350,7 +350,7 @@ namespace Detonator
                                         wave_num = 1;
                                         difficulty = 1;
                                         load_data = false;
-                                        ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                         audio.PlayCue("ui_select");
                                         break;
 
@@ -365,7 +365,7 @@ namespace Detonator
                                         // 2.
                                         ChangeLoadSlot(true);
                                         save_slot = menu_selection;
-                                        ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                        ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                         audio.PlayCue("ui_select");
                                         break;
 
@@ -389,7 +389,7 @@ namespace Detonator
                             {
                                 wave_num++;
                                 audio.PlayCue("ui_move");
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                             }
                             
                             if (input.PushedUp() == true)
@@ -414,14 +414,14 @@ namespace Detonator
                                 save_slot = 0;
                                 need_to_save = true;
                                 menu_selection = 0;
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_select");
                             }
                             else if (input.PushedBack() == true)
                             {
                                 menu_selection = 0;
                                 menu_state = 0;
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_back");
                             }
 
@@ -457,14 +457,14 @@ namespace Detonator
                                     // control screen opens.
                                     input.Controllers[0].ControllerIndex = player_controller[0];
                                 }
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_select");
                             }
                             else if (input.PushedBack() == true)
                             {
                                 menu_selection = difficulty;
                                 menu_state = 1;
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_back");
                             }
 
@@ -474,7 +474,7 @@ namespace Detonator
 
                             // State 3 has no input. It exists to leave the menu on the next frame.
                             sub_state = 2;
-                            ui_manager[1].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             state_timer = 0f;
 
                             break;
@@ -507,14 +507,14 @@ namespace Detonator
                                     menu_state = 2;
                                     menu_selection = save_slot;
                                 }
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_select");
                             }
                             else if (input.PushedBack() == true)
                             {
                                 menu_state = 2;
                                 menu_selection = save_slot;
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_back");
                             }
 
@@ -538,14 +538,14 @@ namespace Detonator
                             {
                                 menu_state = 3;
                                 input.Controllers[0].ControllerIndex = player_controller[0];
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_select");
                             }
                             else if (input.PushedBack() == true)
                             {
                                 menu_state = 0;
                                 menu_selection = 0;
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_back");
                             }
 
@@ -631,7 +631,7 @@ namespace Detonator
                 case 0:
 
                     center = SCREEN_CENTER + Vector2.UnitY * 140f;
-                    menu_ui = ui_manager[1].CreateUIElement(center, 7000, UIElementType.CONTROL_MENU);
+                    menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center, 7000, UIElementType.CONTROL_MENU);
 
                     // Control the first player!
                     for (int i = 0; i < 4; i++)
@@ -655,12 +655,12 @@ namespace Detonator
                         {
                             if (input.Controllers[i].ButtonA == 1 || input.Controllers[i].ButtonStart == 1)
                             {
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_select");
                                 
                                 sub_state = 2;
                                 state_timer = 0f;
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             }
                             else if (input.Controllers[i].ButtonB == 1 || input.Controllers[i].ButtonBack == 1)
                             {
@@ -669,8 +669,8 @@ namespace Detonator
                                 next_game_state = GameState.GS_MAIN_MENU;
                                 sub_state = 0;
                                 menu_selection = 0;
-                                ui_manager[1].DestroyAll();
-                                ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                                 audio.PlayCue("ui_back");
                             }
                         }
@@ -686,7 +686,7 @@ namespace Detonator
                         // entry.
                         player_controller[player_manager.num_players] = input.Controllers[player_manager.num_players].ControllerIndex;
                         player_manager.num_players++;
-                        ui_manager[1].ui_element[menu_ui].anim_state3 = 1f;
+                        ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1f;
                         audio.PlayCue("ui_select");
                     }
                     
@@ -731,7 +731,7 @@ namespace Detonator
             {
                 case 0:
 
-                    ui_manager[1].CreateUIElement(center, 7000, UIElementType.ENDING, "THE END");
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center, 7000, UIElementType.ENDING, "THE END");
                     
                     sub_state = 1;
                     state_timer = 0f;
@@ -748,7 +748,7 @@ namespace Detonator
 
                     if (state_timer > 5f)
                     {
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         // Sub_state 11 is a short wait before the credits. When New Game+ is first
                         // unlocked, the timer resets so the unlock message shows for about 3.5 s.
                         // Otherwise the timer starts at 3, leaving about 0.5 s.
@@ -758,8 +758,8 @@ namespace Detonator
                         {
                             can_new_game_plus = true;
 
-                            int ui = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 0f, 7000, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED");
-                            ui_manager[1].ui_element[ui].death_timer = 3f;
+                            int ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 0f, 7000, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED");
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].death_timer = 3f;
                             
                             state_timer = 0f;
                         }
@@ -824,7 +824,7 @@ namespace Detonator
                     {
                         sub_state = 4;
                         state_timer = 0f;
-                        ui_manager[1].DestroyAll();
+                        ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                     }
 
                     break;
@@ -862,7 +862,7 @@ namespace Detonator
             {
                 state_timer = 0f;
                 sub_state = 4;
-                ui_manager[1].DestroyAll();
+                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
             }
             
             FireLine();
@@ -878,9 +878,9 @@ namespace Detonator
             // later.
             credit_timer += delay;
 
-            int ui = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 200f, 7500, UIElementType.CREDIT_TITLE, s);
-            ui_manager[1].ui_element[ui].anim_state4 = credit_timer;
-            ui_manager[1].ui_element[ui].death_timer = credit_timer + 8f;
+            int ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 200f, 7500, UIElementType.CREDIT_TITLE, s);
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].anim_state4 = credit_timer;
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].death_timer = credit_timer + 8f;
         }
 
         public void AddCredit(String s, float delay)
@@ -889,9 +889,9 @@ namespace Detonator
 
             credit_timer += delay;
 
-            int ui = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 200f, 7500, UIElementType.CREDIT, s);
-            ui_manager[1].ui_element[ui].anim_state4 = credit_timer;
-            ui_manager[1].ui_element[ui].death_timer = credit_timer + 8f;
+            int ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 200f, 7500, UIElementType.CREDIT, s);
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].anim_state4 = credit_timer;
+            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].death_timer = credit_timer + 8f;
         }
 
         public void MenuUpdate()
@@ -899,9 +899,9 @@ namespace Detonator
             input.Update();
             camera.Update();
 
-            ui_manager[0].Update(true);
-            ui_manager[1].Update(true);
-            ui_manager[2].Update(true);
+            ui_manager[(int)UILayerTypes.BACK].Update(true);
+            ui_manager[(int)UILayerTypes.FRONT].Update(true);
+            ui_manager[(int)UILayerTypes.PAUSE].Update(true);
             
             particle_manager[(int)ParticleType.DOT].Update();
             particle_manager[(int)ParticleType.CIRCLE].Update();
@@ -931,9 +931,9 @@ namespace Detonator
         /// </summary>
         public void ResetGameplay(bool all)
         {
-            ui_manager[0].DestroyAll();
-            ui_manager[1].DestroyAll();
-            ui_manager[2].DestroyAll();
+            ui_manager[(int)UILayerTypes.BACK].DestroyAll();
+            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+            ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
             player_manager.DestroyAll();
             enemy_manager.DestroyAll();
             projectile_manager.DestroyAll();
@@ -1050,7 +1050,7 @@ namespace Detonator
 
                         spawn_manager.SpawnLevel();
 
-                        int ui = ui_manager[1].CreateUIElement(center - Vector2.UnitY * 280f, 7000, UIElementType.MEDIUM_TEXT, "LEVEL " + wave_num.ToString());
+                        int ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.UnitY * 280f, 7000, UIElementType.MEDIUM_TEXT, "LEVEL " + wave_num.ToString());
                         
                         if (ui > -1)
                         {
@@ -1058,23 +1058,23 @@ namespace Detonator
                             // 42 shows "BONUS 2".
                             if (wave_num > 40)
                             {
-                                ui_manager[1].ui_element[ui].display_string = "BONUS " + (wave_num - 40).ToString();
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].display_string = "BONUS " + (wave_num - 40).ToString();
                             }
 
-                            ui_manager[1].ui_element[ui].death_timer = 4f;
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].death_timer = 4f;
                         }
 
                         if (wave_num > 40)
                         {
-                            ui_timer = ui_manager[1].CreateUIElement(center - Vector2.UnitY * 200f, 7500, UIElementType.BONUS_TIMER);
+                            ui_timer = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.UnitY * 200f, 7500, UIElementType.BONUS_TIMER);
                             // The bonus time limit is 30 s on difficulty 0 or 1 and 25 s on
                             // difficulty 2, with 5 s less in New Game+. For example, hard New
                             // Game+ gives 20 s.
-                            ui_manager[1].ui_element[ui_timer].anim_state = (difficulty < 2 ? 30f : 25f) - (new_game_plus ? 5f : 0f);
-                            ui_manager[1].ui_element[ui_timer].paused = true;
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state = (difficulty < 2 ? 30f : 25f) - (new_game_plus ? 5f : 0f);
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = true;
                         }
 
-                        ui_gold = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 280f, 7000, UIElementType.GOLD_COUNT);
+                        ui_gold = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 280f, 7000, UIElementType.GOLD_COUNT);
 
                         // The upgrade check comes first, so upgrade_slots_unlocked is current
                         // before UnusedPoints is checked.
@@ -1082,8 +1082,8 @@ namespace Detonator
                         {
                             if (upgrade_slots_unlocked > 0)
                             {
-                                ui = ui_manager[1].CreateUIElement(center + Vector2.UnitY * 120f, 7000, UIElementType.UNLOCK_MESSAGE, "POWER UP!", upgrade_slots_unlocked.ToString() + " UPGRADE POINT" + (upgrade_slots_unlocked > 1 ? "S" : ""));
-                                ui_manager[1].ui_element[ui].death_timer = 4f;
+                                ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 120f, 7000, UIElementType.UNLOCK_MESSAGE, "POWER UP!", upgrade_slots_unlocked.ToString() + " UPGRADE POINT" + (upgrade_slots_unlocked > 1 ? "S" : ""));
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui].death_timer = 4f;
                             }
                         }
 
@@ -1117,11 +1117,11 @@ namespace Detonator
                         // players are made to exit and the next wave is chosen by GetBonusExit.
                         if (wave_num > 40 && wave_timer > 1f)
                         {
-                            ui_manager[1].ui_element[ui_timer].paused = false;
+                            ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = false;
                             
-                            if (ui_manager[1].ui_element[ui_timer].anim_state <= 0f)
+                            if (ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state <= 0f)
                             {
-                                ui_manager[1].ui_element[ui_timer].FadeAndDie();
+                                ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].FadeAndDie();
                                 player_manager.ForceExit();
                                 bonus_exit = true;
                             }
@@ -1131,9 +1131,9 @@ namespace Detonator
                         // s in, after the boss is active.
                         if (wave_num == 15 || wave_num == 30)
                         {
-                            if (wave_timer > 4.0f && boss_active == true && ui_manager[1].TypeExists(UIElementType.BOSS_HEALTH) == false)
+                            if (wave_timer > 4.0f && boss_active == true && ui_manager[(int)UILayerTypes.FRONT].TypeExists(UIElementType.BOSS_HEALTH) == false)
                             {
-                                ui_manager[1].CreateUIElement(center - Vector2.UnitY * 280f, 5000, UIElementType.BOSS_HEALTH);
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.UnitY * 280f, 5000, UIElementType.BOSS_HEALTH);
                             }
                         }
 
@@ -1188,8 +1188,8 @@ namespace Detonator
                             projectile_manager.DestroyAll();
                             enemy_manager.DestroyAll();
                             item_manager.DestroyAll();
-                            ui_manager[1].DestroyAll();
-                            ui_manager[0].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+                            ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 
                             if (ending == true)
                             {
@@ -1225,8 +1225,8 @@ namespace Detonator
                         {
                             ResetUI();
 
-                            ui_manager[1].DestroyAll();
-                            ui_manager[0].DestroyAll();
+                            ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+                            ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 
                             center = SCREEN_CENTER;
 
@@ -1254,9 +1254,9 @@ namespace Detonator
 
                 BlockerUpdate();
 
-                ui_manager[0].Update(true);
-                ui_manager[1].Update(true);
-                ui_manager[2].Update(true);
+                ui_manager[(int)UILayerTypes.BACK].Update(true);
+                ui_manager[(int)UILayerTypes.FRONT].Update(true);
+                ui_manager[(int)UILayerTypes.PAUSE].Update(true);
                 particle_manager[(int)ParticleType.DOT].Update();
                 particle_manager[(int)ParticleType.STREAK].Update();
                 particle_manager[(int)ParticleType.GRADIENT].Update();
@@ -1274,7 +1274,7 @@ namespace Detonator
                 // The bonus countdown is stopped while paused. It restarts after the 1 s mark in
                 // sub_state 4.
                 if (wave_num > 40 && ui_timer > -1)
-                    ui_manager[1].ui_element[ui_timer].paused = true;
+                    ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = true;
 
                 if (show_shop == false)
                     PauseMenu();

@@ -1069,13 +1069,13 @@ namespace Detonator
 				return false;
 			
 			//because we're going to try to connect with storage initially we need ot let the user know this may take a sec
-			int index = ui_manager[1].CreateUIElement(SCREEN_CENTER + (Vector2.UnitY * 260.0f), 8000, UIElementType.BASIC_TEXT, "LOADING...");
+			int index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + (Vector2.UnitY * 260.0f), 8000, UIElementType.BASIC_TEXT, "LOADING...");
 			
 			// CreateUIElement returns -1 when it cannot add one. In that case the text is skipped.
 			if(index > -1)
 			{
-				ui_manager[1].ui_element[index].alpha = 1.0f;
-				ui_manager[1].ui_element[index].death_timer = 1.5f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[index].alpha = 1.0f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[index].death_timer = 1.5f;
 			}
 			
 			//Create the shared save device

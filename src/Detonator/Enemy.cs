@@ -686,7 +686,7 @@ namespace Detonator
                         //Gold
                         SpewGold();
                         //Retire health meter
-                        game.ui_manager[1].DestroyType(UIElementType.BOSS_HEALTH);
+                        game.ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BOSS_HEALTH);
                     }
                     //Large Destroy, otherwise proceed
                     else if (large)
@@ -1414,10 +1414,10 @@ namespace Detonator
         {
             // The meter shows the fraction of the starting health left. Nothing happens if no boss
             // meter exists.
-            int index = game.ui_manager[1].FirstOfType(UIElementType.BOSS_HEALTH);
+            int index = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
             if (index > -1)
             {
-                game.ui_manager[1].ui_element[index].anim_state3 = Health();
+                game.ui_manager[(int)UILayerTypes.FRONT].ui_element[index].anim_state3 = Health();
             }
         }
         public void CollideReaction()

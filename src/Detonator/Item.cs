@@ -395,12 +395,12 @@ namespace Detonator
                                 // The prompt is reused if one exists and its death_timer is
                                 // refreshed each frame while a player stands in range, so it
                                 // vanishes shortly after they leave.
-                                button_id = game.ui_manager[0].FirstOfType(UIElementType.BUTTON_MESSAGE);
+                                button_id = game.ui_manager[(int)UILayerTypes.BACK].FirstOfType(UIElementType.BUTTON_MESSAGE);
                                 if (button_id == -1)
-                                    button_id = game.ui_manager[0].CreateUIElement(position + Vector2.UnitY * 100f, 8000,
+                                    button_id = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position + Vector2.UnitY * 100f, 8000,
                                                         UIElementType.BUTTON_MESSAGE, "ENTER SHOP");
                                 if(button_id > -1)
-                                    game.ui_manager[0].ui_element[button_id].death_timer = 0.05f;
+                                    game.ui_manager[(int)UILayerTypes.BACK].ui_element[button_id].death_timer = 0.05f;
                                 break;
 
                             case ItemType.HINT:
