@@ -417,7 +417,7 @@ namespace Crossfire
 				{
 					Color color = Color.White;
 					color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[19 + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[19 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_NORMAL + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_NORMAL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 				}
 			}
 			Rectangle rectangle = Rectangle.Empty;
@@ -479,7 +479,7 @@ namespace Crossfire
 			{
 				Color color = this.C_white;
 				color.A = (byte)(255f * this.bg_fill_flash);
-				this.sprite_batch.Draw(this.textures[5], SCREEN_CENTER, null, color, 0f, this.texture_centers[5], SCREEN_CENTER / 64f, SpriteEffects.None, 0f);
+				this.sprite_batch.Draw(this.textures[(int)TextureList.BOX], SCREEN_CENTER, null, color, 0f, this.texture_centers[(int)TextureList.BOX], SCREEN_CENTER / 64f, SpriteEffects.None, 0f);
 			}
 		}
 
@@ -507,13 +507,13 @@ namespace Crossfire
 					{
 						Color color = this.player_manager.player[i].color_back;
 						color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
-						this.sprite_batch.Draw(this.textures[11 + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[11 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_FILL + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_FILL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 					}
 					Color color2 = this.player_manager.player[i].color_back;
 					// The reflection alpha pulses between 48 and 80 times the player's alpha, at a
 					// flipped position.
 					color2.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * (48f + (this.player_manager.player[i].pulse_out * 32f)));
-					this.sprite_batch.Draw(this.textures[15 + i], this.PositionTransform(this.FlipPosition(this.player_manager.player[i].position)), null, color2, this.player_manager.player[i].rotation, this.texture_centers[15 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.FlipVertically, 0f);
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_OUTLINE2 + i], this.PositionTransform(this.FlipPosition(this.player_manager.player[i].position)), null, color2, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_OUTLINE2 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.FlipVertically, 0f);
 				}
 			}
 		}
@@ -526,10 +526,10 @@ namespace Crossfire
 				{
 					Color color = Color.Lerp(this.player_manager.player[i].color0, this.player_manager.player[i].color, this.player_manager.player[i].pulse_out * 0.5f);
 					color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 128f);
-					this.sprite_batch.Draw(this.textures[15 + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[15 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_OUTLINE2 + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_OUTLINE2 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 					color = Color.Lerp(this.player_manager.player[i].color, this.player_manager.player[i].color2, this.player_manager.player[i].pulse_out * 0.5f);
 					color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 128f);
-					this.sprite_batch.Draw(this.textures[13 + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[13 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_OUTLINE + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_OUTLINE + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 				}
 			}
 		}
@@ -602,8 +602,8 @@ namespace Crossfire
 						// fainter: alpha 255 at alpha 0, down to 55 at alpha 1.
 						color.A = (byte)(255f - (this.enemy_manager.enemy[i].alpha * 200f));
 						Vector2 vector = this.AngleToVector(this.enemy_manager.enemy[i].rotation) * (this.enemy_manager.enemy[i].alpha * 64f * this.enemy_manager.enemy[i].scale);
-						this.sprite_batch.Draw(this.textures[49], this.PositionTransform(this.enemy_manager.enemy[i].position + vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[49], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
-						this.sprite_batch.Draw(this.textures[49], this.PositionTransform(this.enemy_manager.enemy[i].position - vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[49], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position + vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position - vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
 					}
 				}
 			}

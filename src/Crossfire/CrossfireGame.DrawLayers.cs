@@ -27,7 +27,7 @@ namespace Crossfire
 				// black copy of texture 27 at 1.75 times its scale, drawn first so it sits behind
 				// the body.
 				if (projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER && projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER_LIGHT) {
-					sprite_batch.Draw(textures[27], projectile_manager.projectile[p_idx].position, null, Color.Black, projectile_manager.projectile[p_idx].rotation, texture_centers[27], projectile_manager.projectile[p_idx].scale * 1.75f, SpriteEffects.None, 0);
+					sprite_batch.Draw(textures[(int)TextureList.PROJ_ENEMY_BACK], projectile_manager.projectile[p_idx].position, null, Color.Black, projectile_manager.projectile[p_idx].rotation, texture_centers[(int)TextureList.PROJ_ENEMY_BACK], projectile_manager.projectile[p_idx].scale * 1.75f, SpriteEffects.None, 0);
 				}
 			}
 			for (int i = 0; i < projectile_manager.num_enemy_projectiles; i++) {
@@ -43,7 +43,7 @@ namespace Crossfire
 				if (projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER && projectile_manager.projectile[p_idx].type != ProjectileType.ENEMY_BURNER_LIGHT) {
 					// The glow uses a fixed scale of 0.3 and no rotation, whatever the
 					// projectile's own scale or rotation.
-					sprite_batch.Draw(textures[47], projectile_manager.projectile[p_idx].position, null, projectile_manager.projectile[p_idx].color2, 0, texture_centers[47], Vector2.One * .3f, SpriteEffects.None, 0);
+					sprite_batch.Draw(textures[(int)TextureList.FLARE], projectile_manager.projectile[p_idx].position, null, projectile_manager.projectile[p_idx].color2, 0, texture_centers[(int)TextureList.FLARE], Vector2.One * .3f, SpriteEffects.None, 0);
 				}
 			}
 			sprite_batch.End();

@@ -102,8 +102,8 @@ namespace Crossfire
 			super_fade = 0.0f;
 			orb_count = 2;
 			exp_modifier = 1f;
-			texture_index3 = 6;
-			texture_index4 = 6;
+			texture_index3 = (int)TextureList.GRADIENT_BOX1;
+			texture_index4 = (int)TextureList.GRADIENT_BOX1;
 			stage = 0;
 			alive = true;
 			spawn_effects = true;
@@ -113,10 +113,10 @@ namespace Crossfire
 			{
 				case EnemyType.DRONE:
 				{
-					texture_index = 51;
-					texture_index2 = 52;
-					texture_index3 = 53;
-					texture_index4 = 54;
+					texture_index = (int)TextureList.DRONE;
+					texture_index2 = (int)TextureList.DRONE_OUTLINE;
+					texture_index3 = (int)TextureList.DRONE_GLOW;
+					texture_index4 = (int)TextureList.DRONE_NORMAL;
 					scale.X = 0.4f;
 					scale.Y = 0.4f;
 					color = game.EnemyColor0Alt (0f);
@@ -130,10 +130,10 @@ namespace Crossfire
 				}
 				case EnemyType.BLASTER:
 				{
-					texture_index = 81;
-					texture_index2 = 82;
-					texture_index3 = 83;
-					texture_index4 = 84;
+					texture_index = (int)TextureList.BLASTER;
+					texture_index2 = (int)TextureList.BLASTER_OUTLINE;
+					texture_index3 = (int)TextureList.BLASTER_GLOW;
+					texture_index4 = (int)TextureList.BLASTER_NORMAL;
 					scale.X = 0.42f;
 					scale.Y = 0.42f;
 					color = game.EnemyColor0 (0.25f);
@@ -148,10 +148,10 @@ namespace Crossfire
 				}
 				case EnemyType.WARPER:
 				{
-					texture_index = 89;
-					texture_index2 = 90;
-					texture_index3 = 91;
-					texture_index4 = 92;
+					texture_index = (int)TextureList.WARPER;
+					texture_index2 = (int)TextureList.WARPER_OUTLINE;
+					texture_index3 = (int)TextureList.WARPER_GLOW;
+					texture_index4 = (int)TextureList.WARPER_NORMAL;
 					scale.X = 0.4f;
 					scale.Y = 0.4f;
 					color = game.EnemyColor1Alt (0.5f);
@@ -166,10 +166,10 @@ namespace Crossfire
 				}
 				case EnemyType.REFLECTOR:
 				{
-					texture_index = 59;
-					texture_index2 = 60;
-					texture_index3 = 61;
-					texture_index4 = 62;
+					texture_index = (int)TextureList.REFLECTOR;
+					texture_index2 = (int)TextureList.REFLECTOR_OUTLINE;
+					texture_index3 = (int)TextureList.REFLECTOR_GLOW;
+					texture_index4 = (int)TextureList.REFLECTOR_NORMAL;
 					scale.X = 0.42f;
 					scale.Y = 0.42f;
 					color = game.EnemyColor0 (0.7f);
@@ -188,10 +188,10 @@ namespace Crossfire
 				}
 				case EnemyType.BURNER:
 				{
-					texture_index = 63;
-					texture_index2 = 64;
-					texture_index3 = 65;
-					texture_index4 = 66;
+					texture_index = (int)TextureList.BURNER;
+					texture_index2 = (int)TextureList.BURNER_OUTLINE;
+					texture_index3 = (int)TextureList.BURNER_GLOW;
+					texture_index4 = (int)TextureList.BURNER_NORMAL;
 					scale.X = 0.42f;
 					scale.Y = 0.42f;
 					color = game.EnemyColor0 (0.8f);
@@ -209,10 +209,10 @@ namespace Crossfire
 				}
 				case EnemyType.MEGAREFLECTOR:
 				{
-					texture_index = 105;
-					texture_index2 = 106;
-					texture_index3 = 107;
-					texture_index4 = 108;
+					texture_index = (int)TextureList.MEGAREFLECTOR;
+					texture_index2 = (int)TextureList.MEGAREFLECTOR_OUTLINE;
+					texture_index3 = (int)TextureList.MEGAREFLECTOR_GLOW;
+					texture_index4 = (int)TextureList.MEGAREFLECTOR_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -232,10 +232,10 @@ namespace Crossfire
 				}
 				 case EnemyType.MEGABURNER:
 				{
-					texture_index = 101;
-					texture_index2 = 102;
-					texture_index3 = 103;
-					texture_index4 = 104;
+					texture_index = (int)TextureList.MEGABURNER;
+					texture_index2 = (int)TextureList.MEGABURNER_OUTLINE;
+					texture_index3 = (int)TextureList.MEGABURNER_GLOW;
+					texture_index4 = (int)TextureList.MEGABURNER_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -254,10 +254,10 @@ namespace Crossfire
 				}
 				case EnemyType.MEGADRONE:
 				{
-					texture_index = 55;
-					texture_index2 = 56;
-					texture_index3 = 57;
-					texture_index4 = 58;
+					texture_index = (int)TextureList.MEGADRONE;
+					texture_index2 = (int)TextureList.MEGADRONE_OUTLINE;
+					texture_index3 = (int)TextureList.MEGADRONE_GLOW;
+					texture_index4 = (int)TextureList.MEGADRONE_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -276,10 +276,10 @@ namespace Crossfire
 				}
 				 case EnemyType.MEGASHIELD:
 				{
-					texture_index = 67;
-					texture_index2 = 68;
-					texture_index3 = 69;
-					texture_index4 = 70;
+					texture_index = (int)TextureList.MEGASHIELD;
+					texture_index2 = (int)TextureList.MEGASHIELD_OUTLINE;
+					texture_index3 = (int)TextureList.MEGASHIELD_GLOW;
+					texture_index4 = (int)TextureList.MEGASHIELD_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -298,10 +298,10 @@ namespace Crossfire
 				}
 				 case EnemyType.SUPERVISOR:
 				{
-					texture_index = 113;
-					texture_index2 = 114;
-					texture_index3 = 114;
-					texture_index4 = 115;
+					texture_index = (int)TextureList.SUPERVISOR;
+					texture_index2 = (int)TextureList.SUPERVISOR_OUTLINE;
+					texture_index3 = (int)TextureList.SUPERVISOR_OUTLINE;
+					texture_index4 = (int)TextureList.SUPERVISOR_NORMAL;
 					scale.X = 0.42f;
 					scale.Y = 0.42f;
 					color = game.C_super_color0;
@@ -318,10 +318,10 @@ namespace Crossfire
 				}
 				case EnemyType.MINE:
 				{
-					texture_index = 71;
-					texture_index2 = 72;
-					texture_index3 = 73;
-					texture_index4 = 74;
+					texture_index = (int)TextureList.MINE;
+					texture_index2 = (int)TextureList.MINE_OUTLINE;
+					texture_index3 = (int)TextureList.MINE_GLOW;
+					texture_index4 = (int)TextureList.MINE_NORMAL;
 					scale.X = 0.4f;
 					scale.Y = 0.4f;
 					color = game.EnemyColor0 (1f);
@@ -337,10 +337,10 @@ namespace Crossfire
 				}
 				case EnemyType.SPREAD:
 				{
-					texture_index = 85;
-					texture_index2 = 86;
-					texture_index3 = 87;
-					texture_index4 = 88;
+					texture_index = (int)TextureList.SPREAD;
+					texture_index2 = (int)TextureList.SPREAD_OUTLINE;
+					texture_index3 = (int)TextureList.SPREAD_GLOW;
+					texture_index4 = (int)TextureList.SPREAD_NORMAL;
 					scale.X = 0.42f;
 					scale.Y = 0.42f;
 					color = game.EnemyColor0Alt (1f);
@@ -358,10 +358,10 @@ namespace Crossfire
 				}
 				 case EnemyType.MEGABLOCKER:
 				{
-					texture_index = 93;
-					texture_index2 = 94;
-					texture_index3 = 95;
-					texture_index4 = 96;
+					texture_index = (int)TextureList.MEGABLOCKER;
+					texture_index2 = (int)TextureList.MEGABLOCKER_OUTLINE;
+					texture_index3 = (int)TextureList.MEGABLOCKER_GLOW;
+					texture_index4 = (int)TextureList.MEGABLOCKER_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -380,10 +380,10 @@ namespace Crossfire
 				}
 				 case EnemyType.MEGASPINNER:
 				{
-					texture_index = 109;
-					texture_index2 = 110;
-					texture_index3 = 111;
-					texture_index4 = 112;
+					texture_index = (int)TextureList.MEGASPINNER;
+					texture_index2 = (int)TextureList.MEGASPINNER_OUTLINE;
+					texture_index3 = (int)TextureList.MEGASPINNER_GLOW;
+					texture_index4 = (int)TextureList.MEGASPINNER_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -401,10 +401,10 @@ namespace Crossfire
 				}
 				 case EnemyType.MEGABOMBER:
 				{
-					texture_index = 97;
-					texture_index2 = 98;
-					texture_index3 = 99;
-					texture_index4 = 100;
+					texture_index = (int)TextureList.MEGABOMBER;
+					texture_index2 = (int)TextureList.MEGABOMBER_OUTLINE;
+					texture_index3 = (int)TextureList.MEGABOMBER_GLOW;
+					texture_index4 = (int)TextureList.MEGABOMBER_NORMAL;
 					scale.X = 0.8f;
 					scale.Y = 0.8f;
 					size = 54f;
@@ -425,9 +425,9 @@ namespace Crossfire
 				}
 				case EnemyType.UFO1:
 				{
-					texture_index = 75;
-					texture_index2 = 76;
-					texture_index4 = 77;
+					texture_index = (int)TextureList.UFO1;
+					texture_index2 = (int)TextureList.UFO1_OUTLINE;
+					texture_index4 = (int)TextureList.UFO1_NORMAL;
 					scale.X = 0.6f;
 					scale.Y = 0.6f;
 					color = game.EnemyColor1 (0.25f);
@@ -456,9 +456,9 @@ namespace Crossfire
 				}
 				case EnemyType.UFO2:
 				{
-					texture_index = 78;
-					texture_index2 = 79;
-					texture_index4 = 80;
+					texture_index = (int)TextureList.UFO2;
+					texture_index2 = (int)TextureList.UFO2_OUTLINE;
+					texture_index4 = (int)TextureList.UFO2_NORMAL;
 					scale.X = 0.6f;
 					scale.Y = 0.6f;
 					color = game.EnemyColor1 (0.7f);

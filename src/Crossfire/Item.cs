@@ -301,7 +301,7 @@ namespace Crossfire
                     AvoidClosestPlayer();
                     break;
                 case ItemType.POWERUP_BOMB:
-                    texture_index = 38;
+                    texture_index = (int)TextureList.POWERUP_FILL;
                     texture_index2 = (int)TextureList.POWERUP_BOMB;
                     scale.X = scale.Y = 0.4f;
                     // 55 * 0.4 gives a collision size of 22.
@@ -313,7 +313,7 @@ namespace Crossfire
                     fade_speed = 3.0f;
                     break;
                 case ItemType.POWERUP_ORB:
-                    texture_index = 38;
+                    texture_index = (int)TextureList.POWERUP_FILL;
                     texture_index2 = (int)TextureList.POWERUP_ORB;
                     scale.X = scale.Y = 0.4f;
                     size = (int)(55 * scale.X);
@@ -324,7 +324,7 @@ namespace Crossfire
                     fade_speed = 3.0f;
                     break;
                 case ItemType.POWERUP_SHIELD:
-                    texture_index = 38;
+                    texture_index = (int)TextureList.POWERUP_FILL;
                     texture_index2 = (int)TextureList.POWERUP_SHIELD;
                     scale.X = scale.Y = 0.4f;
                     size = (int)(55 * scale.X);

@@ -58,16 +58,16 @@ namespace Crossfire
             // 0.
             switch (type)
             {
-                case ParticleType.DOT: texture_index = 45; break;
-                case ParticleType.STREAK: texture_index = 48; break;
-                case ParticleType.STAR: texture_index = 50; break;
-                case ParticleType.GRADIENT: texture_index = 49; break;
-                case ParticleType.FLARE: texture_index = 47; break;
-                case ParticleType.SPARK: texture_index = 46; break;
-                case ParticleType.PLAYER1_FILL: texture_index = 11; break;
-                case ParticleType.PLAYER2_FILL: texture_index = 12; break;
-                case ParticleType.PLAYER1_OUTLINE: texture_index = 17; break;
-                case ParticleType.PLAYER2_OUTLINE: texture_index = 18; break;
+                case ParticleType.DOT: texture_index = (int)TextureList.DOT_GLOW; break;
+                case ParticleType.STREAK: texture_index = (int)TextureList.STREAK; break;
+                case ParticleType.STAR: texture_index = (int)TextureList.STREAK3; break;
+                case ParticleType.GRADIENT: texture_index = (int)TextureList.STREAK2; break;
+                case ParticleType.FLARE: texture_index = (int)TextureList.FLARE; break;
+                case ParticleType.SPARK: texture_index = (int)TextureList.SPARK; break;
+                case ParticleType.PLAYER1_FILL: texture_index = (int)TextureList.PLAYER1_FILL; break;
+                case ParticleType.PLAYER2_FILL: texture_index = (int)TextureList.PLAYER2_FILL; break;
+                case ParticleType.PLAYER1_OUTLINE: texture_index = (int)TextureList.PLAYER1_OUTLINE3; break;
+                case ParticleType.PLAYER2_OUTLINE: texture_index = (int)TextureList.PLAYER2_OUTLINE3; break;
             }
         }
 

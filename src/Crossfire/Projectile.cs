@@ -150,8 +150,8 @@ namespace Crossfire
 				// 3.
 				int upgrade_speed = game.player_manager.player[c].upgrade[6]; int upgrade_power = game.player_manager.player[c].upgrade[3];
 				
-				texture_index = 21;
-				texture_index2 = 22;
+				texture_index = (int)TextureList.PROJ_VULCAN_FILL;
+				texture_index2 = (int)TextureList.PROJ_VULCAN_OUTLINE;
 				speed = shot_speed[upgrade_speed];
 				rotation = rot;
 				size = 20f;
@@ -173,8 +173,8 @@ namespace Crossfire
 			case ProjectileType.PLAYER_MISSILE:
 				int upgrade_beam = game.player_manager.player[c].upgrade[7];
 				
-				texture_index = 23;
-				texture_index2 = 24;
+				texture_index = (int)TextureList.PROJ_MISSILE_FILL;
+				texture_index2 = (int)TextureList.PROJ_MISSILE_OUTLINE;
 				speed = 27.5f;
 				rotation = rot;
 				size = 20f;
@@ -192,8 +192,8 @@ namespace Crossfire
 				break;
 			case ProjectileType.ENEMY_DEFAULT:
 			case ProjectileType.ENEMY_REDUCED:
-				texture_index = 25;
-				texture_index2 = 26;
+				texture_index = (int)TextureList.PROJ_ENEMY_FILL;
+				texture_index2 = (int)TextureList.PROJ_ENEMY_OUTLINE;
 				
 				// The sprite gets a random starting spin, and rot is used only to set the
 				// direction.
@@ -205,8 +205,8 @@ namespace Crossfire
 				team = TeamType.ENEMY;
 				break;
 			case ProjectileType.ENEMY_BURNER:
-				texture_index = 28;
-				texture_index2 = 29;
+				texture_index = (int)TextureList.PROJ_BURNER_FILL;
+				texture_index2 = (int)TextureList.PROJ_BURNER_OUTLINE;
 				speed = 15f;
 				rotation = rot;
 				size = 8f;
@@ -219,8 +219,8 @@ namespace Crossfire
 				team = TeamType.ENEMY;
 				break;
 			case ProjectileType.ENEMY_BURNER_LIGHT:
-				texture_index = 28;
-				texture_index2 = 29;
+				texture_index = (int)TextureList.PROJ_BURNER_FILL;
+				texture_index2 = (int)TextureList.PROJ_BURNER_OUTLINE;
 				speed = 15f;
 				rotation = rot;
 				size = 8f;

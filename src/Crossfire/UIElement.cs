@@ -683,7 +683,7 @@ namespace Crossfire
             Color c = Color.Lerp(game.C_ui_backdrop2, game.C_ui_highlight2, anim_state2 * 0.5f);
             // Math.Min keeps the alpha within a byte when alpha is at its maximum of 1.
             c.A = (byte)Math.Min(255, 255.0f * alpha);
-            game.sprite_batch.Draw(game.textures[13 + p], pos, null, c, 0.0f, game.texture_centers[13 + p], 0.25f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PLAYER1_OUTLINE + p], pos, null, c, 0.0f, game.texture_centers[(int)TextureList.PLAYER1_OUTLINE + p], 0.25f, SpriteEffects.None, 0.0f);
         }
 
         public void DrawPlayerSymbol2(Vector2 pos, int p, Color c, float sz, float mod)
@@ -691,7 +691,7 @@ namespace Crossfire
             c.A = (byte)Math.Min(255, 255.0f * alpha * mod);
             // The other player's symbol is flipped vertically, so each player's symbol is mirrored
             // relative to the other.
-            game.sprite_batch.Draw(game.textures[11 + p], pos, null, c, 0.0f, game.texture_centers[11 + p], sz, p == 0 ? SpriteEffects.None : SpriteEffects.FlipVertically, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PLAYER1_FILL + p], pos, null, c, 0.0f, game.texture_centers[(int)TextureList.PLAYER1_FILL + p], sz, p == 0 ? SpriteEffects.None : SpriteEffects.FlipVertically, 0.0f);
         }
 
         public void DrawPlayerSymbolBG(Vector2 pos, int p)
@@ -700,7 +700,7 @@ namespace Crossfire
             // This is capped at 128, so the background symbol stays at half opacity even though
             // BG_FADE1 × alpha can reach 192.
             c.A = (byte)Math.Min(128, BG_FADE1 * alpha);
-            game.sprite_batch.Draw(game.textures[13 + p], pos, null, c, 0.0f, game.texture_centers[13 + p], 0.33333f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PLAYER1_OUTLINE + p], pos, null, c, 0.0f, game.texture_centers[(int)TextureList.PLAYER1_OUTLINE + p], 0.33333f, SpriteEffects.None, 0.0f);
         }
 
         public void DrawUpgradePoints(Vector2 pos, int points, int cost)
@@ -810,7 +810,7 @@ namespace Crossfire
             // The backdrop alpha pulses between half and full of 160 × alpha as anim_state swings
             // between 0 and 1.
             c.A = (byte)(160.0f * alpha * (0.5f + anim_state * 0.5f));
-            game.sprite_batch.Draw(game.textures[123], position, null, c, 0.0f, game.texture_centers[123], 0.75f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CONTROLLER_FILL], position, null, c, 0.0f, game.texture_centers[(int)TextureList.CONTROLLER_FILL], 0.75f, SpriteEffects.None, 0.0f);
             c = Color.Lerp(game.C_ui_outline2, game.C_ui_highlight2, anim_state);
             c.A = (byte)(255.0f * alpha);
 
@@ -831,14 +831,14 @@ namespace Crossfire
             Color c = Color.Lerp(game.C_ui_outline2, game.C_ui_highlight2, anim_state);
             c.A = (byte)(255.0f * alpha);
             // anim_state3 counts quarter turns: 1 rotates the sprite 90° and 2 rotates it 180°.
-            game.sprite_batch.Draw(game.textures[124], position, null, c, (float)Math.PI * 0.5f * anim_state3, game.texture_centers[124], 0.5f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CONTROLLER_NUM], position, null, c, (float)Math.PI * 0.5f * anim_state3, game.texture_centers[(int)TextureList.CONTROLLER_NUM], 0.5f, SpriteEffects.None, 0.0f);
         }
 
         public void DrawControlNum(Vector2 pos, float num)
         {
             Color c = Color.Lerp(game.C_ui_outline2, game.C_ui_highlight2, anim_state);
             c.A = (byte)(255.0f * alpha);
-            game.sprite_batch.Draw(game.textures[124], pos, null, c, (float)Math.PI * 0.5f * num, game.texture_centers[124], 0.5f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CONTROLLER_NUM], pos, null, c, (float)Math.PI * 0.5f * num, game.texture_centers[(int)TextureList.CONTROLLER_NUM], 0.5f, SpriteEffects.None, 0.0f);
         }
 
         public void DrawUpgrades(Vector2 pos)
@@ -851,10 +851,10 @@ namespace Crossfire
 
             // These two icons are stacked 30 pixels apart, 35 pixels to the left of pos.
             offset = -Vector2.UnitX * 35.0f - Vector2.UnitY * 15.0f;
-            game.sprite_batch.Draw(game.textures[33], pos + offset, null, c, 0.0f, game.texture_centers[33], 0.4f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.ICON_POWER], pos + offset, null, c, 0.0f, game.texture_centers[(int)TextureList.ICON_POWER], 0.4f, SpriteEffects.None, 0.0f);
 
             offset = -Vector2.UnitX * 35.0f + Vector2.UnitY * 15.0f;
-            game.sprite_batch.Draw(game.textures[32], pos + offset, null, c, 0.0f, game.texture_centers[32], 0.4f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.ICON_SPEED], pos + offset, null, c, 0.0f, game.texture_centers[(int)TextureList.ICON_SPEED], 0.4f, SpriteEffects.None, 0.0f);
         }
 
         public void DrawScoreboard()
@@ -1140,12 +1140,12 @@ namespace Crossfire
             c = game.C_ui_backdrop1;
             c.A = (byte)(255.0f * alpha);
 
-            game.sprite_batch.Draw(game.textures[3], position + Vector2.UnitX * 370.0f + a_s, null, c, 0.0f, game.texture_centers[3], 1.0f, SpriteEffects.None, 0.0f);
-            game.sprite_batch.Draw(game.textures[1], position - a_s - Vector2.UnitX * 110.0f, null, c, 0.0f, game.texture_centers[1], 0.8f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CF2_OUTLINE], position + Vector2.UnitX * 370.0f + a_s, null, c, 0.0f, game.texture_centers[(int)TextureList.CF2_OUTLINE], 1.0f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CROSSFIRE_OUTLINE], position - a_s - Vector2.UnitX * 110.0f, null, c, 0.0f, game.texture_centers[(int)TextureList.CROSSFIRE_OUTLINE], 0.8f, SpriteEffects.None, 0.0f);
             c = Color.Lerp(game.C_ui_outline2, game.C_ui_highlight2, 0.1f + 0.5f * anim_state);
             c.A = (byte)(255.0f * alpha);
-            game.sprite_batch.Draw(game.textures[0], position - a_s - Vector2.UnitX * 110.0f, null, c, 0.0f, game.texture_centers[0], 0.8f, SpriteEffects.None, 0.0f);
-            game.sprite_batch.Draw(game.textures[2], position + Vector2.UnitX * 370.0f + a_s, null, c, 0.0f, game.texture_centers[2], 1.0f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CROSSFIRE], position - a_s - Vector2.UnitX * 110.0f, null, c, 0.0f, game.texture_centers[(int)TextureList.CROSSFIRE], 0.8f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CF2], position + Vector2.UnitX * 370.0f + a_s, null, c, 0.0f, game.texture_centers[(int)TextureList.CF2], 1.0f, SpriteEffects.None, 0.0f);
 
             DrawStringSmallShadow("VERSION 1.2", position - Vector2.UnitX * 560.0f - Vector2.UnitY * 80.0f, 1f, StringOffset.LEFT, game.C_ui_outline2, game.C_ui_backdrop1, 255f);//Version number
         }
@@ -1159,10 +1159,10 @@ namespace Crossfire
 
             c = game.C_ui_backdrop2;
             c.A = (byte)(255.0f * alpha);
-            game.sprite_batch.Draw(game.textures[116], position + a_s, null, c, 0.0f, game.texture_centers[116], 0.6f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.RADIAN_LOGO1], position + a_s, null, c, 0.0f, game.texture_centers[(int)TextureList.RADIAN_LOGO1], 0.6f, SpriteEffects.None, 0.0f);
             c = game.C_ui_outline2;
             c.A = (byte)(255.0f * alpha);
-            game.sprite_batch.Draw(game.textures[118], position + a_s, null, c, 0.0f, game.texture_centers[118], 0.8f, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.RADIAN_TITLE1], position + a_s, null, c, 0.0f, game.texture_centers[(int)TextureList.RADIAN_TITLE1], 0.8f, SpriteEffects.None, 0.0f);
         }
 
         /************
@@ -1649,7 +1649,7 @@ namespace Crossfire
             c.A = (byte)(alpha * alpha_mod);
             // The box texture is taken to be 128 pixels wide, so the scale is the half-size
             // divided by 64. A half-extent of 64 draws it at its native size.
-            game.sprite_batch.Draw(game.textures[5], center, null, c, 0.0f, game.texture_centers[5], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], center, null, c, 0.0f, game.texture_centers[(int)TextureList.BOX], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBox(Color c, Vector2 v1, float sx, float sy, float alpha_mod)
@@ -1658,7 +1658,7 @@ namespace Crossfire
             Vector2 diff = Vector2.UnitX * sx + Vector2.UnitY * sy;
             Vector2 center = v1;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[5], center, null, c, 0.0f, game.texture_centers[5], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], center, null, c, 0.0f, game.texture_centers[(int)TextureList.BOX], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientUpDown(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1666,7 +1666,7 @@ namespace Crossfire
             Vector2 diff = (v2 - v1) / 2.0f;
             Vector2 center = v1 + diff;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[7], center, null, c, 0.0f, game.texture_centers[7], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], center, null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX2], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientUpDown(Color c, Vector2 v1, float sx, float sy, float alpha_mod)
@@ -1674,7 +1674,7 @@ namespace Crossfire
             Vector2 diff = Vector2.UnitX * sx + Vector2.UnitY * sy;
             Vector2 center = v1;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[7], center, null, c, 0.0f, game.texture_centers[7], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], center, null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX2], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientLeftRight(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1687,7 +1687,7 @@ namespace Crossfire
             c.A = (byte)(alpha * alpha_mod);
             // The gradient texture is rotated 90° to run left to right, so the X and Y scales are
             // swapped beforehand to keep the requested width and height.
-            game.sprite_batch.Draw(game.textures[7], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[7], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX2], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientLeftRight(Color c, Vector2 v1, float sx, float sy, float alpha_mod)
@@ -1698,7 +1698,7 @@ namespace Crossfire
             diff.X = diff.Y;
             diff.Y = f;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[7], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[7], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX2], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientDown(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1706,7 +1706,7 @@ namespace Crossfire
             Vector2 diff = (v2 - v1) / 2.0f;
             Vector2 center = v1 + diff;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[6], center, null, c, 0.0f, game.texture_centers[6], diff * (1.0f / 64.0f), SpriteEffects.FlipVertically, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], center, null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX1], diff * (1.0f / 64.0f), SpriteEffects.FlipVertically, 0.0f);
         }
 
         public void DrawBoxGradientUp(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1714,7 +1714,7 @@ namespace Crossfire
             Vector2 diff = (v2 - v1) / 2.0f;
             Vector2 center = v1 + diff;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[6], center, null, c, 0.0f, game.texture_centers[6], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], center, null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX1], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientLeft(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1725,7 +1725,7 @@ namespace Crossfire
             diff.X = diff.Y;
             diff.Y = f;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[6], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[6], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX1], diff * (1.0f / 64.0f), SpriteEffects.None, 0.0f);
         }
 
         public void DrawBoxGradientRight(Color c, Vector2 v1, Vector2 v2, float alpha_mod)
@@ -1736,7 +1736,7 @@ namespace Crossfire
             diff.X = diff.Y;
             diff.Y = f;
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[6], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[6], diff * (1.0f / 64.0f), SpriteEffects.FlipVertically, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], center, null, c, (float)(Math.PI / 2.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX1], diff * (1.0f / 64.0f), SpriteEffects.FlipVertically, 0.0f);
         }
 
         public void DrawLine(Vector2 v1, Vector2 v2, Color c, float thickness, float alpha_mod)
@@ -1752,7 +1752,7 @@ namespace Crossfire
             diff.Y = (length + thickness) / 128.0f;
 
             c.A = (byte)(alpha * alpha_mod);
-            game.sprite_batch.Draw(game.textures[10], center, null, c, angle, game.texture_centers[10], diff, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.LINE_BAR], center, null, c, angle, game.texture_centers[(int)TextureList.LINE_BAR], diff, SpriteEffects.None, 0.0f);
         }
 
         public void DrawArc(Vector2 pos, float radius, float start_angle, float end_angle, Color c, float thickness, float alpha_mod)
@@ -1774,7 +1774,7 @@ namespace Crossfire
                 f = i * segment_angle + start_angle + 0.5f * segment_angle;
                 v = pos + game.AngleToVector(f) * radius;
                 f += (float)(Math.PI / 2.0f);
-                game.sprite_batch.Draw(game.textures[9], v, null, c, f, game.texture_centers[9], sc, SpriteEffects.None, 0.0f);
+                game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_CIRCLE], v, null, c, f, game.texture_centers[(int)TextureList.GRADIENT_CIRCLE], sc, SpriteEffects.None, 0.0f);
             }
         }
     }

@@ -201,8 +201,8 @@ namespace Detonator
                             }
                             c1.A = (byte)(255f * blocker_manager.blocker[i].death_timer);
                             c2.A = c1.A;
-                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position + p), null, c1, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
-                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position - p), null, c2, (0f), texture_centers[13], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position + p), null, c1, (0f), texture_centers[(int)TextureList.GRADIENT_BOX3], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
+                            sprite_batch.Draw(textures[blocker_manager.blocker[i].texture_index], PositionTransform(blocker_manager.blocker[i].position - p), null, c2, (0f), texture_centers[(int)TextureList.GRADIENT_BOX3], ScaleTransform(blocker_manager.blocker[i].scale), SpriteEffects.None, 0);
                             break;
                     }
                 }

@@ -29,7 +29,7 @@ namespace Detonator
                 LoadTexture(i);
 
             // Texture 7 is drawn from its top-left corner instead of its center.
-            texture_centers[7] = Vector2.Zero;
+            texture_centers[(int)TextureList.CORNER_HI] = Vector2.Zero;
             
             refraction_effect = Content.Load<Effect>("Refraction");
             

@@ -191,7 +191,7 @@ namespace Detonator
             level = 1f;
             shield_draw = 0.9f;
             texture_index3 = -1;
-            texture_index4 = 43;
+            texture_index4 = (int)TextureList.SWARM_NORMAL;
             stage = 0;
             alive = true;
             spawn_effects = true;
@@ -199,10 +199,10 @@ namespace Detonator
             switch (type)
             {
                 case (EnemyType.ROCKET):
-                    texture_index = 44;
-                    texture_index2 = 45;
+                    texture_index = (int)TextureList.ROCKET;
+                    texture_index2 = (int)TextureList.ROCKET_OUTLINE;
                     texture_index3 = -1;
-                    texture_index4 = 46;
+                    texture_index4 = (int)TextureList.ROCKET_NORMAL;
                     scale.X = 0.45f;
                     scale.Y = 0.45f;
                     size = 27;
@@ -225,10 +225,10 @@ namespace Detonator
                     AddMotion(direction * 3.0f);
                     break;
                 case (EnemyType.GENERATOR):
-                    texture_index = 47;
-                    texture_index2 = 48;
-                    texture_index3 = 50;
-                    texture_index4 = 49;
+                    texture_index = (int)TextureList.GENERATOR;
+                    texture_index2 = (int)TextureList.GENERATOR_OUTLINE;
+                    texture_index3 = (int)TextureList.GENERATOR_GLOW;
+                    texture_index4 = (int)TextureList.GENERATOR_NORMAL;
                     scale.X = 0.6f;
                     scale.Y = 0.6f;
                     size = 36;
@@ -248,10 +248,10 @@ namespace Detonator
                     exp_modifier = 2f;
                     break;
                 case (EnemyType.BULK):
-                    texture_index = 78;
-                    texture_index2 = 79;
-                    texture_index3 = 81;
-                    texture_index4 = 80;
+                    texture_index = (int)TextureList.BULK;
+                    texture_index2 = (int)TextureList.BULK_OUTLINE;
+                    texture_index3 = (int)TextureList.BULK_GLOW;
+                    texture_index4 = (int)TextureList.BULK_NORMAL;
                     // After wave 20 BULK becomes smaller and faster, and level 2 doubles its pull
                     // strength in MaybeMove.
                     if (game.wave_num > 20)
@@ -308,10 +308,10 @@ namespace Detonator
                         color3 = game.EnemyColor3Aqua(0.0f);
                         color4 = game.EnemyColor4Aqua(0.5f);
                     }
-                    texture_index = 62;
-                    texture_index2 = 63;
-                    texture_index3 = 65;
-                    texture_index4 = 64;
+                    texture_index = (int)TextureList.TANK;
+                    texture_index2 = (int)TextureList.TANK_OUTLINE;
+                    texture_index3 = (int)TextureList.TANK_GLOW;
+                    texture_index4 = (int)TextureList.TANK_NORMAL;
                     scale.X = 0.45f + level * 0.1f;
                     scale.Y = 0.45f + level * 0.1f;
                     size = 36;
@@ -326,10 +326,10 @@ namespace Detonator
                     hp = 100f + 100f * level;
                     break;
                 case (EnemyType.PULSAR):
-                    texture_index = 66;
-                    texture_index2 = 67;
-                    texture_index3 = 69;
-                    texture_index4 = 68;
+                    texture_index = (int)TextureList.PULSAR;
+                    texture_index2 = (int)TextureList.PULSAR_OUTLINE;
+                    texture_index3 = (int)TextureList.PULSAR_GLOW;
+                    texture_index4 = (int)TextureList.PULSAR_NORMAL;
                     scale.X = 0.6f;
                     scale.Y = 0.6f;
                     size = 36;
@@ -349,10 +349,10 @@ namespace Detonator
                     gold = 3;
                     break;
                 case (EnemyType.CHASER):
-                    texture_index = 58;
-                    texture_index2 = 59;
-                    texture_index3 = 61;
-                    texture_index4 = 60;
+                    texture_index = (int)TextureList.CHASER;
+                    texture_index2 = (int)TextureList.CHASER_OUTLINE;
+                    texture_index3 = (int)TextureList.CHASER_GLOW;
+                    texture_index4 = (int)TextureList.CHASER_NORMAL;
                     scale.X = 0.4f;
                     scale.Y = 0.4f;
                     size = 28;
@@ -370,10 +370,10 @@ namespace Detonator
                     exp_modifier = 1f;
                     break;
                 case (EnemyType.CIRCLER):
-                    texture_index = 82;
-                    texture_index2 = 83;
-                    texture_index3 = 85;
-                    texture_index4 = 84;
+                    texture_index = (int)TextureList.CIRCLER;
+                    texture_index2 = (int)TextureList.CIRCLER_OUTLINE;
+                    texture_index3 = (int)TextureList.CIRCLER_GLOW;
+                    texture_index4 = (int)TextureList.CIRCLER_NORMAL;
                     scale.X = 0.375f;
                     scale.Y = 0.375f;
                     size = 22;
@@ -392,10 +392,10 @@ namespace Detonator
                     exp_modifier = 1f;
                     break;
                 case (EnemyType.SWARM):
-                    texture_index = 41;
-                    texture_index2 = 42;
+                    texture_index = (int)TextureList.SWARM;
+                    texture_index2 = (int)TextureList.SWARM_OUTLINE;
                     texture_index3 = -1;
-                    texture_index4 = 43;
+                    texture_index4 = (int)TextureList.SWARM_NORMAL;
                     scale.X = 0.375f;
                     scale.Y = 0.375f;
                     size = 22;
@@ -431,10 +431,10 @@ namespace Detonator
                         shield = true;
                         shield_draw = 0.675f;
                     }
-                    texture_index = 37;
-                    texture_index2 = 38;
-                    texture_index3 = 40;
-                    texture_index4 = 39;
+                    texture_index = (int)TextureList.MINE;
+                    texture_index2 = (int)TextureList.MINE_OUTLINE;
+                    texture_index3 = (int)TextureList.MINE_GLOW;
+                    texture_index4 = (int)TextureList.MINE_NORMAL;
                     scale.X = 0.6f;
                     scale.Y = 0.6f;
                     size = 36;
@@ -452,10 +452,10 @@ namespace Detonator
                     gold = 1;
                     break;
                 case (EnemyType.SKATER):
-                    texture_index = 70;
-                    texture_index2 = 71;
-                    texture_index3 = 73;
-                    texture_index4 = 72;
+                    texture_index = (int)TextureList.SKATER;
+                    texture_index2 = (int)TextureList.SKATER_OUTLINE;
+                    texture_index3 = (int)TextureList.SKATER_GLOW;
+                    texture_index4 = (int)TextureList.SKATER_NORMAL;
                     scale.X = 0.65f;
                     scale.Y = 0.65f;
                     size = 36;
@@ -472,10 +472,10 @@ namespace Detonator
                     hp = 800f;
                     break;
                 case (EnemyType.SPINNER):
-                    texture_index = 74;
-                    texture_index2 = 75;
-                    texture_index3 = 77;
-                    texture_index4 = 76;
+                    texture_index = (int)TextureList.SPINNER;
+                    texture_index2 = (int)TextureList.SPINNER_OUTLINE;
+                    texture_index3 = (int)TextureList.SPINNER_GLOW;
+                    texture_index4 = (int)TextureList.SPINNER_NORMAL;
                     scale.X = 0.65f;
                     scale.Y = 0.65f;
                     size = 36;
@@ -495,10 +495,10 @@ namespace Detonator
                     gold = 3;
                     break;
                 case (EnemyType.LEAPER):
-                    texture_index = 41;
-                    texture_index2 = 42;
+                    texture_index = (int)TextureList.SWARM;
+                    texture_index2 = (int)TextureList.SWARM_OUTLINE;
                     texture_index3 = -1;
-                    texture_index4 = 43;
+                    texture_index4 = (int)TextureList.SWARM_NORMAL;
                     scale.X = 0.325f;
                     scale.Y = 0.325f;
                     size = 18;
@@ -516,10 +516,10 @@ namespace Detonator
                     randomizer = game.RandomRange(0f, (float)Math.PI * 2);
                     break;
                 case (EnemyType.JAMMER):
-                    texture_index = 51;
-                    texture_index2 = 52;
-                    texture_index3 = 57;
-                    texture_index4 = 53;
+                    texture_index = (int)TextureList.LEAPER;
+                    texture_index2 = (int)TextureList.LEAPER_OUTLINE;
+                    texture_index3 = (int)TextureList.JAMMER_GLOW;
+                    texture_index4 = (int)TextureList.LEAPER_NORMAL;
                     scale.X = 0.6f;
                     scale.Y = 0.6f;
                     size = 36;
@@ -540,10 +540,10 @@ namespace Detonator
                     gold = 1;
                     break;
                 case (EnemyType.WARPER):
-                    texture_index = 86;
-                    texture_index2 = 87;
-                    texture_index3 = 89;
-                    texture_index4 = 88;
+                    texture_index = (int)TextureList.WARPER;
+                    texture_index2 = (int)TextureList.WARPER_OUTLINE;
+                    texture_index3 = (int)TextureList.WARPER_GLOW;
+                    texture_index4 = (int)TextureList.WARPER_NORMAL;
                     scale.X = 0.375f;
                     scale.Y = 0.375f;
                     size = 22;
@@ -562,10 +562,10 @@ namespace Detonator
                     fire_time = game.RandomRange(0.3f, 0.6f);
                     break;
                 case (EnemyType.BOSS1):
-                    texture_index = 90;
-                    texture_index2 = 91;
-                    texture_index3 = 93;
-                    texture_index4 = 92;
+                    texture_index = (int)TextureList.BOSS1;
+                    texture_index2 = (int)TextureList.BOSS1_OUTLINE;
+                    texture_index3 = (int)TextureList.BOSS1_GLOW;
+                    texture_index4 = (int)TextureList.BOSS1_NORMAL;
                     scale.X = 1f;
                     scale.Y = 1f;
                     size = 120;
@@ -589,10 +589,10 @@ namespace Detonator
                     gold = 20;
                     break;
                 case (EnemyType.BOSS2):
-                    texture_index = 94;
-                    texture_index2 = 95;
-                    texture_index3 = 97;
-                    texture_index4 = 96;
+                    texture_index = (int)TextureList.BOSS2;
+                    texture_index2 = (int)TextureList.BOSS2_OUTLINE;
+                    texture_index3 = (int)TextureList.BOSS2_GLOW;
+                    texture_index4 = (int)TextureList.BOSS2_NORMAL;
                     scale.X = 1f;
                     scale.Y = 1f;
                     size = 120;

@@ -76,9 +76,9 @@ namespace Detonator
             respawn_timer = 0.0f;
             shield = false;
 
-            texture_index = 30;
-            texture_index2 = 31;
-            texture_index3 = 32;
+            texture_index = (int)TextureList.DRONE_FILL;
+            texture_index2 = (int)TextureList.DRONE_OUTLINE;
+            texture_index3 = (int)TextureList.DRONE_NORMAL;
 
             color = game.C_friendly0;
             color2 = game.C_friendly2;

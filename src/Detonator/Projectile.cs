@@ -128,8 +128,8 @@ namespace Detonator
 			{
 				case ProjectileType.PLAYER_VULCAN:
 
-					texture_index = 14;
-					texture_index2 = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					// With rapid 2 the vulcan flies at 25 + 5 = 30 units per frame.
 					speed = 25 + rapid * 2.5f;
@@ -159,9 +159,9 @@ namespace Detonator
 
 				case ProjectileType.PLAYER_LASER:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 26 + rapid * 3f;
 					rotation = rot;
@@ -195,9 +195,9 @@ namespace Detonator
 
 				case ProjectileType.PLAYER_HOMING:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 24 + rapid * 2.5f;
 					rotation = rot;
@@ -229,9 +229,9 @@ namespace Detonator
 
 				case ProjectileType.PLAYER_HOMING_LASER:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 25 + rapid * 2.5f;
 					rotation = rot;
@@ -269,9 +269,9 @@ namespace Detonator
 
 				case ProjectileType.ENEMY_MINE:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					// Enemy shot speed scales with the per-difficulty multiplier, indexed by the
 					// current difficulty.
@@ -299,9 +299,9 @@ namespace Detonator
 
 				case ProjectileType.ENEMY_HOMING:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 14 * game.d_enemy_shots[game.difficulty];
 					rotation = rot;
@@ -331,9 +331,9 @@ namespace Detonator
 
 				case ProjectileType.ENEMY_TANK:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					// Past wave 15 tank shots fly half again as fast.
 					speed = 10 * game.d_enemy_shots[game.difficulty] * (game.wave_num > 15 ? 1.5f : 1f);
@@ -360,9 +360,9 @@ namespace Detonator
 
 				case ProjectileType.ENEMY_WARPER:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 8 * game.d_enemy_shots[game.difficulty];
 					rotation = rot;
@@ -388,9 +388,9 @@ namespace Detonator
 
 				case ProjectileType.ENEMY_SPINNER:
 
-					texture_index = 14;
+					texture_index = (int)TextureList.GRADIENT_CIRCLE;
 
-					texture_index2 = 14;
+					texture_index2 = (int)TextureList.GRADIENT_CIRCLE;
 
 					speed = 12 * game.d_enemy_shots[game.difficulty];
 					rotation = rot;

@@ -505,20 +505,20 @@ namespace Detonator
         {
             Color c;
             c = game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.58f, SpriteEffects.None, 0.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 255.0f);
-            game.sprite_batch.Draw(game.textures[10], position,
-                null, c, 0.0f, game.texture_centers[10],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX],
                 0.25f * Vector2.UnitY + 2.0f * Vector2.UnitX, SpriteEffects.None, 0.0f);
 
-            game.sprite_batch.Draw(game.textures[9], position - Vector2.UnitX * 130.0f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], position - Vector2.UnitX * 130.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.25f, SpriteEffects.None, 0.0f);
-            game.sprite_batch.Draw(game.textures[9], position + Vector2.UnitX * 130.0f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], position + Vector2.UnitX * 130.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.25f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, 0.4f * anim_state2);
@@ -526,15 +526,15 @@ namespace Detonator
 
             // The centre sits at -(1 - f) * 130 and the half-width is scaled by f. At f = 0.5 the
             // bar is centred at -65 with half its width, so its left edge stays at -130.
-            game.sprite_batch.Draw(game.textures[10], position - (1.0f - anim_state3) * 130.0f * Vector2.UnitX,
-                null, c, 0.0f, game.texture_centers[10], 0.2f * Vector2.UnitY + 2.0f * anim_state3 * Vector2.UnitX, SpriteEffects.None, 0.0f);
-            game.sprite_batch.Draw(game.textures[9], position - Vector2.UnitX * 130.0f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], position - (1.0f - anim_state3) * 130.0f * Vector2.UnitX,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX], 0.2f * Vector2.UnitY + 2.0f * anim_state3 * Vector2.UnitX, SpriteEffects.None, 0.0f);
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], position - Vector2.UnitX * 130.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.2f, SpriteEffects.None, 0.0f);
             // The right end cap follows the fill edge: 130 - (1 - f) * 260 runs from -130 at f = 0
             // to +130 at f = 1.
-            game.sprite_batch.Draw(game.textures[9], position + Vector2.UnitX * 130.0f - (1.0f - anim_state3) * 260.0f * Vector2.UnitX,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], position + Vector2.UnitX * 130.0f - (1.0f - anim_state3) * 260.0f * Vector2.UnitX,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.2f, SpriteEffects.None, 0.0f);
         }
 
@@ -574,14 +574,14 @@ namespace Detonator
         {
             Color c;
             c = game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[137], position,
-                null, c, 0.0f, game.texture_centers[137],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG2], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG2],
                 0.8f, SpriteEffects.None, 0.0f);
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
             c = Color.Lerp(c, game.C_friendly3, anim_state3);
             c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[136], position,
-                null, c, 0.0f, game.texture_centers[136],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                 0.8f, SpriteEffects.None, 0.0f);
 
             // The title backing is left out on the difficulty page, whose heading is a small
@@ -589,8 +589,8 @@ namespace Detonator
             if (game.pause_state != 7)
             {
                 c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-                game.sprite_batch.Draw(game.textures[108], position - Vector2.UnitY * 80.0f,
-                    null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position - Vector2.UnitY * 80.0f,
+                    null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                     0.85f, SpriteEffects.None, 0.0f);
 
             }
@@ -633,19 +633,19 @@ namespace Detonator
         {
             Color c;
             c = game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[137], position,
-                null, c, 0.0f, game.texture_centers[137],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG2], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG2],
                 0.8f, SpriteEffects.None, 0.0f);
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
             c = Color.Lerp(c, game.C_friendly3, anim_state3);
             c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[136], position,
-                null, c, 0.0f, game.texture_centers[136],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                 0.8f, SpriteEffects.None, 0.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[108], position - Vector2.UnitY * 80.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position - Vector2.UnitY * 80.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 0.85f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -672,17 +672,17 @@ namespace Detonator
             float YSHIFT3 = 270.0f;
 
             c = game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], position + Vector2.UnitY * (YSHIFT2 + 12.0f),
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], position + Vector2.UnitY * (YSHIFT2 + 12.0f),
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 1.5f, SpriteEffects.None, 0.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[111], position + Vector2.UnitY * (YSHIFT2 + 12.0f),
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[111],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8_B], position + Vector2.UnitY * (YSHIFT2 + 12.0f),
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8_B],
                 1.5f, SpriteEffects.None, 0.0f);
 
-            game.sprite_batch.Draw(game.textures[110], position + Vector2.UnitY * YSHIFT + Vector2.UnitX * 290.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], position + Vector2.UnitY * YSHIFT + Vector2.UnitX * 290.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
             DrawButtonMessage(position + Vector2.UnitY * YSHIFT + Vector2.UnitX * 240.0f, "NEXT TIP", 134);
 
@@ -744,8 +744,8 @@ namespace Detonator
                 Color c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
                 c = Color.Lerp(c, game.C_friendly3, anim_state3 * 0.5f);
                 c.A = (byte)(alpha * 192.0f);
-                game.sprite_batch.Draw(game.textures[109], position + PlayerControlBase(i),
-                    null, c, MathHelper.ToRadians(90.0f), game.texture_centers[109],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4_B], position + PlayerControlBase(i),
+                    null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4_B],
                     1.5f, SpriteEffects.None, 0.0f);
 
                 c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -775,8 +775,8 @@ namespace Detonator
         {
             Color c;
             c = game.C_ui_bg2; c.A = (byte)(alpha * 255.0f);
-            game.sprite_batch.Draw(game.textures[110], pos,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, 1.0f - anim_state2 * 0.4f);
@@ -795,8 +795,8 @@ namespace Detonator
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
             c = Color.Lerp(c, game.C_friendly3, anim_state3);
             c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[136], position,
-                null, c, 0.0f, game.texture_centers[136],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                 0.8f, SpriteEffects.None, 0.0f);
 
             switch (game.menu_state)
@@ -915,8 +915,8 @@ namespace Detonator
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
             c = Color.Lerp(c, player.color3, anim_state3);
             c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[136], position,
-                null, c, 0.0f, game.texture_centers[136],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                 0.8f, SpriteEffects.None, 0.0f);
             int selected;
             string s;
@@ -1142,8 +1142,8 @@ namespace Detonator
             DrawStringSmall(s1, pos + offset_y - Vector2.UnitY * 15.0f, 1.0f, so, c, 255.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], pos + offset_x + Vector2.UnitY * 18.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos + offset_x + Vector2.UnitY * 18.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -1154,8 +1154,8 @@ namespace Detonator
         {
             Color c;
             c = highlight ? game.C_ui_bg2 : game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[9], pos,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.375f, SpriteEffects.None, 0.0f);
 
             c = highlight ? Color.Lerp(game.C_ui_fg2, game.C_ff2, 1.0f - anim_state2 * 0.6f) : game.C_ui_fg2; c.A = (byte)(alpha * 255.0f);
@@ -1172,16 +1172,16 @@ namespace Detonator
         {
             Color c;
             c = highlight ? game.C_ui_bg2 : game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[106], pos,
-                null, c, 0.0f, game.texture_centers[106],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_2], pos,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_2],
                 0.6f, SpriteEffects.None, 0.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[9], pos + Vector2.UnitY * 52.0f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + Vector2.UnitY * 52.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.15f, SpriteEffects.None, 0.0f);
-            game.sprite_batch.Draw(game.textures[9], pos + Vector2.UnitY * 75.0f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + Vector2.UnitY * 75.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.15f, SpriteEffects.None, 0.0f);
 
             c = highlight ? Color.Lerp(game.C_ui_fg2, game.C_ff2, 1.0f - anim_state2 * 0.6f) : game.C_ui_fg2; c.A = (byte)(alpha * 255.0f);
@@ -1253,8 +1253,8 @@ namespace Detonator
         public void DrawSmallMessageHighlight(string s, Vector2 pos)
         {
             Color c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], pos,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, 1.0f - anim_state2 * 0.4f);
@@ -1268,16 +1268,16 @@ namespace Detonator
         public void DrawSmallMessageHighlightFade(string s, Vector2 pos, bool highlight, bool fade)
         {
             Color c = game.C_ui_bg2; c.A = (byte)(alpha * (fade ? 64.0f : 192.0f));
-            game.sprite_batch.Draw(game.textures[110], pos,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, highlight ? 1.0f - anim_state2 * 0.4f : anim_state2 * 0.4f); c.A = (byte)(alpha * 255.0f);
 
             if (highlight)
             {
-                game.sprite_batch.Draw(game.textures[111], pos,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[111],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8_B], pos,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8_B],
                 0.55f, SpriteEffects.None, 0.0f);
             }
 
@@ -1287,8 +1287,8 @@ namespace Detonator
         public void DrawSmallMessage(string s, Vector2 pos)
         {
             Color c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], pos,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -1337,8 +1337,8 @@ namespace Detonator
         public void DrawButtonMessageTransform(Vector2 pos, string s, int button_texture)
         {
             Color c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], game.PositionTransform(pos),
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], game.PositionTransform(pos),
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = game.C_white; c.A = (byte)(alpha * 255.0f);
@@ -1357,8 +1357,8 @@ namespace Detonator
         {
             Color c;
             c = game.C_ui_bg1; c.A = (byte)(alpha * 250.0f);
-            game.sprite_batch.Draw(game.textures[10], position,
-                null, c, 0.0f, game.texture_centers[10],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], position,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX],
                 10.5f, SpriteEffects.None, 0.0f);
 
             // With several players all four corner panels are drawn whether or not each corner has
@@ -1369,8 +1369,8 @@ namespace Detonator
                 c.A = (byte)(alpha * 128.0f);
                 for (int i = 0; i < 4; i++)
                 {
-                    game.sprite_batch.Draw(game.textures[136], PlayerShopBase(i),
-                        null, c, 0.0f, game.texture_centers[136],
+                    game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], PlayerShopBase(i),
+                        null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                         0.8f, SpriteEffects.None, 0.0f);
                 }
             }
@@ -1378,28 +1378,28 @@ namespace Detonator
             {
                 c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
                 c.A = (byte)(alpha * 96.0f);
-                game.sprite_batch.Draw(game.textures[136], BrivoLor.SCREEN_CENTER,
-                    null, c, 0.0f, game.texture_centers[136],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.SHOP_BG], BrivoLor.SCREEN_CENTER,
+                    null, c, 0.0f, game.texture_centers[(int)TextureList.SHOP_BG],
                     1.675f, SpriteEffects.None, 0.0f);
             }
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[108], position - Vector2.UnitY * 280.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position - Vector2.UnitY * 280.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 0.85f, SpriteEffects.None, 0.0f);
 
             // Starts from the title bar colour including its alpha, so the flash lerp also moves
             // alpha toward C_ui_fg2's alpha.
             c = Color.Lerp(c, game.C_ui_fg2, anim_state4);
-            game.sprite_batch.Draw(game.textures[108], position + Vector2.UnitY * 280.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position + Vector2.UnitY * 280.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 0.85f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
             c = Color.Lerp(c, game.C_ff2, anim_state4);
             c.A = (byte)(alpha * 255.0f);
-            game.sprite_batch.Draw(game.textures[131], position + Vector2.UnitY * 280.0f - Vector2.UnitX * 82.0f,
-                null, c, 0.0f, game.texture_centers[131],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GOLD], position + Vector2.UnitY * 280.0f - Vector2.UnitX * 82.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GOLD],
                 0.65f, SpriteEffects.None, 0.0f);
             // Shows banked gold only. The in-game counter adds level_gold as well.
             DrawStringLarge(game.ConvertToScore(game.total_gold), position + Vector2.UnitY * 280.0f + Vector2.UnitX * 12.0f + Vector2.UnitY * 3.0f, 0.6f, StringOffset.CENTER, c, 255.0f);
@@ -1412,8 +1412,8 @@ namespace Detonator
         {
             Color c;
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, anim_state2); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[106], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[106],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_2], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_2],
                 1.0f, SpriteEffects.None, 0.0f);
 
             // Truncation shows whole seconds, so 3.9 displays as 3.
@@ -1431,15 +1431,15 @@ namespace Detonator
             // and one gives half.
             c = Color.Lerp(c, game.C_ui_fg2, (anim_state3 + anim_state4) * 0.5f);
             c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[108], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 0.85f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, anim_state2 * 0.4f);
             c = Color.Lerp(c, game.C_ff2, anim_state4);
             c.A = (byte)(alpha * 255.0f);
-            game.sprite_batch.Draw(game.textures[131], position - Vector2.UnitX * 82.0f,
-                null, c, 0.0f, game.texture_centers[131],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GOLD], position - Vector2.UnitX * 82.0f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GOLD],
                 0.65f, SpriteEffects.None, 0.0f);
             // Banked gold plus gold picked up this level.
             DrawStringLarge(game.ConvertToScore(game.total_gold + game.level_gold), position + Vector2.UnitX * 12.0f + Vector2.UnitY * 3.0f, 0.6f, StringOffset.CENTER, c, 255.0f);
@@ -1451,8 +1451,8 @@ namespace Detonator
             DrawStringSmall(display_string, position + Vector2.UnitY * 3.0f, 1.0f, StringOffset.CENTER, c, 255.0f);
 
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], position + Vector2.UnitY * 36.0f,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], position + Vector2.UnitY * 36.0f,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -1462,8 +1462,8 @@ namespace Detonator
         public void DrawMediumText()
         {
             Color c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[108], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 1.0f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, anim_state2);
@@ -1473,8 +1473,8 @@ namespace Detonator
         public void DrawUnlockMessage()
         {
             Color c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[108], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_4],
                 1.0f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, anim_state2);
@@ -1485,8 +1485,8 @@ namespace Detonator
         public void DrawBasicText()
         {
             Color c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[110], position,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], position,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -1576,12 +1576,12 @@ namespace Detonator
 
             Color c = game.C_ui_bg1; c.A = (byte)(alpha * 192.0f);
 
-            game.sprite_batch.Draw(game.textures[108], pos + h,
-                null, c, 0.0f, game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], pos + h,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_4],
                 0.3f, SpriteEffects.None, 0.0f);
 
-            game.sprite_batch.Draw(game.textures[108], pos - h,
-                null, c, 0.0f, game.texture_centers[108],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_4], pos - h,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_4],
                 0.3f, SpriteEffects.None, 0.0f);
 
             DrawShieldBar(pos + h, pulse);
@@ -1605,18 +1605,18 @@ namespace Detonator
             }
 
             c.A = (byte)(alpha * 255.0f);
-            game.sprite_batch.Draw(game.textures[9], pos + Vector2.UnitY * OFFSET * 0.75f,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + Vector2.UnitY * OFFSET * 0.75f,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.08f, SpriteEffects.None, 0.0f);
 
-            game.sprite_batch.Draw(game.textures[9], pos + Vector2.UnitY * (OFFSET * 0.75f - t),
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + Vector2.UnitY * (OFFSET * 0.75f - t),
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.08f, SpriteEffects.None, 0.0f);
 
             // The middle strip is centred halfway along the bar and stretched by phase_energy *
             // 0.46, with end caps drawn at both ends.
-            game.sprite_batch.Draw(game.textures[10], pos + Vector2.UnitY * (OFFSET * 0.75f - t * 0.5f),
-                null, c, 0.0f, game.texture_centers[10], Vector2.UnitX * 0.08f + Vector2.UnitY * (player.phase_energy * 0.46f),
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], pos + Vector2.UnitY * (OFFSET * 0.75f - t * 0.5f),
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX], Vector2.UnitX * 0.08f + Vector2.UnitY * (player.phase_energy * 0.46f),
                 SpriteEffects.None, 0.0f);
         }
 
@@ -1636,8 +1636,8 @@ namespace Detonator
 
             for (int i = 0; i < player.max_health; i++)
             {
-                game.sprite_batch.Draw(game.textures[16], pos + v1 - (float)i * v2,
-                    null, i < player.health ? c : c2, 0.0f, game.texture_centers[16],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.INVERTED_RING], pos + v1 - (float)i * v2,
+                    null, i < player.health ? c : c2, 0.0f, game.texture_centers[(int)TextureList.INVERTED_RING],
                     0.08f, SpriteEffects.None, 0.0f);
             }
 
@@ -1648,8 +1648,8 @@ namespace Detonator
             // drawn above.
             for (int i = 0; i < player.health; i++)
             {
-                game.sprite_batch.Draw(game.textures[14], pos + v1 - (float)i * v2,
-                    null, c, 0.0f, game.texture_centers[14],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_CIRCLE], pos + v1 - (float)i * v2,
+                    null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_CIRCLE],
                     0.1f, SpriteEffects.None, 0.0f);
             }
         }
@@ -1661,12 +1661,12 @@ namespace Detonator
             Vector2 v1 = Vector2.UnitY * (OFFSET * (player.quad > 1 ? -1.5f : 1.5f));
 
             Color c = player.color3; c.A = (byte)(alpha * button_fade * flash * 192.0f);
-            game.sprite_batch.Draw(game.textures[9], pos + v1,
-                null, c, 0.0f, game.texture_centers[9],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + v1,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                 0.3f, SpriteEffects.None, 0.0f);
             c = game.C_white; c.A = (byte)(alpha * button_fade * 255.0f);
-            game.sprite_batch.Draw(game.textures[135], pos + v1,
-            null, c, 0.0f, game.texture_centers[135],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BUTTON_Y], pos + v1,
+            null, c, 0.0f, game.texture_centers[(int)TextureList.BUTTON_Y],
             0.6f, SpriteEffects.None, 0.0f);
 
             // The label goes 160 toward the middle of the screen: left for right-side quads, right
@@ -1674,8 +1674,8 @@ namespace Detonator
             v1 += Vector2.UnitX * (player.quad % 2 > 0 ? -160.0f : 160.0f);
 
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f); c.A = (byte)(button_fade * 192.0f * alpha);
-            game.sprite_batch.Draw(game.textures[110], pos + v1,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[110],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos + v1,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
@@ -1692,16 +1692,16 @@ namespace Detonator
             if (flash > 0.0f)
             {
                 c = player.color3; c.A = (byte)(alpha * flash * 255.0f);
-                game.sprite_batch.Draw(game.textures[107], pos,
-                    null, c, 0.0f, game.texture_centers[107],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_2_GLOW], pos,
+                    null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_2_GLOW],
                     0.625f, SpriteEffects.None, 0.0f);
             }
 
             // The tile is lit while the count is above 0 and dark at 0. A flash blends it toward
             // the player's colour.
             c = Color.Lerp(num > 0 ? game.C_ui_bg2 : game.C_ui_bg1, player.color3, flash); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[106], pos,
-                null, c, 0.0f, game.texture_centers[106],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_2], pos,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_2],
                 0.6f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, pulse); c.A = (byte)(alpha * 255.0f);
@@ -1719,8 +1719,8 @@ namespace Detonator
             Color c;
 
             c = Color.Lerp(game.C_ui_bg1, player.color3, flash); c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[106], pos,
-                null, c, 0.0f, game.texture_centers[106],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_2], pos,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.PILL_2],
                 0.6f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, pulse); c.A = (byte)(alpha * 255.0f);
@@ -1732,8 +1732,8 @@ namespace Detonator
             {
 
                 c = player.color3; c.A = (byte)(alpha * button_fade * flash * 192.0f);
-                game.sprite_batch.Draw(game.textures[9], pos + Vector2.UnitY * (OFFSET * (player.quad > 1 ? -1.5f : 1.5f)),
-                    null, c, 0.0f, game.texture_centers[9],
+                game.sprite_batch.Draw(game.textures[(int)TextureList.CIRCLE_LO], pos + Vector2.UnitY * (OFFSET * (player.quad > 1 ? -1.5f : 1.5f)),
+                    null, c, 0.0f, game.texture_centers[(int)TextureList.CIRCLE_LO],
                     0.3f, SpriteEffects.None, 0.0f);
                 c = game.C_white; c.A = (byte)(alpha * button_fade * 255.0f);
                 game.sprite_batch.Draw(game.textures[button_tex], pos + Vector2.UnitY * (OFFSET * (player.quad > 1 ? -1.5f : 1.5f)),
@@ -2001,8 +2001,8 @@ namespace Detonator
             // half-size / 64, which fits a 128-unit square texture exactly to v1..v2.
             Vector2 vs = (v2 - v1) / 2.0f;
             Vector2 vse = v1 + vs;
-            game.sprite_batch.Draw(game.textures[10], vse,
-                null, c, 0.0f, game.texture_centers[10],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2014,8 +2014,8 @@ namespace Detonator
             c.A = (byte)(alpha * alpha_mod);
             Vector2 vs = v2;
             Vector2 vse = v1;
-            game.sprite_batch.Draw(game.textures[10], vse,
-                null, c, 0.0f, game.texture_centers[10],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.BOX], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.BOX],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2024,8 +2024,8 @@ namespace Detonator
             c.A = (byte)(alpha * alpha_mod);
             Vector2 vs = (v2 - v1) / 2.0f;
             Vector2 vse = v1 + vs;
-            game.sprite_batch.Draw(game.textures[12], vse,
-                null, c, 0.0f, game.texture_centers[12],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX2],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2036,8 +2036,8 @@ namespace Detonator
             c.A = (byte)(alpha * alpha_mod);
             Vector2 vs = v2;
             Vector2 vse = v1;
-            game.sprite_batch.Draw(game.textures[12], vse,
-                null, c, 0.0f, game.texture_centers[12],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX2],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2051,8 +2051,8 @@ namespace Detonator
             float temp = vs.X;
             vs.X = vs.Y;
             vs.Y = temp;
-            game.sprite_batch.Draw(game.textures[12], vse,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[12],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], vse,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX2],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2066,8 +2066,8 @@ namespace Detonator
             float temp = vs.X;
             vs.X = vs.Y;
             vs.Y = temp;
-            game.sprite_batch.Draw(game.textures[12], vse,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[12],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX2], vse,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX2],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2076,8 +2076,8 @@ namespace Detonator
             c.A = (byte)(alpha * alpha_mod);
             Vector2 vs = (v2 - v1) / 2.0f;
             Vector2 vse = v1 + vs;
-            game.sprite_batch.Draw(game.textures[11], vse,
-                null, c, 0.0f, game.texture_centers[11],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX1],
                 vs * 0.015625f, SpriteEffects.FlipVertically, 0.0f);
         }
 
@@ -2086,8 +2086,8 @@ namespace Detonator
             c.A = (byte)(alpha * alpha_mod);
             Vector2 vs = (v2 - v1) / 2.0f;
             Vector2 vse = v1 + vs;
-            game.sprite_batch.Draw(game.textures[11], vse,
-                null, c, 0.0f, game.texture_centers[11],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], vse,
+                null, c, 0.0f, game.texture_centers[(int)TextureList.GRADIENT_BOX1],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2099,8 +2099,8 @@ namespace Detonator
             float temp = vs.X;
             vs.X = vs.Y;
             vs.Y = temp;
-            game.sprite_batch.Draw(game.textures[11], vse,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[11],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], vse,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX1],
                 vs * 0.015625f, SpriteEffects.None, 0.0f);
         }
 
@@ -2112,8 +2112,8 @@ namespace Detonator
             float temp = vs.X;
             vs.X = vs.Y;
             vs.Y = temp;
-            game.sprite_batch.Draw(game.textures[11], vse,
-                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[11],
+            game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_BOX1], vse,
+                null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.GRADIENT_BOX1],
                 vs * 0.015625f, SpriteEffects.FlipVertically, 0.0f);
         }
 
@@ -2135,8 +2135,8 @@ namespace Detonator
                 v = pos + game.AngleToVector(f) * radius;
                 f += MathHelper.ToRadians(90.0f);
 
-                game.sprite_batch.Draw(game.textures[14], v,
-                    null, c, f, game.texture_centers[14], sc,
+                game.sprite_batch.Draw(game.textures[(int)TextureList.GRADIENT_CIRCLE], v,
+                    null, c, f, game.texture_centers[(int)TextureList.GRADIENT_CIRCLE], sc,
                     SpriteEffects.None, 0.0f);
             }
 
