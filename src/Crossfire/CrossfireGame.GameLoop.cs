@@ -592,7 +592,7 @@ namespace Crossfire
                         m_sync_manager.SLEEP_DURATION = 150;
                 }
 
-                if (game_state == GameState.GS_GAMEPLAY && (paused || sub_state == 7))
+                if (game_state == GameState.GS_GAMEPLAY && (paused || sub_state == (int)GameSubState.RESPAWN_WAIT))
                 {
                     // Drops by 1/12 per frame, so a volume of 1 reaches silence in 12 frames.
                     // Math.Max keeps it from going below 0.

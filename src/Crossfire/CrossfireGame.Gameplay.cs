@@ -29,10 +29,10 @@ namespace Crossfire
                 switch (sub_state)
                 {
                     //SPAWN PLAYERS
-                    case 0:
+                    case (int)GameSubState.SPAWN:
                     // Case 0 is a fresh start and case 1 is a continue from the game-over menu.
                     // Both share this setup, but only case 0 can enter the story intro.
-                    case 1:
+                    case (int)GameSubState.RESPAWN:
                         player_manager.CreatePlayers(ARENA_CENTER);
 
                         //Post end unlocks
@@ -86,21 +86,21 @@ namespace Crossfire
 
                         // sub_state is still 0 or 1 here, so a continue (1) skips the story and
                         // goes straight to the upgrade check.
-                        if (StoryWave() && sub_state == 0)
+                        if (StoryWave() && sub_state == (int)GameSubState.SPAWN)
                         {
-                            sub_state = 9;
+                            sub_state = (int)GameSubState.STORY;
                             story_state = 0;
                             state_timer = 0;
                         }
                         else
                         {
-                            sub_state = 10;
+                            sub_state = (int)GameSubState.POST_STORY;
                         }
                         PlayGameplayMusic();
                         break;
 
                     //STORY
-                    case 9:
+                    case (int)GameSubState.STORY:
                         if (story_state == 0)
                         {
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.ROUND_BONUS);
@@ -131,13 +131,13 @@ namespace Crossfire
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
-                            sub_state = 10;
+                            sub_state = (int)GameSubState.POST_STORY;
                         }
 
                         break;
 
                     //UPGRADE
-                    case 10:
+                    case (int)GameSubState.POST_STORY:
                         // re_upgrade is false only after "A - CONTINUE", which skips the shop on
                         // retry. It is set back to true right away, so the skip lasts for one pass
                         // only.
@@ -152,11 +152,11 @@ namespace Crossfire
                         // frames do not advance the switch, so the wave spawns after the shop
                         // closes.
                         ui_manager[(int)UILayerTypes.BACK].CreateUIElement(ARENA_CENTER, 1000, UIElementType.BACKGROUND_UI);
-                        sub_state = 2;
+                        sub_state = (int)GameSubState.SPAWN_WAVE;
                         break;
 
                     //WAVE
-                    case 2:
+                    case (int)GameSubState.SPAWN_WAVE:
                         wave_timer = 0;
                         hit_count = 0;
 
@@ -165,7 +165,7 @@ namespace Crossfire
                         saved_score = score_total;
 
                         spawn_manager.SpawnNextWave(wave_num);
-                        sub_state = 3;
+                        sub_state = (int)GameSubState.GAMEPLAY;
 
                         // Upgrade waves respawn players, presumably to apply any shop changes
                         // before play.
@@ -213,7 +213,7 @@ namespace Crossfire
                             UnlockWaveStart();
                         }
                         break;
-                    case 3:
+                    case (int)GameSubState.GAMEPLAY:
                         wave_timer += FRAMETIME;
 
                         //X button hint
@@ -265,7 +265,7 @@ namespace Crossfire
                         if (done_spawning && enemy_manager.num_enemies == 0)
                         {
                             state_timer = 0;
-                            sub_state = 4;
+                            sub_state = (int)GameSubState.WAVE_DONE;
                             audio.PlayCue("level_complete");
 
                             //score attack
@@ -382,7 +382,7 @@ namespace Crossfire
                         if (player_manager.Killed())
                         {
                             state_timer = 0;
-                            sub_state = 5;
+                            sub_state = (int)GameSubState.PLAYER_DEAD;
                             // Saves the row accelerator at the moment of death. It is reset to -1
                             // at every spawn.
                             dead_acc = row_manager.accelerator;
@@ -391,7 +391,7 @@ namespace Crossfire
                         break;
 
                     //COMPLETED WAVE
-                    case 4:
+                    case (int)GameSubState.WAVE_DONE:
                         // One orb drops per frame until the count runs out. The drops keep going
                         // across the 2 s wait, which may cut them short if the count is high.
                         if (orb_drop_count > 0)
@@ -453,7 +453,7 @@ namespace Crossfire
                                     AddToLifetimeScore();
                                 }
 
-                                sub_state = 6;
+                                sub_state = (int)GameSubState.FINISHED;
 
                                 bloom.brightness_overload = 1.0f;
                                 player_manager.AllShake(VibrationType.MENU_SELECT, 1.0f);
@@ -464,7 +464,7 @@ namespace Crossfire
                             }
                             else
                             {
-                                sub_state = 2;
+                                sub_state = (int)GameSubState.SPAWN_WAVE;
                                 PlayGameplayMusic();
                                 if (!ScoreAttack())
                                 {
@@ -489,7 +489,7 @@ namespace Crossfire
                                             // waves open it directly here.
                                             if (StoryWave())
                                             {
-                                                sub_state = 9;
+                                                sub_state = (int)GameSubState.STORY;
                                                 state_timer = 0;
                                                 story_state = 0;
                                             }
@@ -517,7 +517,7 @@ namespace Crossfire
 
                                             if (StoryWave())
                                             {
-                                                sub_state = 9;
+                                                sub_state = (int)GameSubState.STORY;
                                                 state_timer = 0;
                                                 story_state = 0;
                                             }
@@ -540,7 +540,7 @@ namespace Crossfire
 
                                         if (StoryWave())
                                         {
-                                            sub_state = 9;
+                                            sub_state = (int)GameSubState.STORY;
                                             state_timer = 0;
                                             story_state = 0;
                                         }
@@ -567,7 +567,7 @@ namespace Crossfire
                         break;
 
                     //END WAVE CLEAR
-                    case 6:
+                    case (int)GameSubState.FINISHED:
                         if (state_timer >= 4)
                         {
                             state_timer = 0;
@@ -613,7 +613,7 @@ namespace Crossfire
 
                     
                     //DEATH
-                    case 5:
+                    case (int)GameSubState.PLAYER_DEAD:
                         // The death sweep clears a band that widens outward from the arena center.
                         // At state_timer t it covers center.X*(1 ± t/2), so it reaches the full
                         // width (0 to 2*center.X) at t = 2, when the game-over menu appears.
@@ -634,7 +634,7 @@ namespace Crossfire
                             ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             ResetUI();
 
-                            sub_state = 7;
+                            sub_state = (int)GameSubState.RESPAWN_WAIT;
 
                             position = SCREEN_CENTER;
 
@@ -674,19 +674,19 @@ namespace Crossfire
                             menu_selection = (menu_selection + 1) % death_tip.GetLength(0);
                         }
                         break;
-                    case 7:
+                    case (int)GameSubState.RESPAWN_WAIT:
                         // A retries without the shop and X retries with it (campaign only). Both
                         // go to state 1, the continue path that skips the story.
                         if (input.Controllers[0].ButtonA == 1)
                         {
                             re_upgrade = false;
-                            sub_state = 1;
+                            sub_state = (int)GameSubState.RESPAWN;
                             ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         }
                         if (input.Controllers[0].ButtonX == 1 && !ScoreAttack())
                         {
                             re_upgrade = true;
-                            sub_state = 1;
+                            sub_state = (int)GameSubState.RESPAWN;
                             ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                         }
                         if (input.Controllers[0].ButtonB == 1)
@@ -707,13 +707,13 @@ namespace Crossfire
                             if (input.Controllers[1].ButtonA == 1)
                             {
                                 re_upgrade = false;
-                                sub_state = 1;
+                                sub_state = (int)GameSubState.RESPAWN;
                                 ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             }
                             if (input.Controllers[1].ButtonX == 1 && !ScoreAttack())
                             {
                                 re_upgrade = true;
-                                sub_state = 1;
+                                sub_state = (int)GameSubState.RESPAWN;
                                 ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                             }
                             if (input.Controllers[1].ButtonB == 1)

@@ -837,7 +837,7 @@ namespace Crossfire
 		{
 			// Damage counts only in sub_state 3 and with cheat_inv off. A hit during damage_flash
 			// still increments hit_count.
-			if (game.sub_state != 3 || game.cheat_inv)
+			if (game.sub_state != (int)GameSubState.GAMEPLAY || game.cheat_inv)
 			{
 				return;
 			}
@@ -984,7 +984,7 @@ namespace Crossfire
 			}
 			// Warp cooldown counts down only here, once per frame.
 			warp_refire = Math.Max(0, warp_refire - 1);
-			if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == 3)
+			if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == (int)GameSubState.GAMEPLAY)
 			{
 				PlayShake(VibrationType.MENU_PRESS, 1f, replace: false);
 				game.audio.PlayCue("ui_select");

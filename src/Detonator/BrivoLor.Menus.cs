@@ -651,7 +651,7 @@ namespace Detonator
                             paused = false;
                             // sub_state 1 restarts the level. fade_fill above 1 stays at full for
                             // a frame before BackgroundUpdate clamps it and starts fading out.
-                            sub_state = 1; //restart the current level
+                            sub_state = (int)GameSubState.RESPAWN; //restart the current level
                             fade_fill = 1.1f; //something to make the restart go smoother
                             ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 
@@ -671,7 +671,7 @@ namespace Detonator
                     else if (input.AnyPlayerPushedBack(player_manager.num_players))
                     {
                         pause_state = 0;
-                        sub_state = 1;
+                        sub_state = (int)GameSubState.RESPAWN;
                         fade_fill = 1.1f;
                         paused = false;
                         ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
@@ -877,7 +877,7 @@ namespace Detonator
                             difficulty = menu_selection;
                             pause_state = 0;
                             paused = false;
-                            sub_state = 1;
+                            sub_state = (int)GameSubState.RESPAWN;
                             ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
                             fade_fill = 1.1f; //something to make the restart go smoother
                         }

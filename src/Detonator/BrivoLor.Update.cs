@@ -99,7 +99,7 @@ namespace Detonator
                 }
 
                 // Fade out during end of level and so forth.
-                if (game_state == GameState.GS_GAMEPLAY && (paused == true || sub_state == 8))
+                if (game_state == GameState.GS_GAMEPLAY && (paused == true || sub_state == (int)GameSubState.RESPAWN_WAIT))
                 {
                     // This fades music by 1/12 each frame while paused or in the death menu. From
                     // full volume, silence comes after 12 frames.
@@ -980,7 +980,7 @@ namespace Detonator
                 
                 switch (sub_state)
                 {
-                    case 0:
+                    case (int)GameSubState.NEW_GAME:
 
                         fade_fill = 1.1f;
 
@@ -989,7 +989,7 @@ namespace Detonator
 
                         // The intro sets up data and then goes straight to level setup in
                         // sub_state 2. Sub_state 1 is only reached by setting it from elsewhere.
-                        sub_state = 2;
+                        sub_state = (int)GameSubState.SPAWN;
 
                         player_manager.InitializePlayerData();
 
@@ -1010,7 +1010,7 @@ namespace Detonator
                         
                         break;
 
-                    case 1:
+                    case (int)GameSubState.RESPAWN:
 
                         ResetGameplay(true);
 
@@ -1022,18 +1022,18 @@ namespace Detonator
 
                         difficulty = store_difficulty;
 
-                        sub_state = 2;
+                        sub_state = (int)GameSubState.SPAWN;
 
                         break;
 
-                    case 2:
+                    case (int)GameSubState.SPAWN:
 
                         pause_state = 0;
-                        sub_state = 3;
+                        sub_state = (int)GameSubState.SPAWN_WAVE;
                         fade_fill = 1.1f;
                         break;
 
-                    case 3:
+                    case (int)GameSubState.SPAWN_WAVE:
                         
                         // Effects are reduced whenever more than one player is playing.
                         reduced_effects = player_manager.num_players > 1;
@@ -1091,7 +1091,7 @@ namespace Detonator
 
                         ResetCameraData();
 
-                        sub_state = 4;
+                        sub_state = (int)GameSubState.GAMEPLAY;
 
                         wave_timer = 0f;
 
@@ -1109,7 +1109,7 @@ namespace Detonator
 
                         break;
 
-                    case 4:
+                    case (int)GameSubState.GAMEPLAY:
 
                         wave_timer += FRAMETIME;
                         
@@ -1140,7 +1140,7 @@ namespace Detonator
                         if (player_manager.PlayersExited() == true)
                         {
                             state_timer = 0f;
-                            sub_state = 5;
+                            sub_state = (int)GameSubState.WAVE_DONE;
                         }
 
                         // This is checked after the exit check, so dying on the same frame as
@@ -1148,14 +1148,14 @@ namespace Detonator
                         if (player_manager.Killed() == true)
                         {
                             state_timer = 0f;
-                            sub_state = 6;
+                            sub_state = (int)GameSubState.PLAYER_DEAD;
 
                             bloom.brightness_overload = 1f;
                         }
 
                         break;
                     
-                    case 5:
+                    case (int)GameSubState.WAVE_DONE:
 
                         if (state_timer >= 1f)
                         {
@@ -1193,17 +1193,17 @@ namespace Detonator
 
                             if (ending == true)
                             {
-                                sub_state = 7;
+                                sub_state = (int)GameSubState.FINISHED;
                             }
                             else
                             {
-                                sub_state = 3;
+                                sub_state = (int)GameSubState.SPAWN_WAVE;
                             }
                         }
 
                         break;
 
-                    case 7: // Ending!
+                    case (int)GameSubState.FINISHED: // Ending!
 
 
                         bloom.brightness_overload = 1f;
@@ -1219,7 +1219,7 @@ namespace Detonator
 
                         break;
 
-                    case 6:
+                    case (int)GameSubState.PLAYER_DEAD:
                         
                         if (state_timer >= 2f)
                         {
@@ -1231,12 +1231,12 @@ namespace Detonator
                             center = SCREEN_CENTER;
 
                             pause_state = 0;
-                            sub_state = 8;
+                            sub_state = (int)GameSubState.RESPAWN_WAIT;
                         }
 
                         break;
 
-                    case 8:
+                    case (int)GameSubState.RESPAWN_WAIT:
 
                         DeathMenu();
 

@@ -885,7 +885,7 @@ namespace Detonator
             {
                 DetonateBomb();
             }
-            if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == 4)
+            if (input.Controllers[player_num].ButtonStart == 1 && game.sub_state == (int)GameSubState.GAMEPLAY)
             {
                 PlayShake(VibrationType.MENU_PRESS, 1.0f, false);
                 game.audio.PlayCue("ui_select");

@@ -130,7 +130,7 @@ namespace Crossfire.Tests
 
 				// one hit left: stand under the enemies until their shots take it
 				run.game.player_manager.player[0].health = 1;
-				run.Until(() => { Steer(run); return run.game.sub_state == 7; }, 6000);
+				run.Until(() => { Steer(run); return run.game.sub_state == (int)GameSubState.RESPAWN_WAIT; }, 6000);
 				VirtualPad.Move(0, "LeftStickX", 0f);
 				Assert.True(run.Shows("GAME OVER"));
 				Assert.True(run.Shows("A - CONTINUE"));

@@ -81,12 +81,12 @@ namespace Crossfire.Tests
 				ToMainMenu(run);
 				for (int i = 0; i < 4; i++)
 					run.Tap("A");
-				run.Until(() => run.game.game_state == GameState.GS_GAMEPLAY && run.game.sub_state == 9);
+				run.Until(() => run.game.game_state == GameState.GS_GAMEPLAY && run.game.sub_state == (int)GameSubState.STORY);
 				run.Tap("B");
 				run.Until(() => run.game.pause_shop);
 				run.Tap("Start");
 				run.Tap("Start");
-				run.Until(() => !run.game.paused && run.game.sub_state == 3);
+				run.Until(() => !run.game.paused && run.game.sub_state == (int)GameSubState.GAMEPLAY);
 
 				run.Tap("Start");
 				Assert.True(run.game.paused && run.Shows("PAUSED"));

@@ -24,7 +24,7 @@ namespace Detonator.Tests
 			run.game.wave_num = level;
 			run.Tap("A");
 			Player p = run.game.player_manager.player[0];
-			run.Until(() => run.game.sub_state == 4 && p.alpha == 1f, 200);
+			run.Until(() => run.game.sub_state == (int)GameSubState.GAMEPLAY && p.alpha == 1f, 200);
 			return p;
 		}
 
@@ -108,7 +108,7 @@ namespace Detonator.Tests
 					// The exit banks the gold and starts level 2, which is saved to the slot.
 					Place(run, p, 820, 0);
 					Push(run, "LeftStickX", 1f, 20);
-					run.Until(() => game.wave_num == 2 && game.sub_state == 4, 200);
+					run.Until(() => game.wave_num == 2 && game.sub_state == (int)GameSubState.GAMEPLAY, 200);
 					Assert.Equal(game.gold_medium, game.total_gold);
 					Assert.Equal(2, Saved(run, d => d.level[0] == 2).level[0]);
 				}
@@ -196,7 +196,7 @@ namespace Detonator.Tests
 
 				// RESTART LEVEL is selected: Start sets level 1 up again, ship and enemies anew.
 				run.Tap("Start");
-				run.Until(() => game.sub_state == 4 && p.alive, 60);
+				run.Until(() => game.sub_state == (int)GameSubState.GAMEPLAY && p.alive, 60);
 				Assert.Equal(1, game.wave_num);
 				Assert.Equal(p.max_health, p.health);
 				Assert.Equal(8, game.enemy_manager.num_enemies);

@@ -160,7 +160,7 @@ namespace Detonator.Tests
 				run.Tap("DPadDown");
 				run.Tap("A");
 				Assert.False(run.game.paused);
-				run.Until(() => run.game.sub_state == 4 && run.game.player_manager.player[0].alpha == 1);
+				run.Until(() => run.game.sub_state == (int)GameSubState.GAMEPLAY && run.game.player_manager.player[0].alpha == 1);
 				Assert.Equal(2, run.game.difficulty);
 				Assert.Equal(2, run.game.slot[0].difficulty);
 
