@@ -5,7 +5,7 @@ using Xunit;
 namespace Crossfire.Tests
 {
 	/// <summary>
-	/// The gameplay jobs, played from the title with the virtual pad.
+	/// Gameplay, played from the title with the virtual pad.
 	/// </summary>
 	public class GameplayTests
 	{
@@ -161,7 +161,7 @@ namespace Crossfire.Tests
 
 				run.Tap("A");
 				run.Until(() => run.game.game_state == GameState.GS_MAIN_MENU && run.game.sub_state == 1);
-				Assert.True(run.game.ui_manager[1].ui_element[run.game.menu_ui[1]].unlocked);
+				Assert.True(run.game.ui_manager[(int)UILayerTypes.FRONT].ui_element[run.game.menu_ui[1]].unlocked);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace Crossfire.Tests
 				run.game.enemy_manager.DestroyAll();
 				run.Until(() => run.Shows("FINAL SCORE"), 300);
 				string final_score = null;
-				foreach (UIElement e in run.game.ui_manager[1].ui_element)
+				foreach (UIElement e in run.game.ui_manager[(int)UILayerTypes.FRONT].ui_element)
 					if (e.alive && e.display_string3 == "FINAL SCORE")
 						final_score = e.display_string;
 

@@ -17,7 +17,7 @@ namespace Crossfire.Tests
 
 		static UIElement Element(GameRun run, string text)
 		{
-			return run.game.ui_manager[1].ui_element.First(e => e.alive && e.display_string == text);
+			return run.game.ui_manager[(int)UILayerTypes.FRONT].ui_element.First(e => e.alive && e.display_string == text);
 		}
 
 		[Fact]
@@ -111,7 +111,7 @@ namespace Crossfire.Tests
 					run.Tap("DPadDown");
 				run.Tap("A");
 				run.Until(() => run.game.game_state == GameState.GS_HELP && run.Shows("B - MENU"));
-				Assert.Contains(run.game.ui_manager[1].ui_element, e => e.alive && e.type == UIElementType.HELP1);
+				Assert.Contains(run.game.ui_manager[(int)UILayerTypes.FRONT].ui_element, e => e.alive && e.type == UIElementType.HELP1);
 				run.Tap("B");
 				run.Until(() => run.game.game_state == GameState.GS_MAIN_MENU && run.Shows("INFO"));
 			}

@@ -191,7 +191,7 @@ namespace Detonator.Tests
 				VirtualPad.Move(0, "LeftStickY", 1f);
 				run.Until(() => !p.alive, 300);
 				VirtualPad.Move(0, "LeftStickY", 0f);
-				run.Until(() => game.ui_manager[2].TypeExists(UIElementType.DIED_MENU) && game.pause_state == 2, 200);
+				run.Until(() => game.ui_manager[(int)UILayerTypes.PAUSE].TypeExists(UIElementType.DIED_MENU) && game.pause_state == 2, 200);
 				run.Frames(5);
 
 				// RESTART LEVEL is selected: Start sets level 1 up again, ship and enemies anew.
@@ -200,7 +200,7 @@ namespace Detonator.Tests
 				Assert.Equal(1, game.wave_num);
 				Assert.Equal(p.max_health, p.health);
 				Assert.Equal(8, game.enemy_manager.num_enemies);
-				Assert.False(game.ui_manager[2].TypeExists(UIElementType.DIED_MENU));
+				Assert.False(game.ui_manager[(int)UILayerTypes.PAUSE].TypeExists(UIElementType.DIED_MENU));
 			}
 		}
 
