@@ -432,7 +432,7 @@ namespace Crossfire
 
                                 if (!ScoreAttack())
                                 {
-                                    PlayMusicTrack(4);
+                                    PlayMusicTrack((int)MusicType.ENDING);
                                     int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, 7500, UIElementType.CONGRATS);
                                     if (new_ui > -1)
                                     {
@@ -793,45 +793,45 @@ namespace Crossfire
                 
                 if (wave_num < 71)
                 {
-                    PlayMusicTrack(2);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY2);
                 }
                 else if (wave_num < 81)
                 {
-                    PlayMusicTrack(3);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY3);
                 }
                 else
                 {
-                    PlayMusicTrack(1);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY1);
                 }
             }
             else if (turbo_mode)
             {
                 if (wave_num < 21)
                 {
-                    PlayMusicTrack(3);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY3);
                 }
                 else if (wave_num < 41)
                 {
-                    PlayMusicTrack(1);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY1);
                 }
                 else
                 {
-                    PlayMusicTrack(2);
+                    PlayMusicTrack((int)MusicType.GAMEPLAY2);
                 }
             }
             else if (wave_num < 21)
             {
-                PlayMusicTrack(1);
+                PlayMusicTrack((int)MusicType.GAMEPLAY1);
             }
             else if (wave_num < 41)
             {
                 //21-40
-                PlayMusicTrack(2);
+                PlayMusicTrack((int)MusicType.GAMEPLAY2);
             }
             else
             {
                 //41-60
-                PlayMusicTrack(3);
+                PlayMusicTrack((int)MusicType.GAMEPLAY3);
             }
         }
 

@@ -64,7 +64,7 @@ namespace Crossfire
 
 					sub_state++;
 
-					PlayMusicTrack(0);
+					PlayMusicTrack((int)MusicType.MAIN_MENU);
 
 					// Any pending scoreboard save runs when the menu is entered, not while it is
 					// being navigated.

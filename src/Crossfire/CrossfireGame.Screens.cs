@@ -221,7 +221,7 @@ namespace Crossfire
 					LoadSBData(sb_page);
 
 					// play music
-					PlayMusicTrack(0);
+					PlayMusicTrack((int)MusicType.MAIN_MENU);
 					break;
 
 				// idle
@@ -396,7 +396,7 @@ namespace Crossfire
 				// init
 				case 0:
 					// play music
-					PlayMusicTrack(0);
+					PlayMusicTrack((int)MusicType.MAIN_MENU);
 
 					// show menu items
 					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 160f, 8000, UIElementType.TITLE_CROSSFIRE);

@@ -1033,9 +1033,9 @@ namespace Detonator
             // The track cycles 1, 2, 3 with the colour band, e.g. band 4 plays track 2. Waves 15
             // and 30 override this with track 4.
             if (wave_num != 15 && wave_num != 30)
-                PlayMusicTrack(1 + (bg_color % 3));
+                PlayMusicTrack((int)MusicType.GAMEPLAY1 + (bg_color % 3));
             else //waves 15 and 30 get their own track
-                PlayMusicTrack(4);
+                PlayMusicTrack((int)MusicType.BOSS);
 
             if (new_game_plus)
                 bg_color = (bg_color + 3) % 6;  //so the color changes won't match up on subsequent loop-throughs

@@ -236,7 +236,7 @@ namespace Detonator
             {
                 case 0:
 
-                    PlayMusicTrack(0);
+                    PlayMusicTrack((int)MusicType.MAIN_MENU);
                     
                     start_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.UnitY * 140f, 7000, UIElementType.JUST_TEXT, "PRESS START");
                     
@@ -303,7 +303,7 @@ namespace Detonator
                     sub_state = 1;
                     menu_state = 0;
 
-                    PlayMusicTrack(0);
+                    PlayMusicTrack((int)MusicType.MAIN_MENU);
                     
                     // Empty input.
                     input.PushedBack();
@@ -642,7 +642,7 @@ namespace Detonator
                     player_manager.num_players = 1;
                     sub_state = 1;
 
-                    PlayMusicTrack(0);
+                    PlayMusicTrack((int)MusicType.MAIN_MENU);
                     
                     break;
 
@@ -736,7 +736,7 @@ namespace Detonator
                     sub_state = 1;
                     state_timer = 0f;
 
-                    PlayMusicTrack(5);
+                    PlayMusicTrack((int)MusicType.ENDING);
                     ending_fade = 0f;
                     
                     break;
