@@ -17,14 +17,14 @@ namespace Crossfire
 		{
 			// CreateUIElement returns -1 when no element is made, so the timer is set only on a
 			// valid index. The second pop-up lives 0.5 s longer than the first.
-			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), 4000, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
+			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
 			if (num > -1)
 			{
 				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;
 			}
 			int nextExtraLifeScore = this.GetNextExtraLifeScore();
 			string s = "NEXT - " + this.ConvertToScore(nextExtraLifeScore);
-			num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), 4000, UIElementType.PAUSE_POPUP, s);
+			num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, s);
 			if (num > -1)
 			{
 				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 3f;
@@ -261,7 +261,7 @@ namespace Crossfire
 			// During gameplay the message sits higher, 120 instead of 60, likely to keep it clear
 			// of other gameplay pop-ups.
 			Vector2 position = SCREEN_CENTER - (Vector2.UnitY * ((this.game_state == GameState.GS_GAMEPLAY) ? 120f : 60f));
-			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
+			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
 			if (num > -1)
 			{
 				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;

@@ -106,8 +106,8 @@ namespace Crossfire
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.ROUND_BONUS);
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
 
-                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 80, 5000, UIElementType.BIG_POPUP, GetPlanetName(wave_num));
-                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 220, 5000, UIElementType.SMALL_POPUP, "B - SKIP");
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 80, UIManager.SORT_MEDIUM3, UIElementType.BIG_POPUP, GetPlanetName(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 220, UIManager.SORT_MEDIUM3, UIElementType.SMALL_POPUP, "B - SKIP");
                             story_state = 1;
                         }
                         // The story lines appear in steps: planet name at once, first line after
@@ -115,12 +115,12 @@ namespace Crossfire
                         // once.
                         if (state_timer > 1.5f && story_state == 1)
                         {
-                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 20, 5000, UIElementType.MEDIUM_POPUP, GetStory1(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 20, UIManager.SORT_MEDIUM3, UIElementType.MEDIUM_POPUP, GetStory1(wave_num));
                             story_state = 2;
                         }
                         if (state_timer > 3 && story_state == 2)
                         {
-                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 100, 5000, UIElementType.MEDIUM_POPUP, GetStory2(wave_num));
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 100, UIManager.SORT_MEDIUM3, UIElementType.MEDIUM_POPUP, GetStory2(wave_num));
                             story_state = 3;
                         }
 
@@ -151,7 +151,7 @@ namespace Crossfire
                         // sub_state 2 runs next frame even if the shop just paused play. Paused
                         // frames do not advance the switch, so the wave spawns after the shop
                         // closes.
-                        ui_manager[(int)UILayerTypes.BACK].CreateUIElement(ARENA_CENTER, 1000, UIElementType.BACKGROUND_UI);
+                        ui_manager[(int)UILayerTypes.BACK].CreateUIElement(ARENA_CENTER, UIManager.SORT_LOW1, UIElementType.BACKGROUND_UI);
                         sub_state = (int)GameSubState.SPAWN_WAVE;
                         break;
 
@@ -181,7 +181,7 @@ namespace Crossfire
                         // then boss.
                         if (BonusWave())
                         {
-                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "SPEED WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_MEDIUM1, UIElementType.MEDIUM_POPUP, "SPEED WAVE!");
                             if (new_ui > -1)
                             {
                                 ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
@@ -190,7 +190,7 @@ namespace Crossfire
                         }
                         else if (FinalWave())
                         {
-                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "FINAL WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_MEDIUM1, UIElementType.MEDIUM_POPUP, "FINAL WAVE!");
                             if (new_ui > -1)
                             {
                                 ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
@@ -199,7 +199,7 @@ namespace Crossfire
                         }
                         else if (RedWave())
                         {
-                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.MEDIUM_POPUP, "BOSS WAVE!");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_MEDIUM1, UIElementType.MEDIUM_POPUP, "BOSS WAVE!");
                             if (new_ui > -1)
                             {
                                 ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.0f;
@@ -227,7 +227,7 @@ namespace Crossfire
 
                                 show_ammo_hint = true;
 
-                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "X - SUPERFIRE");
+                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_MEDIUM1, UIElementType.SMALL_POPUP, "X - SUPERFIRE");
                                 if (new_ui > -1)
                                 {
                                     ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 3.0f;
@@ -243,7 +243,7 @@ namespace Crossfire
                             // before the popup.
                             used_warp = true;
 
-                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 4000, UIElementType.SMALL_POPUP, "LT/LB/RT/RB/Y - WARP");
+                            int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_MEDIUM1, UIElementType.SMALL_POPUP, "LT/LB/RT/RB/Y - WARP");
                             if (new_ui > -1)
                             {
                                 ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 3.0f;
@@ -281,7 +281,7 @@ namespace Crossfire
                                 // under 30. For example, 18.7 s gives 11 * 1000 = 11000. The
                                 // completion bonus is 5000 with no hits recorded, otherwise 2500.
                                 time_bonus = Math.Max(0, (int)(30 - wave_timer)) * 1000;
-                                ui_time_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 140, 7500, UIElementType.ROUND_BONUS);
+                                ui_time_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 140, UIManager.SORT_HIGH2, UIElementType.ROUND_BONUS);
                                 if (ui_time_bonus > -1)
                                 {
                                     ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_time_bonus].display_string = "SPEED BONUS";
@@ -300,7 +300,7 @@ namespace Crossfire
                                 score_bonus = hit_bonus + time_bonus;
 
 
-                                ui_hit_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 200, 7500, UIElementType.ROUND_BONUS);
+                                ui_hit_bonus = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 200, UIManager.SORT_HIGH2, UIElementType.ROUND_BONUS);
                                 if (ui_hit_bonus > -1)
                                 {
                                     ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_hit_bonus].display_string = "COMPLETION BONUS";
@@ -309,7 +309,7 @@ namespace Crossfire
 
                                 if (FinalWave())
                                 {
-                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH2, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = "SCORE ATTACK";
@@ -318,7 +318,7 @@ namespace Crossfire
                                 }
                                 else
                                 {
-                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH2, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
                                         // wave_num has not been incremented yet, so the banner
@@ -348,7 +348,7 @@ namespace Crossfire
                                 // instead of announcing the next wave.
                                 if (!RedWave())
                                 {
-                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH2, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = "WAVE " + GetWaveNumName(wave_num + 1);
@@ -361,7 +361,7 @@ namespace Crossfire
                                 }
                                 else
                                 {
-                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7500, UIElementType.BIG_POPUP);
+                                    ui_wave_popup = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH2, UIElementType.BIG_POPUP);
                                     if (ui_wave_popup > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_wave_popup].display_string = GetPlanetName(wave_num);
@@ -433,7 +433,7 @@ namespace Crossfire
                                 if (!ScoreAttack())
                                 {
                                     PlayMusicTrack((int)MusicType.ENDING);
-                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, 7500, UIElementType.CONGRATS);
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, UIManager.SORT_HIGH2, UIElementType.CONGRATS);
                                     if (new_ui > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].alpha = 1.0f;
@@ -442,7 +442,7 @@ namespace Crossfire
                                 }
                                 else
                                 {
-                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, UIManager.SORT_HIGH1, UIElementType.BIG_POPUP, ConvertToScore(score_total));
                                     if (new_ui > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].display_string3 = "FINAL SCORE";
@@ -582,7 +582,7 @@ namespace Crossfire
                                 // reached.
                                 if (stats.high_wave_plus == 0)
                                 {
-                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * TILE_SIZE, 7500, UIElementType.SMALL_POPUP, "CONQUEST PLUS UNLOCKED!");
+                                    int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * TILE_SIZE, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "CONQUEST PLUS UNLOCKED!");
                                     if (new_ui > -1)
                                     {
                                         ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].death_timer = 2.5f;
@@ -640,8 +640,8 @@ namespace Crossfire
 
                             if (ScoreAttack())
                             {
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
-                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, 7000, UIElementType.BIG_POPUP, ConvertToScore(score_total));
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, UIManager.SORT_HIGH3, UIElementType.GAMEOVER, "GAME OVER");
+                                int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 0, UIManager.SORT_HIGH1, UIElementType.BIG_POPUP, ConvertToScore(score_total));
                                 if (new_ui > -1)
                                 {
                                     ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].display_string3 = "FINAL SCORE";
@@ -649,19 +649,19 @@ namespace Crossfire
                             }
                             else
                             {
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, 8000, UIElementType.GAMEOVER, "GAME OVER");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 140, UIManager.SORT_HIGH3, UIElementType.GAMEOVER, "GAME OVER");
                             }
 
                             if (ScoreAttack())
                             {
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - RESTART");
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - SCOREBARD");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, UIManager.SORT_HIGH1, UIElementType.SMALL_POPUP, "A - RESTART");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, UIManager.SORT_HIGH1, UIElementType.SMALL_POPUP, "B - SCOREBARD");
                             }
                             else
                             {
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "A - CONTINUE");
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, 7000, UIElementType.SMALL_POPUP, "B - QUIT");
-                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 180 - Vector2.UnitX * 0, 7000, UIElementType.SMALL_POPUP, "X - RECONFIGURE SHIP");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 - Vector2.UnitX * 300, UIManager.SORT_HIGH1, UIElementType.SMALL_POPUP, "A - CONTINUE");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 120 + Vector2.UnitX * 300, UIManager.SORT_HIGH1, UIElementType.SMALL_POPUP, "B - QUIT");
+                                ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitY * 180 - Vector2.UnitX * 0, UIManager.SORT_HIGH1, UIElementType.SMALL_POPUP, "X - RECONFIGURE SHIP");
                             }
 
                             // Both scores are zeroed, so a continue from the game-over menu
@@ -849,19 +849,19 @@ namespace Crossfire
             {
                 //SETUP
                 case 0:
-                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.UPGRADE_BG);
+                    ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.UPGRADE_BG);
                     if (player_manager.num_players == 2)
                     {
-                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 270, 8000, UIElementType.UPGRADE_PLAYER);
+                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 270, UIManager.SORT_HIGH3, UIElementType.UPGRADE_PLAYER);
                         // The UI index is used without checking for -1, unlike other popups, so
                         // creation must succeed here.
                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[0]].player_index = 0;
-                        ui_player_shop[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 270, 7500, UIElementType.UPGRADE_PLAYER);
+                        ui_player_shop[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 270, UIManager.SORT_HIGH2, UIElementType.UPGRADE_PLAYER);
                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[1]].player_index = 1;
                     }
                     else
                     {
-                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.UPGRADE_PLAYER);
+                        ui_player_shop[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.UPGRADE_PLAYER);
                         ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_player_shop[0]].player_index = 0;
                     }
 
@@ -1063,19 +1063,19 @@ namespace Crossfire
                     switch (stats.high_wave_plus)
                     {
                         case 11:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
                             break;
                         case 21:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
                             break;
                         case 31:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
                             break;
                         case 41:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
                             break;
                         case 51:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
                             break;
                     }
                 }
@@ -1089,19 +1089,19 @@ namespace Crossfire
                     switch (stats.high_wave)
                     {
                         case 11:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 11 START UNLOCKED");
                             break;
                         case 21:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 21 START UNLOCKED");
                             break;
                         case 31:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 31 START UNLOCKED");
                             break;
                         case 41:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 41 START UNLOCKED");
                             break;
                         case 51:
-                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 7000, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
+                            new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH1, UIElementType.MEDIUM_POPUP, "WAVE 51 START UNLOCKED");
                             break;
                     }
                 }
@@ -1128,9 +1128,9 @@ namespace Crossfire
                 case 0:
                     if (!pause_hide)
                     {
-                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 160, 7000, UIElementType.CONTROLS);
+                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitY * 160, UIManager.SORT_HIGH1, UIElementType.CONTROLS);
                         position += Vector2.UnitY * 20;
-                        int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 8000, UIElementType.PAUSE_POPUP, "PAUSED");
+                        int new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.PAUSE_POPUP, "PAUSED");
                         if (new_ui > -1)
                         {
                             ui_manager[(int)UILayerTypes.FRONT].ui_element[new_ui].flash = true;
@@ -1139,15 +1139,15 @@ namespace Crossfire
                         // through UpdateHealth.
                         player_manager.SaveHealth();
                         position += Vector2.UnitY * 80;
-                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, ScoreAttack() ? "BACK - SCOREBOARD" : "BACK - QUIT");
+                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position - Vector2.UnitX * 300, UIManager.SORT_HIGH3, UIElementType.PAUSE_POPUP, ScoreAttack() ? "BACK - SCOREBOARD" : "BACK - QUIT");
 
-                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 300, 8000, UIElementType.PAUSE_POPUP, "START - RESUME");
+                        new_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position + Vector2.UnitX * 300, UIManager.SORT_HIGH3, UIElementType.PAUSE_POPUP, "START - RESUME");
 
                         if (!ScoreAttack())
                         {
                             // Difficulty can be changed only outside score attack and cycles
                             // through 3 levels, indexing d_name.
-                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
+                            ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, UIManager.SORT_HIGH3, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
                         }
                     }
                     pause_state = 1;
@@ -1175,7 +1175,7 @@ namespace Crossfire
                         difficulty = (difficulty + 1) % 3;
                         player_manager.UpdateHealth();
                         ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MICRO_POPUP);
-                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, 8000, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
+                        ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 200, UIManager.SORT_HIGH3, UIElementType.MICRO_POPUP, "LB - DIFFICULTY - " + d_name[difficulty]);
                         audio.PlayCue("ui_select");
                     }
                     break;

@@ -26,27 +26,27 @@ namespace Crossfire
 					// when missing.
 					if (!ui_manager[(int)UILayerTypes.FRONT].TypeExists(UIElementType.TITLE_CROSSFIRE))
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 160.0f, 8000, UIElementType.TITLE_CROSSFIRE);
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * (305.0f - BORDERS_THICK), 7500, UIElementType.TITLE_RALVELIA);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 160.0f, UIManager.SORT_HIGH3, UIElementType.TITLE_CROSSFIRE);
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * (305.0f - BORDERS_THICK), UIManager.SORT_HIGH2, UIElementType.TITLE_RALVELIA);
 					}
 
 					menu_pos = SCREEN_CENTER - Vector2.UnitX * 0.0f + Vector2.UnitY * (0.0f);
 
-					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST");
-					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (0.5f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST PLUS");
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST");
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (0.5f * 120.0f), UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, "CONQUEST PLUS");
 					if (stats.high_wave_plus == 0)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[1]].unlocked = false;
 					}
-					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.0f * 120.0f), 7500, UIElementType.MEDIUM_MENU_ITEM, "SCORE ATTACK");
-					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.5f * 120.0f - 5.0f), 7500, UIElementType.MENU_ITEM, "INFO");
-					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.0f * 120.0f - 15.0f), 7500, UIElementType.MENU_ITEM, "EXIT");
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.0f * 120.0f), UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, "SCORE ATTACK");
+					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (1.5f * 120.0f - 5.0f), UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "INFO");
+					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.0f * 120.0f - 15.0f), UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "EXIT");
 
 					menu_selection = 0;
 
 					if (trial_mode)
 					{
-						menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.5f * 120.0f - 25.0f), 7500, UIElementType.MENU_ITEM, "BUY");
+						menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * (2.5f * 120.0f - 25.0f), UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "BUY");
 					}
 
 					// CreateUIElement can return -1 when no element is made, so the index is
@@ -153,7 +153,7 @@ namespace Crossfire
 							{
 								ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 								menu_pos = SCREEN_CENTER - Vector2.UnitY * 60.0f;
-								ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos, 8000, UIElementType.SMALL_POPUP, "DEFEAT CONQUEST TO UNLOCK");
+								ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "DEFEAT CONQUEST TO UNLOCK");
 								if(ui_temp > -1)
 									ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].death_timer = 2.5f;
 							}
@@ -250,28 +250,28 @@ namespace Crossfire
 
 					menu_pos = SCREEN_CENTER - Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
 
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 1");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "PLAYER 1");
 
-					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
+					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, UIManager.SORT_MEDIUM1, UIElementType.CONTROL_NUM);
 					if(ui_temp > -1)
 						ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[0].ControllerIndex);
 
-					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "A - READY");
 					if(join_ui > -1)
 						ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
 					// join_ui is reused: after entry it refers to player two's "A - JOIN" element,
 					// which is the one faded out when player two joins.
-					control1_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 140.0f, 8000, UIElementType.CONTROLS);
+					control1_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - Vector2.UnitY * 140.0f, UIManager.SORT_HIGH3, UIElementType.CONTROLS);
 
 					menu_pos = SCREEN_CENTER + Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, 7500, UIElementType.SMALL_POPUP, "PLAYER 2");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 0.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "PLAYER 2");
 
-					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - JOIN");
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "A - JOIN");
 					if(join_ui > -1)
 						ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 240.0f, 7500, UIElementType.SMALL_POPUP, "B - BACK");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 240.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "B - BACK");
 
 					sub_state++;
 
@@ -319,9 +319,9 @@ namespace Crossfire
 
 					menu_pos = SCREEN_CENTER + Vector2.UnitX * 300.0f + Vector2.UnitY * (BORDERS_THICK);
 
-					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, 4000, UIElementType.CONTROL_NUM);
+					ui_temp = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos - Vector2.UnitY * 60.0f, UIManager.SORT_MEDIUM1, UIElementType.CONTROL_NUM);
 					if(ui_temp > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_temp].anim_state3 = TranslateControllerNumber(input.Controllers[1].ControllerIndex);
-					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, 7500, UIElementType.SMALL_POPUP, "A - READY");
+					join_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(menu_pos + Vector2.UnitY * 80.0f, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "A - READY");
 					if(join_ui > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[join_ui].flash = true;
 
 					player_manager.num_players = 2;

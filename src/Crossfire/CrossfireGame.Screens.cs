@@ -203,15 +203,15 @@ namespace Crossfire
 				// init
 				case 0:
 					// show messages
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.SCOREBOARD);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, UIManager.SORT_HIGH1, UIElementType.SCOREBOARD);
 
 					// show menu items
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 240f;
-					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "A - PLAY");
+					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.MEDIUM_POPUP, "A - PLAY");
 					if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].flash = true;
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 293f;
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "B - BACK");
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.MEDIUM_POPUP, "B - BACK");
 
 					// init
 					sub_state = 1;
@@ -252,7 +252,7 @@ namespace Crossfire
 						{
 							pos = SCREEN_CENTER + XNA.Vector2.UnitY * 218f;
 							ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
-							int todel_x = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "FULL GAME ONLY");
+							int todel_x = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "FULL GAME ONLY");
 							if (todel_x > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel_x].death_timer = 2.5f;
 
 							// play fail sound
@@ -331,10 +331,10 @@ namespace Crossfire
 					item_manager.DestroyAllClear();
 
 					// show menu items
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( SCREEN_CENTER, 7000, UIElementType.HELP1 );
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( SCREEN_CENTER, UIManager.SORT_HIGH1, UIElementType.HELP1 );
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 290f;
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.SMALL_POPUP, "B - MENU" );
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, UIManager.SORT_HIGH2, UIElementType.SMALL_POPUP, "B - MENU" );
 
 					// init
 					sub_state = 1;
@@ -360,7 +360,7 @@ namespace Crossfire
 					if (!trial_mode && input.Controllers[0].ButtonRClick > 0 && input.Controllers[0].ButtonLT > 0 && input.Controllers[0].ButtonRT > 0 && input.Controllers[0].ButtonA > 0 && input.Controllers[0].ButtonX > 0)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);
-						int unlc = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, 7500, UIElementType.MEDIUM_POPUP, "ALL WAVES UNLOCKED!");
+						int unlc = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitX * 0f + XNA.Vector2.Zero, UIManager.SORT_HIGH2, UIElementType.MEDIUM_POPUP, "ALL WAVES UNLOCKED!");
 						ui_manager[(int)UILayerTypes.FRONT].ui_element[unlc].death_timer = 2.5f;
 						stats.high_wave = 60;
 						stats.high_wave_plus = 60;
@@ -375,13 +375,13 @@ namespace Crossfire
 
 		public void CreatePowerupUI(XNA.Vector2 pos, string s1, string s2, string s3, ItemType type)
 		{
-			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
+			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH1, UIElementType.HELP_UI, s1, s2, s3);
 			item_manager.CreateItem( pos, type, -1, -1 );
 		}
 
 		public void CreateEnemyUI(XNA.Vector2 pos, string s1, string s2, string s3, EnemyType type)
 		{
-			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7000, UIElementType.HELP_UI, s1, s2, s3);
+			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH1, UIElementType.HELP_UI, s1, s2, s3);
 			enemy_manager.CreateEnemy(pos, type, -1, -1);
 		}
 
@@ -399,11 +399,11 @@ namespace Crossfire
 					PlayMusicTrack((int)MusicType.MAIN_MENU);
 
 					// show menu items
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 160f, 8000, UIElementType.TITLE_CROSSFIRE);
-					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 255f, 7500, UIElementType.TITLE_RALVELIA);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 160f, UIManager.SORT_HIGH3, UIElementType.TITLE_CROSSFIRE);
+					ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - XNA.Vector2.UnitY * 255f, UIManager.SORT_HIGH2, UIElementType.TITLE_RALVELIA);
 
 					pos = SCREEN_CENTER + XNA.Vector2.UnitY * 80f;
-					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 7500, UIElementType.MEDIUM_POPUP, "PRESS START");
+					int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.MEDIUM_POPUP, "PRESS START");
 					if ( todel > -1 ) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].flash = true;
 
 					// init
@@ -459,8 +459,8 @@ namespace Crossfire
 
 					if (state_timer >= 2f)
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "INVADERS FROM SPACE");
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WERE PUT IN THEIR PLACE");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "INVADERS FROM SPACE");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "WERE PUT IN THEIR PLACE");
 						sub_state = 1;
 						state_timer = 0f;
 					}
@@ -471,8 +471,8 @@ namespace Crossfire
 					if (state_timer >= 5.5f)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "AT THE END OF THE DAY");
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, 8000, UIElementType.STORY_LINE, "WE BLEW THEM AWAY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos - XNA.Vector2.UnitY * 32f, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "AT THE END OF THE DAY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 32f, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "WE BLEW THEM AWAY");
 						sub_state = 2;
 						state_timer = 0f;
 					}
@@ -492,7 +492,7 @@ namespace Crossfire
 				case 3:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CROSSFIRE 2", "RALVELIA");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "CROSSFIRE 2", "RALVELIA");
 						sub_state = 4;
 						state_timer = 0f;
 					}
@@ -503,7 +503,7 @@ namespace Crossfire
 					if (state_timer >= 4.5f)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "ALEX MORGAN", "CREATED BY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "ALEX MORGAN", "CREATED BY");
 						sub_state = 5;
 						state_timer = 0f;
 					}
@@ -514,7 +514,7 @@ namespace Crossfire
 					if (state_timer >= 4.5f)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "KIM, LEE, AND PAT", "SPECIAL THANKS");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "KIM, LEE, AND PAT", "SPECIAL THANKS");
 						// Substates are not in numeric order. The flow runs 5, 9, 10, 11, 12, 6,
 						// 7, so a new step must be linked through these assignments, not by its
 						// number.
@@ -527,7 +527,7 @@ namespace Crossfire
 				case 9:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "SAM AND JO RIVERS");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "SAM AND JO RIVERS");
 						sub_state = 10;
 						state_timer = 0f;
 					}
@@ -537,7 +537,7 @@ namespace Crossfire
 				case 10:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "CHRIS BELL AND DANA FROST");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "CHRIS BELL AND DANA FROST");
 						sub_state = 11;
 						state_timer = 0f;
 					}
@@ -547,7 +547,7 @@ namespace Crossfire
 				case 11:
 					if (state_timer >= 1.5f)
 					{
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THE XNA COMMUNITY");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "THE XNA COMMUNITY");
 						sub_state = 12;
 						state_timer = 0f;
 					}
@@ -558,7 +558,7 @@ namespace Crossfire
 					if (state_timer >= 4.5f)
 					{
 						ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.STORY_LINE);
-						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.STORY_LINE, "THANKS FOR PLAYING!");
+						ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.STORY_LINE, "THANKS FOR PLAYING!");
 						sub_state = 6;
 						state_timer = 0f;
 					}
@@ -614,7 +614,7 @@ namespace Crossfire
 			// Delays add up in credit_timer, so each credit appears after the ones added before it
 			// and stays for 8 s past its own start time.
 			credit_timer += delay;
-			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT_TITLE, s);
+			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, UIManager.SORT_HIGH2, UIElementType.CREDIT_TITLE, s);
 			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].anim_state4 = credit_timer;
 			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].death_timer = credit_timer + 8f;
 		}
@@ -623,7 +623,7 @@ namespace Crossfire
 		public void AddCredit(string s, float delay)
 		{
 			credit_timer += delay;
-			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, 7500, UIElementType.CREDIT, s);
+			int ti = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + XNA.Vector2.UnitY * 200f, UIManager.SORT_HIGH2, UIElementType.CREDIT, s);
 			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].anim_state4 = credit_timer;
 			ui_manager[(int)UILayerTypes.FRONT].ui_element[ti].death_timer = credit_timer + 8f;
 		}
@@ -638,9 +638,9 @@ namespace Crossfire
 				case 0:
 					// create menu items
 					pos = SCREEN_CENTER - XNA.Vector2.UnitX * 0f + XNA.Vector2.UnitY * 0f;
-					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 0f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[0]);
-					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 60f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[1]);
-					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 120f, 7500, UIElementType.MEDIUM_MENU_ITEM, d_name[2]);
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 0f, UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, d_name[0]);
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 60f, UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, d_name[1]);
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 120f, UIManager.SORT_HIGH2, UIElementType.MEDIUM_MENU_ITEM, d_name[2]);
 					// Selection starts on the middle entry, and difficulty takes the menu index,
 					// from 0 to 2.
 					menu_selection = 1;
@@ -712,12 +712,12 @@ namespace Crossfire
 				case 0:
 					// create menu items
 					pos = SCREEN_CENTER - XNA.Vector2.UnitX * 0f + XNA.Vector2.UnitY * 0f;
-					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 00f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 1");
-					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 50f, 7500, UIElementType.MENU_ITEM, "MARS - WAVE 11");
-					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 100f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 21");
-					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 150f, 7500, UIElementType.MENU_ITEM, "EARTH - WAVE 31");
-					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 200f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 41");
-					menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 250f, 7500, UIElementType.MENU_ITEM, "ORION - WAVE 51");
+					menu_ui[0] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 00f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "MARS - WAVE 1");
+					menu_ui[1] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 50f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "MARS - WAVE 11");
+					menu_ui[2] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 100f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "EARTH - WAVE 21");
+					menu_ui[3] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 150f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "EARTH - WAVE 31");
+					menu_ui[4] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 200f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "ORION - WAVE 41");
+					menu_ui[5] = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos + XNA.Vector2.UnitY * 250f, UIManager.SORT_HIGH2, UIElementType.MENU_ITEM, "ORION - WAVE 51");
 
 					// unlock menu items
 					ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui[0]].flash = true;
@@ -782,7 +782,7 @@ namespace Crossfire
 								{
 									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 10 TO UNLOCK");
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 10 TO UNLOCK");
 									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
@@ -796,7 +796,7 @@ namespace Crossfire
 								{
 									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 20 TO UNLOCK");
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "BEAT MARS - WAVE 20 TO UNLOCK");
 									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
@@ -810,7 +810,7 @@ namespace Crossfire
 								{
 									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 30 TO UNLOCK");
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 30 TO UNLOCK");
 									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
@@ -824,7 +824,7 @@ namespace Crossfire
 								{
 									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 40 TO UNLOCK");
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "BEAT EARTH - WAVE 40 TO UNLOCK");
 									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else
@@ -838,7 +838,7 @@ namespace Crossfire
 								{
 									ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.SMALL_POPUP);
 									pos = SCREEN_CENTER - XNA.Vector2.UnitY * 60f;
-									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, 8000, UIElementType.SMALL_POPUP, "BEAT ORION - WAVE 50 TO UNLOCK");
+									int todel = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "BEAT ORION - WAVE 50 TO UNLOCK");
 									if (todel > -1) ui_manager[(int)UILayerTypes.FRONT].ui_element[todel].death_timer = 2.5f;
 								}
 								else

@@ -185,7 +185,7 @@ namespace Crossfire
 			}
 			
 			// Create the UI.
-			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "LOADING...");
+			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "LOADING...");
 			if (ui_index > -1)
 			{
 				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].alpha = 1f;
@@ -283,7 +283,7 @@ namespace Crossfire
 			}
 
 			// Create the UI.
-			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, 8000, UIElementType.SMALL_POPUP, "SAVING...");
+			int ui_index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER + Vector2.UnitY * 280, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "SAVING...");
 			if (ui_index > -1)
 			{
 				ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_index].alpha = 1f;

@@ -191,7 +191,7 @@ namespace Crossfire
                             -0.01f, -0.008f, Vector2.UnitX * 0.35f + Vector2.UnitY * 0.5f);
                         game.particle_manager[(int)ParticleType.SPARK].CreateSparkExplosion(position, 100, 0, 4, 0.25f, color2, color3,
                             -0.012f, -0.01f);
-                        int index = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, 8000, UIElementType.POWERUP_UI);
+                        int index = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.POWERUP_UI);
                         game.ui_manager[(int)UILayerTypes.BACK].ui_element[index].death_timer = 1.75f;
                         if (type == ItemType.POWERUP_ORB)
                         {

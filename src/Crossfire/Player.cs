@@ -386,7 +386,7 @@ namespace Crossfire
 			alive = true;
 			// Snaps position onto the current edge before the meter is created at that position.
 			PlayerConstraints();
-			ui_meter = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, 7500, UIElementType.POWER_METER);
+			ui_meter = game.ui_manager[(int)UILayerTypes.BACK].CreateUIElement(position, UIManager.SORT_HIGH2, UIElementType.POWER_METER);
 			game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_meter].player_index = player_num;
 		}
 
