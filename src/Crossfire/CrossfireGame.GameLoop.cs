@@ -435,8 +435,8 @@ namespace Crossfire
             sub_state = 0;
             // The camera area starts 45 pixels down and spans 1280 pixels wide down to
             // ARENA_BOTTOM.
-            Vector2 new_tl = Vector2.UnitX * 0 + Vector2.UnitY * 45;
-            Vector2 new_br = Vector2.UnitX * 1280 + Vector2.UnitY * ARENA_BOTTOM;
+            Vector2 new_tl = Vector2.UnitX * ARENA_LEFT + Vector2.UnitY * ARENA_TOP;
+            Vector2 new_br = Vector2.UnitX * ARENA_RIGHT + Vector2.UnitY * ARENA_BOTTOM;
             camera.InitializeCamera(SCREEN_CENTER,SCREEN_CENTER, new_tl, new_br, SCREEN_CENTER, 1);
             // Player slots start mapped to pads 0 and 1. Sign-in handling always follows the slot
             // 0 mapping.

@@ -112,15 +112,15 @@ namespace Crossfire
             bool hit = false;
             bool mhit = false;
             float back = 0f;
-            if (this.position.X < 0 + this.size)
+            if (this.position.X < CrossfireGame.ARENA_LEFT + this.size)
             {
                 mhit = true;
-                back = 0f + this.size + 0.25f;
+                back = CrossfireGame.ARENA_LEFT + this.size + 0.25f;
             }
-            else if (this.position.X > 1280 - this.size)
+            else if (this.position.X > CrossfireGame.ARENA_RIGHT - this.size)
             {
                 mhit = true;
-                back = 1280 - this.size - 0.25f;
+                back = CrossfireGame.ARENA_RIGHT - this.size - 0.25f;
             }
             if (mhit)
             {
@@ -129,16 +129,16 @@ namespace Crossfire
             }
             hit = mhit;
             mhit = false;
-            if (this.position.Y < 45 + this.size)
+            if (this.position.Y < CrossfireGame.ARENA_TOP + this.size)
             {
                 mhit = true;
-                back = 45 + this.size + 0.25f;
+                back = CrossfireGame.ARENA_TOP + this.size + 0.25f;
 
             }
-            else if (this.position.Y > 675 - this.size)
+            else if (this.position.Y > CrossfireGame.ARENA_BOTTOM - this.size)
             {
                 mhit = true;
-                back = 675 - this.size - 0.25f;
+                back = CrossfireGame.ARENA_BOTTOM - this.size - 0.25f;
 
             }
             if (mhit)

@@ -728,16 +728,16 @@ namespace Crossfire
 				movement.Y = 0f;
 				if (flipped)
 				{
-					position.Y = 45f + size;
+					position.Y = CrossfireGame.ARENA_TOP + size;
 				}
 				else
 				{
-					position.Y = 675f - size;
+					position.Y = CrossfireGame.ARENA_BOTTOM - size;
 				}
 			}
-			else if (position.Y < 45f + size - 0.1f)
+			else if (position.Y < CrossfireGame.ARENA_TOP + size - 0.1f)
 			{
-				position.Y = 45f + size;
+				position.Y = CrossfireGame.ARENA_TOP + size;
 				if (flipped)
 				{
 					warping = false;
@@ -756,9 +756,9 @@ namespace Crossfire
 					game.projectile_manager.PlayerSplash(position, 45f);
 				}
 			}
-			else if (position.Y > 675f - size + 0.1f)
+			else if (position.Y > CrossfireGame.ARENA_BOTTOM - size + 0.1f)
 			{
-				position.Y = 675f - size;
+				position.Y = CrossfireGame.ARENA_BOTTOM - size;
 				if (!flipped)
 				{
 					warping = false;
@@ -778,15 +778,15 @@ namespace Crossfire
 			}
 			bool flag = false;
 			float x = position.X;
-			if (position.X < 0f + size + PLAYER_SIDE_BUFFER)
+			if (position.X < CrossfireGame.ARENA_LEFT + size + PLAYER_SIDE_BUFFER)
 			{
 				flag = true;
-				x = 0f + size + PLAYER_SIDE_BUFFER;
+				x = CrossfireGame.ARENA_LEFT + size + PLAYER_SIDE_BUFFER;
 			}
-			else if (position.X > 1280f - size - PLAYER_SIDE_BUFFER)
+			else if (position.X > CrossfireGame.ARENA_RIGHT - size - PLAYER_SIDE_BUFFER)
 			{
 				flag = true;
-				x = 1280f - size - PLAYER_SIDE_BUFFER;
+				x = CrossfireGame.ARENA_RIGHT - size - PLAYER_SIDE_BUFFER;
 			}
 			if (flag)
 			{

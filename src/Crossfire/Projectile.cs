@@ -349,7 +349,7 @@ namespace Crossfire
 		/// </summary>
 		public void CollideWithBordersDie()
 		{
-			float x_bound = 0f + size * .5f;
+			float x_bound = CrossfireGame.ARENA_LEFT + size * .5f;
 			
 			bool in_the_wall = false;
 			
@@ -357,7 +357,7 @@ namespace Crossfire
 				if (movement.X < 0f) {
 					in_the_wall = true;
 				}
-			} else if (position.X > 1280f - x_bound) {
+			} else if (position.X > CrossfireGame.ARENA_RIGHT - x_bound) {
 				if (movement.X > 0f) {
 					in_the_wall = true;
 				}
@@ -371,13 +371,13 @@ namespace Crossfire
 			}
 			
 			// The top edge is 45 px lower to leave room for the HUD band; the field is 1280x720.
-			float y_bound = 45f + size * .5f;
+			float y_bound = CrossfireGame.ARENA_TOP + size * .5f;
 			
 			if (position.Y < y_bound) {
 				if (movement.Y < 0f) {
 					in_the_wall = true;
 				}
-			} else if (position.Y > 720f - y_bound) {
+			} else if (position.Y > CrossfireGame.VIEWPORT_HEIGHT - y_bound) {
 				if (movement.Y > 0f) {
 					in_the_wall = true;
 				}
