@@ -31,7 +31,7 @@ namespace Crossfire
 			}
 		}
 
-		public bool PressedStart()
+		public bool PressedSkip()
 		{
 			// A value of 1 is taken here as the just-pressed state of the button. Player two's pad
 			// counts only in a two-player game.

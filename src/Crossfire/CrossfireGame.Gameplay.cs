@@ -126,7 +126,7 @@ namespace Crossfire
 
                         // The intro ends on a press or after 5.5 s and removes only the popup
                         // types it created.
-                        if (PressedStart() || state_timer >= 5.5f)
+                        if (PressedSkip() || state_timer >= 5.5f)
                         {
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BIG_POPUP);
                             ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.MEDIUM_POPUP);

@@ -913,7 +913,7 @@ namespace Crossfire
 					}
 					case EnemyType.SPREAD:
 					{
-						if (ClosestPlayerUp ())
+						if (ClosestPlayerBelow ())
 						{
 							int i = 0;
 							while (i < 5)
@@ -1055,7 +1055,7 @@ namespace Crossfire
 						refire2 = Math.Max (0f, (refire2 - ((1f * game.row_manager.accelerator) * (game.turbo_mode ? 1.2f : 1f))));
 						if (refire2 <= 0f)
 						{
-							if (ClosestPlayerUp ())
+							if (ClosestPlayerBelow ())
 							{
 								game.projectile_manager.CreateEnemyProjectile ((position + (Vector2.UnitY * 50f)), (rotation + 0.1f), false, 3.5f, color3, color2, 0.1f);
 								game.projectile_manager.CreateEnemyProjectile ((position + (Vector2.UnitY * 50f)), (rotation - 0.1f), false, 3.5f, color3, color2, 0.1f);
@@ -1232,7 +1232,7 @@ namespace Crossfire
 			}
 		}
 
-		public bool ClosestPlayerUp ()
+		public bool ClosestPlayerBelow ()
 		{
 			// In screen coordinates Y grows downward, so true means the nearest player is below
 			// this enemy.

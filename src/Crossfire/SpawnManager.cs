@@ -212,11 +212,11 @@ namespace Crossfire
             }                              
         }
 
-        public void ResetUFO(bool type)
+        public void ResetUFO(bool reset_odds)
         {
 
             // Passing true restores the even 0.5 odds between the two UFO types.
-            if (type)
+            if (reset_odds)
             {
                 ufo_type = 0.50f;
             }

@@ -29,7 +29,7 @@ namespace Crossfire {
 		}
 
 		// Adds a local score, returns position in the list
-		public int AddLocalScore(long score, int combo, string name) {
+		public int AddLocalScore(long score, int parts, string name) {
 			for (int i = 0; i < MAX_LOCALS; i++) {
 				if (score > local_scores[i]) {
 					// Shifting from the end backwards keeps each entry from being overwritten
@@ -40,7 +40,7 @@ namespace Crossfire {
 						local_names[j] = local_names[j - 1];
 					}
 					local_scores[i] = score;
-					local_parts[i] = combo;
+					local_parts[i] = parts;
 					local_names[i] = name;
 					return i;
 				}

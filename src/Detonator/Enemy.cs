@@ -1770,7 +1770,7 @@ namespace Detonator
                 AddMotion(o * strength);
             }
         }
-        public bool ClosestPlayerUp()
+        public bool ClosestPlayerBelow()
         {
             if (game.ClosestPlayerPosition(position).Y > position.Y)
             {
