@@ -385,7 +385,7 @@ namespace Detonator {
             float angle;
             // The full max_health fills a quarter turn. For example, with max_health 10 each
             // segment spans 9 degrees. max_health must be above zero.
-            float ascent = DEGREES_90 / player.max_health;
+            float segment_angle = DEGREES_90 / player.max_health;
             Color c;
 
             // The alpha is computed once and is the same for every segment.
@@ -405,7 +405,7 @@ namespace Detonator {
                 // The half-step offset centres each segment in its slot. With a 9 degree step,
                 // segment 0 sits at rot + 4.5 and segment 1 at rot + 13.5, all on a 40 unit radius
                 // around the ship.
-                angle = (float)i * ascent + rot + ascent * 0.5f;
+                angle = (float)i * segment_angle + rot + segment_angle * 0.5f;
                 position_offset = AngleToVector(angle) * 40.0f;
 
                 sprite_batch.Draw(textures[texture_index],
@@ -449,9 +449,8 @@ namespace Detonator {
             Color c = Color.Lerp(C_ui_bg1, C_ui_bg2, 1.0f - bg_pulse_out * 0.45f);
             c.A = 255;
 
-            // Despite its name, origin is passed in as the sprite's scale vector, here 3x on both
-            // axes.
-            Vector2 origin = Vector2.UnitX * 3.0f + Vector2.UnitY * 3.0f;
+            // The sprite's scale vector, here 3x on both axes.
+            Vector2 scale = Vector2.UnitX * 3.0f + Vector2.UnitY * 3.0f;
             // The layer moves at a quarter of the camera's offset from the arena centre, giving
             // parallax. The layer below moves at half that offset.
             Vector2 position = (ARENA_CENTER - camera.focus) * 0.25f;
@@ -462,7 +461,7 @@ namespace Detonator {
             sprite_batch.Draw(textures[(int)TextureList.BG_TILE],
                 position + offset + SCREEN_CENTER, null, c, bg_rot,
                 texture_centers[(int)TextureList.BG_TILE],
-                origin, SpriteEffects.None, 0.0f);
+                scale, SpriteEffects.None, 0.0f);
 
             //=====--
 
@@ -471,12 +470,12 @@ namespace Detonator {
 
             position = (ARENA_CENTER - camera.focus) * 0.5f;
             // This vector is the scale as well, 4.5x on both axes.
-            origin = Vector2.UnitX * 4.5f + Vector2.UnitY * 4.5f;
+            scale = Vector2.UnitX * 4.5f + Vector2.UnitY * 4.5f;
 
             sprite_batch.Draw(textures[(int)TextureList.BG_GRADIENT],
                 position - offset + SCREEN_CENTER, null, c, -bg_rot,
                 texture_centers[(int)TextureList.BG_GRADIENT],
-                origin, SpriteEffects.None, 0.0f);
+                scale, SpriteEffects.None, 0.0f);
         }
         //========================================
         public void DrawFadeFill() {
@@ -490,22 +489,22 @@ namespace Detonator {
                 // The outer ring reaches full opacity at fade_fill 1, while the hex layer below
                 // tops out at half.
                 c.A = (byte)(255.0f * fade_fill);
-                Vector2 origin = Vector2.UnitX * 2.5f + Vector2.UnitY * 2.5f;
+                Vector2 scale = Vector2.UnitX * 2.5f + Vector2.UnitY * 2.5f;
 
                 // The fill rotates with bg_rot, so it stays in step with the background shading.
                 sprite_batch.Draw(textures[(int)TextureList.BG_GRADIENT],
                     SCREEN_CENTER, null, c, bg_rot,
                     texture_centers[(int)TextureList.BG_GRADIENT],
-                    origin, SpriteEffects.None, 0.0f);
+                    scale, SpriteEffects.None, 0.0f);
 
                 c = C_ui_bg1;
                 c.A = (byte)(128.0f * fade_fill);
-                origin = Vector2.UnitX * 1.75f + Vector2.UnitY * 1.75f;
+                scale = Vector2.UnitX * 1.75f + Vector2.UnitY * 1.75f;
 
                 sprite_batch.Draw(textures[(int)TextureList.BG_TILE],
                     SCREEN_CENTER, null, c, -bg_rot,
                     texture_centers[(int)TextureList.BG_TILE],
-                    origin, SpriteEffects.None, 0.0f);
+                    scale, SpriteEffects.None, 0.0f);
             }
         }
         //========================================

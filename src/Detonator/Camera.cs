@@ -138,9 +138,9 @@ namespace Detonator
                 {
                     int id = (int)shake_type[i];
                     float time = shake_time[i];
-                    float st = GetCameraShakeStrength(id, time);
-                    st *= shake_strength[i];
-                    shake += ProcessShake(shake_type[i], time, st);
+                    float strength = GetCameraShakeStrength(id, time);
+                    strength *= shake_strength[i];
+                    shake += ProcessShake(shake_type[i], time, strength);
                     // Time advances one sixtieth of a second per call, not by elapsed game time.
                     shake_time[i] += BrivoLor.FRAMETIME;
                 }

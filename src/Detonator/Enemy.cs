@@ -1459,18 +1459,18 @@ namespace Detonator
         }
         public void WarpToNewLocation(float min_range_sq, float modifier)
         {
-            Vector2 old;
+            Vector2 player_pos;
             Vector2 new_pos, sub;
-            old = game.ClosestPlayerPosition(position);
+            player_pos = game.ClosestPlayerPosition(position);
             // The candidate is a 5% blend toward the closest player plus a random jump of 100 to
             // 300 units times modifier. If the jump is too short, the enemy is instead placed 150
             // to 600 (times modifier) around the player.
-            new_pos = position * 0.95f + old * 0.05f;
+            new_pos = position * 0.95f + player_pos * 0.05f;
             new_pos += game.RandomUnitVector() * (modifier * game.RandomRange(100f, 300f));
             sub = new_pos - position;
             if(sub.LengthSquared() < min_range_sq)
             {
-                position = old + game.RandomUnitVector() * (modifier * game.RandomRange(150f, 600f));
+                position = player_pos + game.RandomUnitVector() * (modifier * game.RandomRange(150f, 600f));
             }
             else
             {
@@ -1482,7 +1482,7 @@ namespace Detonator
             // method retries with half the squared minimum and 90% of the modifier. The
             // requirement keeps shrinking, so the recursion ends. The values are squared: 10000 is
             // 100 units and 90000 is 300 units.
-            if((position - old).LengthSquared() < min_range_sq)
+            if((position - player_pos).LengthSquared() < min_range_sq)
             {
                 WarpToNewLocation(min_range_sq * 0.5f, modifier * 0.9f);
             }
@@ -1736,9 +1736,9 @@ namespace Detonator
                     else
                     {
                         Vector2 p;
-                        float P = (float)Math.Sqrt((double)(target_dist_sq));
-                        target_mod = (range2 - P) / (range2 - range);
-                        p = target_dir / P;
+                        float dist = (float)Math.Sqrt((double)(target_dist_sq));
+                        target_mod = (range2 - dist) / (range2 - range);
+                        p = target_dir / dist;
                         target_dir = p;
                     }
                 }

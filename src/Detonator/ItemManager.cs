@@ -60,13 +60,13 @@ namespace Detonator
         /// <summary>
         /// Returns the slot index used, so callers can refer to the item later.
         /// </summary>
-        public int CreateItem(Vector2 pos, ItemType pt)
+        public int CreateItem(Vector2 pos, ItemType it)
         {
-            item[next_item].Create(pos, next_item, pt);
+            item[next_item].Create(pos, next_item, it);
             num_items += 1;
-            int clay = next_item;
+            int result = next_item;
             FindNextItem();
-            return clay;
+            return result;
         }
 
         /// <summary>

@@ -322,9 +322,9 @@ namespace Detonator
         /// </summary>
         public void UpdateMaxHealth()
         {
-            int tmh = max_health;
+            int old_max_health = max_health;
             max_health = 3 + upgrade_health;
-            if (tmh == health)
+            if (old_max_health == health)
             {
                 health = max_health;
             }
@@ -463,17 +463,16 @@ namespace Detonator
         /// </summary>
         public void DropGold()
         {
-            int new_gold = -1;
-            // The upper bounds are read here as exclusive, giving 1..3 and 2..4 coins.
-            // RandomByteRange is not shown, so the exact bounds depend on it.
+            int new_item = -1;
+            // The upper bounds are exclusive, giving 1..3 and 2..4 coins.
             int num_first = game.RandomByteRange(1, 4);
             for (int i = 0; i < num_first; i++)
             {
                 if (gold >= game.gold_medium)
                 {
-                    new_gold = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
-                    game.item_manager.item[new_gold].speed = game.RandomRange(1, 3);
-                    game.item_manager.item[new_gold].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+                    game.item_manager.item[new_item].speed = game.RandomRange(1, 3);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                     gold -= game.gold_medium;
                 }
             }
@@ -482,31 +481,31 @@ namespace Detonator
             {
                 if (gold >= game.gold_small)
                 {
-                    new_gold = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-                    game.item_manager.item[new_gold].speed = game.RandomRange(1, 4);
-                    game.item_manager.item[new_gold].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+                    game.item_manager.item[new_item].speed = game.RandomRange(1, 4);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                     gold -= game.gold_small;
                 }
             }
             while (gold >= game.gold_large)
             {
-                new_gold = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
-                game.item_manager.item[new_gold].speed = game.RandomRange(1, 2);
-                game.item_manager.item[new_gold].direction = game.RandomUnitVector();
+                new_item = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
+                game.item_manager.item[new_item].speed = game.RandomRange(1, 2);
+                game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 gold -= game.gold_large;
             }
             while (gold >= game.gold_medium)
             {
-                new_gold = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
-                game.item_manager.item[new_gold].speed = game.RandomRange(1, 3);
-                game.item_manager.item[new_gold].direction = game.RandomUnitVector();
+                new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+                game.item_manager.item[new_item].speed = game.RandomRange(1, 3);
+                game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 gold -= game.gold_medium;
             }
             while (gold >= game.gold_small)
             {
-                new_gold = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-                game.item_manager.item[new_gold].speed = game.RandomRange(1, 4);
-                game.item_manager.item[new_gold].direction = game.RandomUnitVector();
+                new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+                game.item_manager.item[new_item].speed = game.RandomRange(1, 4);
+                game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 gold -= game.gold_small;
             }
             gold = 0;

@@ -554,9 +554,9 @@ namespace Detonator
 
 					for (int p = 0; p < game.player_manager.num_players; p++)
 					{
-						// Despite its name this is the player's hit radius: full size while
-						// phased, 35 percent otherwise.
-						float damage = game.player_manager.player[p].size * (game.player_manager.player[p].phased ? 1f : 0.35f);
+						// The player's hit radius: full size while phased, 35 percent
+						// otherwise.
+						float hit_radius = game.player_manager.player[p].size * (game.player_manager.player[p].phased ? 1f : 0.35f);
 
 						if (game.player_manager.player[p].alive)
 						{
@@ -564,7 +564,7 @@ namespace Detonator
 
 							// Squared distances avoid a square root; the shot hits when centres
 							// are closer than the summed radii.
-							if (dif.LengthSquared() < (size + damage) * (size + damage))
+							if (dif.LengthSquared() < (size + hit_radius) * (size + hit_radius))
 							{
                                 game.player_manager.player[p].ApplyDamage(position, direction, true);
 								
@@ -579,13 +579,13 @@ namespace Detonator
 					// Every friendly slot is scanned; only alive and active ones can be hit.
 					for (int f = 0; f < FriendlyManager.MAX_FRIENDLIES; f++)
 					{
-						float damage = game.friendly_manager.friendly[f].size;
+						float hit_radius = game.friendly_manager.friendly[f].size;
 
 						if (game.friendly_manager.friendly[f].alive && game.friendly_manager.friendly[f].active)
 						{
 							dif = game.friendly_manager.friendly[f].position - position;
 
-							if (dif.LengthSquared() < (size + damage) * (size + damage))
+							if (dif.LengthSquared() < (size + hit_radius) * (size + hit_radius))
 							{
 								Destroy(false);
 

@@ -301,8 +301,7 @@ namespace Detonator
             // Half-extents of 1000 with corner rounding of 100 match the 100-unit blocker size
             // used throughout this level.
             SetLevelSize(1000, 1000, 100);
-            // Trigger placement here comes before the blockers. The shown code gives no reason for
-            // the order between triggers and blockers.
+            // Trigger placement here comes before the blockers.
             AddTrigger(0, 25, 200, 250);
             AddTrigger(0, -650, 50, 350);
 

@@ -1129,8 +1129,8 @@ namespace Detonator
         /// </summary>
         public void DrawUpgradeHint(Vector2 pos, int tex, string s1, string s2)
         {
-            Vector2 offset_y = Vector2.UnitX * 32.0f;
-            Vector2 offset_x = Vector2.UnitX * 165.0f;
+            Vector2 text_offset = Vector2.UnitX * 32.0f;
+            Vector2 bar_offset = Vector2.UnitX * 165.0f;
             StringOffset so = StringOffset.LEFT;
 
 
@@ -1139,15 +1139,15 @@ namespace Detonator
             DrawPlayerUpgrade(pos, 0.0f, anim_state2, 0, tex, -1);
 
             Color c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
-            DrawStringSmall(s1, pos + offset_y - Vector2.UnitY * 15.0f, 1.0f, so, c, 255.0f);
+            DrawStringSmall(s1, pos + text_offset - Vector2.UnitY * 15.0f, 1.0f, so, c, 255.0f);
 
             c = game.C_ui_bg2; c.A = (byte)(alpha * 192.0f);
-            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos + offset_x + Vector2.UnitY * 18.0f,
+            game.sprite_batch.Draw(game.textures[(int)TextureList.PILL_8], pos + bar_offset + Vector2.UnitY * 18.0f,
                 null, c, MathHelper.ToRadians(90.0f), game.texture_centers[(int)TextureList.PILL_8],
                 0.55f, SpriteEffects.None, 0.0f);
 
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, anim_state2 * 0.4f);
-            DrawStringSmall(s2, pos + offset_y + Vector2.UnitY * 21.0f, 1.0f, so, c, 255.0f);
+            DrawStringSmall(s2, pos + text_offset + Vector2.UnitY * 21.0f, 1.0f, so, c, 255.0f);
         }
 
         public void DrawItemIcon(Vector2 pos, int tex_index, bool highlight)
@@ -1299,10 +1299,10 @@ namespace Detonator
         /// Gold icon plus amount. The caller's colour is used as given, and its alpha is ignored
         /// for the icon, because only DrawStringSmall applies alpha.
         /// </summary>
-        public void DrawGoldMessage(Vector2 pos, string s, int button_texture, Color c)
+        public void DrawGoldMessage(Vector2 pos, string s, int icon_texture, Color c)
         {
-            game.sprite_batch.Draw(game.textures[button_texture], pos - Vector2.UnitX * 70.0f,
-                null, c, 0.0f, game.texture_centers[button_texture],
+            game.sprite_batch.Draw(game.textures[icon_texture], pos - Vector2.UnitX * 70.0f,
+                null, c, 0.0f, game.texture_centers[icon_texture],
                 0.35f, SpriteEffects.None, 0.0f);
 
             DrawStringSmall(s, pos - Vector2.UnitX * 55.0f + Vector2.UnitY * 3.0f, 1.0f, StringOffset.LEFT, c, 255.0f);
