@@ -910,7 +910,7 @@ namespace Detonator
             
             BackgroundUpdate();
 
-            audio.SetFilter("MusicPitch", SIDE_BORDER);
+            audio.SetFilter("MusicPitch", 100.0f);
         }
 
         public void FireLine()

@@ -111,7 +111,7 @@ namespace Detonator
                     game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 3, color2, color, 0.1f, 0.015f, 0.025f, 1.2f, 1.5f, 1.0f);
                     game.audio.PlayCue("drone_die");
                 }
-                game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 30, 2.0f, 5.0f, color, color2, SMOOTH_IN, 0.2f, 0.005f, 1.5f, 1.8f, 1.0f);
+                game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 30, 2.0f, 5.0f, color, color2, 0.15f, 0.2f, 0.005f, 1.5f, 1.8f, 1.0f);
                 game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 30, 1.5f, 5.0f, Color.White, Color.White, 0.2f, 0.25f, -0.005f, 0.8f, 1.0f, 1.0f);
                 // Two seconds, which is 120 updates at the fixed 1/60 step in Update.
                 respawn_timer = 2.0f;
@@ -166,7 +166,7 @@ namespace Detonator
                 if (alpha < 1.0f)
                 {
                     alpha = Math.Min(alpha + 0.04f, 1.0f);
-                    game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 1, 0.0f, 1.0f, Color.White, Color.White, SMOOTH_IN, 0.2f, -0.005f, 0.8f, 1.0f, 1.0f);
+                    game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 1, 0.0f, 1.0f, Color.White, Color.White, 0.15f, 0.2f, -0.005f, 0.8f, 1.0f, 1.0f);
                 }
 
                 MaybeMove();
@@ -349,7 +349,7 @@ namespace Detonator
                     {
                         dist.Normalize();
                         AddMotion(dist * -0.15f);
-                        game.friendly_manager.friendly[i].AddMotion(dist * SMOOTH_IN);
+                        game.friendly_manager.friendly[i].AddMotion(dist * 0.15f);
                     }
                 }
             }

@@ -29,8 +29,7 @@ namespace Detonator
         /// </summary>
         public const float PHASE_USE = 1.0f / 120.0f;
         /// <summary>
-        /// Minimum energy needed to raise the shield. It is also reused as the per-frame step of
-        /// the pulse phase.
+        /// Minimum energy needed to raise the shield.
         /// </summary>
         public const float PHASE_INIT = 0.05f;
         public int upgrade_health, upgrade_speed, upgrade_shield, upgrade_push, upgrade_rapid, upgrade_power, upgrade_spread, upgrade_homing;
@@ -348,7 +347,7 @@ namespace Detonator
             game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, 10, 0.5f, 1.5f, color, color2, 0.25f, 0.35f, 0.02f, 1.2f, 1.5f, 1f);
             game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 50, 4f, 6f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
             game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, 50, 0.25f, 1.5f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
-            PlayShake(VibrationType.PLAYER_DEATH, quick_out, false);
+            PlayShake(VibrationType.PLAYER_DEATH, 0.8f, false);
             game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_ring].FadeAndDie();
             game.ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_stats].FadeAndDie();
             int ui = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, 1500, UIElementType.PLAYER_DONE, "EXITED");
@@ -570,7 +569,7 @@ namespace Detonator
                     }
                     // The pulse phase is kept within 0..2*pi to avoid float drift. pulse_out
                     // ranges from 0 to 1.
-                    pulse = (pulse + PHASE_INIT) % (2.0f * (float)System.Math.PI);
+                    pulse = (pulse + 0.05f) % (2.0f * (float)System.Math.PI);
                     pulse_out = 0.5f + (float)System.Math.Sin(pulse) * 0.5f;
                     // Order matters here. Input sets movement, motion applies it, and then the
                     // separation and collision passes correct the new position.
@@ -926,7 +925,7 @@ namespace Detonator
                 if (phase_energy > PHASE_INIT)
                 {
                     phased = true;
-                    phase_energy -= PHASE_USE * shield_use[upgrade_shield] * (game.difficulty > 0? 1 : quick_out);
+                    phase_energy -= PHASE_USE * shield_use[upgrade_shield] * (game.difficulty > 0? 1 : 0.8f);
                     game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f, -0.015f, -2f, -1.5f, 0);
                     game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f, -0.015f, -2f, -1.5f, 0);
                     game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f, 0.01f, 1.5f, 1.8f, 0.8f);
@@ -944,14 +943,14 @@ namespace Detonator
             }
             else
             {
-                phase_energy = System.Math.Max(0, phase_energy - PHASE_USE * shield_use[upgrade_shield] * (game.difficulty > 0 ? 1 : quick_out));
+                phase_energy = System.Math.Max(0, phase_energy - PHASE_USE * shield_use[upgrade_shield] * (game.difficulty > 0 ? 1 : 0.8f));
                 if (upgrade_push > 0)
                 {
                     phase_refire = System.Math.Max(0, phase_refire - 1);
-                    game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, upgrade_push * 2, push_strength[upgrade_push] * 2, push_strength[upgrade_push] * 3, game.C_ui_bg2, game.C_ui_fg1, quick_in, 0.25f, 0.01f, 0.5f, 0.7f, 0.3f, 35.0f);
+                    game.particle_manager[(int)ParticleType.DOT].CreateDotExplosionOffset(position, upgrade_push * 2, push_strength[upgrade_push] * 2, push_strength[upgrade_push] * 3, game.C_ui_bg2, game.C_ui_fg1, 0.2f, 0.25f, 0.01f, 0.5f, 0.7f, 0.3f, 35.0f);
                     if (phase_refire <= 0)
                     {
-                        game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, 0.55f, push_strength[upgrade_push] * 0.02f, push_strength[upgrade_push] * 0.025f, 0.15f, quick_in, 0.1f);
+                        game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 1, game.C_ui_bg2, game.C_ui_fg1, 0.55f, push_strength[upgrade_push] * 0.02f, push_strength[upgrade_push] * 0.025f, 0.15f, 0.2f, 0.1f);
                         game.StunNearbyEnemies(position, push_dist[upgrade_push], push_strength[upgrade_push]);
                         phase_refire = 1;
                     }
@@ -974,7 +973,7 @@ namespace Detonator
             PlayShake(VibrationType.PLAYER_SHIELD_DOWN, phase_energy == 0 ? 1.0f : 0.1f, false);
             game.particle_manager[(int)ParticleType.RING_THICK].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f, 0.03f, 1.3f, 1.7f, 1f);
             game.particle_manager[(int)ParticleType.RING_THIN].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f, 0.02f, 1.3f, 1.5f, 1f);
-            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, (game.reduced_effects) ? 10 :MAX_ACTIVE_SHAKES, 2f, 3f, color, color2, 0.15f, 0.2f, 0.005f, 1.2f, 1.5f, 1f);
+            game.particle_manager[(int)ParticleType.DOT].CreateDotExplosion2(position, (game.reduced_effects) ? 10 : 20, 2f, 3f, color, color2, 0.15f, 0.2f, 0.005f, 1.2f, 1.5f, 1f);
             game.particle_manager[(int)ParticleType.CIRCLE].CreateDotExplosion2(position, (game.reduced_effects) ? 15 : 25, 2.5f, 3f, Microsoft.Xna.Framework.Color.White, Microsoft.Xna.Framework.Color.White, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1f);
             phased = false;
             for (int i = first_friend; i <= last_friend; i++)
