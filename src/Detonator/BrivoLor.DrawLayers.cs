@@ -344,7 +344,6 @@ namespace Detonator
     }
 
         private void DrawItemsBack() { //uses color 4
-            Vector2 v = Vector2.Zero;
             Color c;
             for(int i = 0; i < ItemManager.MAX_ITEMS; i++) {
                 if(item_manager.item[i].alive) {
@@ -359,7 +358,6 @@ namespace Detonator
             }
         }
         private void DrawItems() {
-            Vector2 v = Vector2.Zero;
             Color c;
             for(int i = 0; i < ItemManager.MAX_ITEMS; i++) {
                 if(item_manager.item[i].alive) {

@@ -1021,7 +1021,7 @@ namespace Detonator
         {
             Vector2 norm;
             float angle;
-            int p, i, j, k, l, m, n;
+            int p, i;
             switch (type)
             {
                 case (EnemyType.BULK):
@@ -1735,11 +1735,9 @@ namespace Detonator
                     }
                     else
                     {
-                        Vector2 p;
                         float dist = (float)Math.Sqrt((double)(target_dist_sq));
                         target_mod = (range2 - dist) / (range2 - range);
-                        p = target_dir / dist;
-                        target_dir = p;
+                        target_dir = target_dir / dist;
                     }
                 }
                 else

@@ -1054,8 +1054,7 @@ namespace Detonator
                     c = Color.Lerp(game.C_ui_fg2, game.C_ff2, 1.0f - anim_state2 * 0.4f);
                     // The pack of ten costs exactly 10 times one drone at the current difficulty,
                     // with no discount.
-                    string t = game.ConvertToScore((selected == 3 ? game.d_drone_price[game.difficulty] * 10 : (selected == 0 ? game.d_drone_price[game.difficulty] : (selected == 1 ? game.d_bomb_price[game.difficulty] : game.d_key_price[game.difficulty]))));
-                    s2 = t;
+                    s2 = game.ConvertToScore((selected == 3 ? game.d_drone_price[game.difficulty] * 10 : (selected == 0 ? game.d_drone_price[game.difficulty] : (selected == 1 ? game.d_bomb_price[game.difficulty] : game.d_key_price[game.difficulty]))));
                     DrawGoldMessage(position + Vector2.UnitX * 20.0f - Vector2.UnitY * 68.0f, s2, 131, c);
                     break;
 
@@ -1073,8 +1072,7 @@ namespace Detonator
                     // the pack.
                     DrawSmallMessage("BUY " + (selected < 3 ? "A " : "") + s, position - Vector2.UnitY * 32.0f);
 
-                    t = game.ConvertToScore((selected == 3 ? game.d_drone_price[game.difficulty] * 10 : (selected == 0 ? game.d_drone_price[game.difficulty] : (selected == 1 ? game.d_bomb_price[game.difficulty] : game.d_key_price[game.difficulty]))));
-                    s2 = t;
+                    s2 = game.ConvertToScore((selected == 3 ? game.d_drone_price[game.difficulty] * 10 : (selected == 0 ? game.d_drone_price[game.difficulty] : (selected == 1 ? game.d_bomb_price[game.difficulty] : game.d_key_price[game.difficulty]))));
                     DrawGoldMessage(position + Vector2.UnitX * 20.0f + Vector2.UnitY * 0.0f, s2, 131, c);
 
                     DrawButtonMessage(position + Vector2.UnitY * 75.0f, "CONFIRM", 132); // A_BUTTON
