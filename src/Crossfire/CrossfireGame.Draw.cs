@@ -17,17 +17,17 @@ namespace Crossfire
 		{
 			// CreateUIElement returns -1 when no element is made, so the timer is set only on a
 			// valid index. The second pop-up lives 0.5 s longer than the first.
-			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
-			if (num > -1)
+			int popup_index = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 160f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, "EXTRA LIFE!");
+			if (popup_index > -1)
 			{
-				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[popup_index].death_timer = 2.5f;
 			}
 			int nextExtraLifeScore = this.GetNextExtraLifeScore();
 			string s = "NEXT - " + this.ConvertToScore(nextExtraLifeScore);
-			num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, s);
-			if (num > -1)
+			popup_index = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, s);
+			if (popup_index > -1)
 			{
-				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 3f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[popup_index].death_timer = 3f;
 			}
 		}
 
@@ -135,11 +135,11 @@ namespace Crossfire
 			// The orb's horizontal spread grows with state_timer, at ±300 units per unit of timer.
 			// Its vertical offset is random between -50 and BORDERS_THICK.
 			Vector2 position = (Vector2.UnitY * (ARENA_CENTER.Y + this.RandomRange(-50f, BORDERS_THICK))) + (Vector2.UnitX * (ARENA_CENTER.X + this.RandomRange(this.state_timer * -300f, this.state_timer * 300f)));
-			int num = this.item_manager.CreateItem(position, ItemType.ORB, -1, -1);
-			if (num > -1)
+			int orb_index = this.item_manager.CreateItem(position, ItemType.ORB, -1, -1);
+			if (orb_index > -1)
 			{
 				// This flips the orb's flag relative to whatever the item manager gave it.
-				this.item_manager.item[num].flipped = !this.item_manager.item[num].flipped;
+				this.item_manager.item[orb_index].flipped = !this.item_manager.item[orb_index].flipped;
 			}
 		}
 
@@ -147,31 +147,31 @@ namespace Crossfire
 		{
 			// Outside gameplay the last theme index is kept, so menus go on showing the colours of
 			// the most recent wave.
-			int num = this.old_color;
+			int theme = this.old_color;
 			if (this.game_state == GameState.GS_GAMEPLAY)
 			{
 				if (this.ScoreAttack())
 				{
 					// In score attack the theme changes every 10 waves and repeats through 0, 1,
 					// 2. Waves 1-10 give 0, 11-20 give 1, 21-30 give 2 and 31 gives 0 again.
-					num = (this.wave_num - 1) / 10 % 3;
+					theme = (this.wave_num - 1) / 10 % 3;
 				}
 				else
 				{
 					// In the normal game the theme changes every 20 waves: waves 1-20 give 0 and
 					// 21-40 give 1. Above 60 the index leaves 0-2, no case below matches, and the
 					// previous colours stay in place.
-					num = (this.wave_num - 1) / 20;
+					theme = (this.wave_num - 1) / 20;
 				}
 			}
-			if (this.old_color != num)
+			if (this.old_color != theme)
 			{
 				// A change of theme sets the bloom to a full overload flash. The line below then
 				// fades it by 0.01 each update, which takes 100 updates.
 				this.bloom.brightness_overload = 1f;
 			}
-			this.old_color = num;
-			switch (num)
+			this.old_color = theme;
+			switch (theme)
 			{
 			case 0:
 				this.C_ui_backdrop0 = this.C_ui_backdrop0_0;
@@ -261,10 +261,10 @@ namespace Crossfire
 			// During gameplay the message sits higher, 120 instead of 60, likely to keep it clear
 			// of other gameplay pop-ups.
 			Vector2 position = SCREEN_CENTER - (Vector2.UnitY * ((this.game_state == GameState.GS_GAMEPLAY) ? 120f : 60f));
-			int num = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
-			if (num > -1)
+			int popup_index = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(position, UIManager.SORT_HIGH3, UIElementType.SMALL_POPUP, "PROFILE CANNOT BUY GAMES");
+			if (popup_index > -1)
 			{
-				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[num].death_timer = 2.5f;
+				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[popup_index].death_timer = 2.5f;
 			}
 		}
 
@@ -415,9 +415,9 @@ namespace Crossfire
 				// together.
 				if (this.player_manager.player[i].alive && this.player_manager.player[i].damage_flash % 2 == 0)
 				{
-					Color color = Color.White;
-					color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_NORMAL + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_NORMAL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+					Color player_tint = Color.White;
+					player_tint.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_NORMAL + i], this.PositionTransform(this.player_manager.player[i].position), null, player_tint, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_NORMAL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 				}
 			}
 			Rectangle rectangle = Rectangle.Empty;
@@ -443,9 +443,9 @@ namespace Crossfire
 						rectangle.Width = 128;
 						origin = this.texture_centers[this.enemy_manager.enemy[j].texture_index4];
 					}
-					Color color2 = Color.White;
-					color2.A = (byte)(this.enemy_manager.enemy[j].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[j].texture_index4], this.PositionTransform(this.enemy_manager.enemy[j].position), rectangle, color2, this.enemy_manager.enemy[j].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[j].scale * 1f), this.enemy_manager.enemy[j].sprite_flip, 0f);
+					Color enemy_tint = Color.White;
+					enemy_tint.A = (byte)(this.enemy_manager.enemy[j].alpha * 255f);
+					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[j].texture_index4], this.PositionTransform(this.enemy_manager.enemy[j].position), rectangle, enemy_tint, this.enemy_manager.enemy[j].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[j].scale * 1f), this.enemy_manager.enemy[j].sprite_flip, 0f);
 				}
 			}
 		}
@@ -456,14 +456,14 @@ namespace Crossfire
 		
 		public void DrawRows()
 		{
-			string text = "";
+			string label = "";
 			for (int i = 0; i < 6; i++)
 			{
 				for (int j = 0; j < 12; j++)
 				{
-					text = i.ToString() + j.ToString();
-					Vector2 vector = this.row_manager.CalculatePosition(i, j);
-					this.DrawStringSmallShadow(text, vector, 0.5f, StringOffset.CENTER, Color.White, Color.Orange, 0.1f);
+					label = i.ToString() + j.ToString();
+					Vector2 cell_position = this.row_manager.CalculatePosition(i, j);
+					this.DrawStringSmallShadow(label, cell_position, 0.5f, StringOffset.CENTER, Color.White, Color.Orange, 0.1f);
 				}
 			}
 		}
@@ -505,15 +505,15 @@ namespace Crossfire
 				{
 					if (!this.player_manager.player[i].warping)
 					{
-						Color color = this.player_manager.player[i].color_back;
-						color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
-						this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_FILL + i], this.PositionTransform(this.player_manager.player[i].position), null, color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_FILL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
+						Color fill_color = this.player_manager.player[i].color_back;
+						fill_color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * 255f);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_FILL + i], this.PositionTransform(this.player_manager.player[i].position), null, fill_color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_FILL + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.None, 0f);
 					}
-					Color color2 = this.player_manager.player[i].color_back;
+					Color reflection_color = this.player_manager.player[i].color_back;
 					// The reflection alpha pulses between 48 and 80 times the player's alpha, at a
 					// flipped position.
-					color2.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * (48f + (this.player_manager.player[i].pulse_out * 32f)));
-					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_OUTLINE2 + i], this.PositionTransform(this.FlipPosition(this.player_manager.player[i].position)), null, color2, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_OUTLINE2 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.FlipVertically, 0f);
+					reflection_color.A = (byte)Math.Min(255f, this.player_manager.player[i].alpha * (48f + (this.player_manager.player[i].pulse_out * 32f)));
+					this.sprite_batch.Draw(this.textures[(int)TextureList.PLAYER1_OUTLINE2 + i], this.PositionTransform(this.FlipPosition(this.player_manager.player[i].position)), null, reflection_color, this.player_manager.player[i].rotation, this.texture_centers[(int)TextureList.PLAYER1_OUTLINE2 + i], this.ScaleTransform(this.player_manager.player[i].scale), SpriteEffects.FlipVertically, 0f);
 				}
 			}
 		}
@@ -558,14 +558,14 @@ namespace Crossfire
 					}
 					if (this.enemy_manager.enemy[i].super_fade > 0f && this.enemy_manager.enemy[i].type != EnemyType.SUPERVISOR)
 					{
-						Color color = Color.Lerp(this.C_super_color1, this.C_super_color2, this.enemy_manager.enemy[i].pulse_out);
-						color.A = (byte)(this.enemy_manager.enemy[i].super_fade * this.enemy_manager.enemy[i].alpha * 255f);
-						this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index3], this.PositionTransform(this.enemy_manager.enemy[i].position), null, color, this.enemy_manager.enemy[i].rotation, this.texture_centers[this.enemy_manager.enemy[i].texture_index3], this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
+						Color super_color = Color.Lerp(this.C_super_color1, this.C_super_color2, this.enemy_manager.enemy[i].pulse_out);
+						super_color.A = (byte)(this.enemy_manager.enemy[i].super_fade * this.enemy_manager.enemy[i].alpha * 255f);
+						this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index3], this.PositionTransform(this.enemy_manager.enemy[i].position), null, super_color, this.enemy_manager.enemy[i].rotation, this.texture_centers[this.enemy_manager.enemy[i].texture_index3], this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
 					}
-					Color color2 = Color.Lerp(this.enemy_manager.enemy[i].color, this.enemy_manager.enemy[i].color2, this.enemy_manager.enemy[i].pulse_out * 0.5f);
-					color2 = Color.Lerp(color2, this.enemy_manager.enemy[i].color3, this.enemy_manager.enemy[i].flash);
-					color2.A = (byte)(this.enemy_manager.enemy[i].alpha * 255f);
-					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, color2, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
+					Color body_color = Color.Lerp(this.enemy_manager.enemy[i].color, this.enemy_manager.enemy[i].color2, this.enemy_manager.enemy[i].pulse_out * 0.5f);
+					body_color = Color.Lerp(body_color, this.enemy_manager.enemy[i].color3, this.enemy_manager.enemy[i].flash);
+					body_color.A = (byte)(this.enemy_manager.enemy[i].alpha * 255f);
+					this.sprite_batch.Draw(this.textures[this.enemy_manager.enemy[i].texture_index], this.PositionTransform(this.enemy_manager.enemy[i].position), rectangle, body_color, this.enemy_manager.enemy[i].rotation, origin, this.ScaleTransform(this.enemy_manager.enemy[i].scale * 1f), this.enemy_manager.enemy[i].sprite_flip, 0f);
 				}
 			}
 		}
@@ -601,9 +601,9 @@ namespace Crossfire
 						// As the enemy fades in, the two side streaks grow further apart and get
 						// fainter: alpha 255 at alpha 0, down to 55 at alpha 1.
 						color.A = (byte)(255f - (this.enemy_manager.enemy[i].alpha * 200f));
-						Vector2 vector = this.AngleToVector(this.enemy_manager.enemy[i].rotation) * (this.enemy_manager.enemy[i].alpha * 64f * this.enemy_manager.enemy[i].scale);
-						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position + vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
-						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position - vector), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
+						Vector2 streak_offset = this.AngleToVector(this.enemy_manager.enemy[i].rotation) * (this.enemy_manager.enemy[i].alpha * 64f * this.enemy_manager.enemy[i].scale);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position + streak_offset), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
+						this.sprite_batch.Draw(this.textures[(int)TextureList.STREAK2], this.PositionTransform(this.enemy_manager.enemy[i].position - streak_offset), null, color, DEGREES_90 + this.enemy_manager.enemy[i].rotation, this.texture_centers[(int)TextureList.STREAK2], this.ScaleTransform((Vector2.UnitY * 0.8f) + (Vector2.UnitX * 0.3f)), SpriteEffects.None, 0f);
 					}
 				}
 			}

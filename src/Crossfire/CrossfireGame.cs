@@ -821,12 +821,12 @@ namespace Crossfire
 
 		public Vector2 AngleToVector(float angle)
 		{
-			Vector2 vector = Vector2.Zero;
+			Vector2 direction = Vector2.Zero;
 			// Angle 0 points up the screen (negative Y) and grows clockwise; VectorToAngle is the
 			// inverse of this mapping.
-			vector.X = (float)Math.Sin(angle);
-			vector.Y = -(float)Math.Cos(angle);
-			return vector;
+			direction.X = (float)Math.Sin(angle);
+			direction.Y = -(float)Math.Cos(angle);
+			return direction;
 		}
 
 		public float VectorToAngle(Vector2 vec)

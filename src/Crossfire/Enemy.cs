@@ -1184,17 +1184,17 @@ namespace Crossfire
 					{
 						break;
 					}
-					byte num = game.RandomByteRange (0, (byte)index);
-					// This clamp keeps num below index, within the free slots written on this
+					byte pick = game.RandomByteRange (0, (byte)index);
+					// This clamp keeps pick below index, within the free slots written on this
 					// call.
-					if (num >= index)
+					if (pick >= index)
 					{
-						num = (byte)(index - 1);
+						pick = (byte)(index - 1);
 					}
 					// The old grid cell is cleared before the new column is set, so row_enemy
 					// never lists this enemy twice.
 					game.row_manager.row_enemy [row, column] = -1;
-					column = dest_col [num];
+					column = dest_col [pick];
 					game.row_manager.row_enemy [row, column] = enemy_num;
 					// Warping halves the remaining reload, so a warper fires sooner after moving.
 					refire *= 0.5f;

@@ -36,13 +36,13 @@ namespace Crossfire
         /// </summary>
         public void SortEnemies()
         {
-            int num = 0;
+            int live_count = 0;
             for (int i = 0; i < MAX_ENEMIES; i++)
             {
                 if (this.enemy[i].alive)
                 {
-                    this.sorter[num] = i;
-                    num++;
+                    this.sorter[live_count] = i;
+                    live_count++;
                 }
             }
         }
@@ -94,9 +94,9 @@ namespace Crossfire
             {
                 this.enemy[this.next_enemy].Create(p, this.next_enemy, et, r, c);
                 this.num_enemies++;
-                int next_enemy = this.next_enemy;
+                int result = this.next_enemy;
                 this.FindNextEnemy();
-                return next_enemy;
+                return result;
             }
             return -1;
         }
@@ -113,9 +113,9 @@ namespace Crossfire
                     this.enemy[this.next_enemy].rotation += CrossfireGame.DEGREES_90;
                 }
                 this.num_enemies++;
-                int next_enemy = this.next_enemy;
+                int result = this.next_enemy;
                 this.FindNextEnemy();
-                return next_enemy;
+                return result;
             }
             return -1;
         }

@@ -58,9 +58,9 @@ namespace Crossfire
             {
                 item[next_item].Create(pos, next_item, pt, r, c);
                 num_items++;
-                int cache_val = next_item;
+                int result = next_item;
                 FindNextItem();
-                return cache_val;
+                return result;
             }
             else
                 return -1;
@@ -363,7 +363,7 @@ namespace Crossfire
             if (!fade_die && alpha < 1f)
                 alpha = Math.Min(1f, alpha + (CrossfireGame.FRAMETIME * fade_speed));
 
-            float scale_cache;
+            float scale_pulse;
 
             switch (type)
             {
@@ -417,10 +417,10 @@ namespace Crossfire
                     }
 
                     timer = (timer + 0.1f) % MathHelper.TwoPi;
-                    scale_cache = (float)Math.Sin(timer) * 0.01f;
+                    scale_pulse = (float)Math.Sin(timer) * 0.01f;
                     // The size pulses between 0.11 and 0.13.
-                    scale.X = 0.12f + scale_cache;
-                    scale.Y = 0.12f + scale_cache;
+                    scale.X = 0.12f + scale_pulse;
+                    scale.Y = 0.12f + scale_pulse;
                     break;
                 case ItemType.POWERUP_BOMB:
                 case ItemType.POWERUP_ORB:

@@ -228,12 +228,12 @@ namespace Crossfire
 				// playing, so this depends on the VibrationType declaration order.
 				if (shake_active[i] && (!pause_only || shake_type[i] <= VibrationType.PLAYER_WARP_HIT))
 				{
-					float num = GetLeftVibration((int)shake_type[i], shake_time[i]) * shake_strength[i];
-					float num2 = GetRightVibration((int)shake_type[i], shake_time[i]) * shake_strength[i];
-					if (num >= 0f)
+					float left_strength = GetLeftVibration((int)shake_type[i], shake_time[i]) * shake_strength[i];
+					float right_strength = GetRightVibration((int)shake_type[i], shake_time[i]) * shake_strength[i];
+					if (left_strength >= 0f)
 					{
-						vibr_left = Math.Max(vibr_left, num);
-						vibr_right = Math.Max(vibr_right, num2);
+						vibr_left = Math.Max(vibr_left, left_strength);
+						vibr_right = Math.Max(vibr_right, right_strength);
 						shake_time[i] += CrossfireGame.FRAMETIME;
 					}
 					else
@@ -259,23 +259,23 @@ namespace Crossfire
 		/// </summary>
 		public float GetLeftVibration(int v, float t)
 		{
-			bool flag = false;
-			int num = 0;
-			while (!flag)
+			bool done = false;
+			int key_index = 0;
+			while (!done)
 			{
-				if (t == vibration[v, num])
+				if (t == vibration[v, key_index])
 				{
-					return vibration[v, num + 1];
+					return vibration[v, key_index + 1];
 				}
-				if (t < vibration[v, num])
+				if (t < vibration[v, key_index])
 				{
-					return game.MapRange(vibration[v, num - 3], vibration[v, num], t, vibration[v, num - 2], vibration[v, num + 1]);
+					return game.MapRange(vibration[v, key_index - 3], vibration[v, key_index], t, vibration[v, key_index - 2], vibration[v, key_index + 1]);
 				}
-				if (vibration[v, num] < 0f)
+				if (vibration[v, key_index] < 0f)
 				{
 					return -1f;
 				}
-				num += 3;
+				key_index += 3;
 			}
 			return 0f;
 		}
@@ -286,23 +286,23 @@ namespace Crossfire
 		/// </summary>
 		public float GetRightVibration(int v, float t)
 		{
-			bool flag = false;
-			int num = 0;
-			while (!flag)
+			bool done = false;
+			int key_index = 0;
+			while (!done)
 			{
-				if (t == vibration[v, num])
+				if (t == vibration[v, key_index])
 				{
-					return vibration[v, num + 2];
+					return vibration[v, key_index + 2];
 				}
-				if (t < vibration[v, num])
+				if (t < vibration[v, key_index])
 				{
-					return game.MapRange(vibration[v, num - 3], vibration[v, num], t, vibration[v, num - 1], vibration[v, num + 2]);
+					return game.MapRange(vibration[v, key_index - 3], vibration[v, key_index], t, vibration[v, key_index - 1], vibration[v, key_index + 2]);
 				}
-				if (vibration[v, num] < 0f)
+				if (vibration[v, key_index] < 0f)
 				{
 					return -1f;
 				}
-				num += 3;
+				key_index += 3;
 			}
 			return 0f;
 		}
@@ -437,19 +437,19 @@ namespace Crossfire
 		{
 			// One orb per 2% of meter, capped at 50. For example, a meter of 0.5 drops 25 orbs.
 			// Each lands 30–80 units away within a half circle that depends on flipped.
-			int num = Math.Min(50, (int)(orb_meter * 50f));
-			for (int i = 0; i < num; i++)
+			int orb_count = Math.Min(50, (int)(orb_meter * 50f));
+			for (int i = 0; i < orb_count; i++)
 			{
-				Vector2 vector;
+				Vector2 offset;
 				if (flipped)
 				{
-					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(MathHelper.Pi / 2f, CrossfireGame.DEGREES_270));
+					offset = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(MathHelper.Pi / 2f, CrossfireGame.DEGREES_270));
 				}
 				else
 				{
-					vector = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(CrossfireGame.DEGREES_270, 7.853982f));
+					offset = game.RandomRange(30f, 80f) * game.AngleToVector(game.RandomRange(CrossfireGame.DEGREES_270, 7.853982f));
 				}
-				game.item_manager.CreateItem(position + vector, ItemType.ORB, -1, -1);
+				game.item_manager.CreateItem(position + offset, ItemType.ORB, -1, -1);
 			}
 		}
 
@@ -477,10 +477,10 @@ namespace Crossfire
 					{
 						// Streak offset shrinks as alpha grows: 300 units at alpha 0, 50 units at
 						// alpha 1.
-						float num = (1.2f - alpha) * 250f;
+						float streak_offset = (1.2f - alpha) * 250f;
 						game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGrowing(position, rotation, color2, color3, scale * 2f * (2f - alpha), -0.04f, 0f, -0.7f, -0.9f);
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + Vector2.UnitY * num, 20f, num, 3, 0f, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position - Vector2.UnitY * num, 20f, num, 3, (float)Math.PI, 1f, 5f + num / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + Vector2.UnitY * streak_offset, 20f, streak_offset, 3, 0f, 1f, 5f + streak_offset / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position - Vector2.UnitY * streak_offset, 20f, streak_offset, 3, (float)Math.PI, 1f, 5f + streak_offset / 50f, color2, color3, -0.03f, -0.02f, 0.3f, 0.4f, 0.6f);
 					}
 					PlayShake(VibrationType.PLAYER_HEAL, alpha, replace: false);
 					alpha = Math.Min(1f, alpha + CrossfireGame.FRAMETIME);
@@ -528,31 +528,31 @@ namespace Crossfire
 				{
 					return;
 				}
-				UIElement uIElement = game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_meter];
-				uIElement.anim_state = orb_meter;
+				UIElement meter_element = game.ui_manager[(int)UILayerTypes.BACK].ui_element[ui_meter];
+				meter_element.anim_state = orb_meter;
 				// anim_state2 grows as the leftmost ship (player 0's meter) or rightmost ship
 				// (player 1's meter) goes past x 240 / 1040, measured over both living ships. For
 				// example, a ship at x 200 gives 40.
 				if (player_num == 0)
 				{
-					float num2 = position.X;
+					float leftmost_x = position.X;
 					if (game.player_manager.player[1].alive)
 					{
-						num2 = Math.Min(num2, game.player_manager.player[1].position.X);
+						leftmost_x = Math.Min(leftmost_x, game.player_manager.player[1].position.X);
 					}
-					uIElement.anim_state2 = ((num2 > 240f) ? 0f : (240f - num2));
+					meter_element.anim_state2 = ((leftmost_x > 240f) ? 0f : (240f - leftmost_x));
 				}
 				else
 				{
-					float num3 = position.X;
+					float rightmost_x = position.X;
 					if (game.player_manager.player[0].alive)
 					{
-						num3 = Math.Max(num3, game.player_manager.player[0].position.X);
+						rightmost_x = Math.Max(rightmost_x, game.player_manager.player[0].position.X);
 					}
-					uIElement.anim_state2 = ((num3 < 1040f) ? 0f : (num3 - 1040f));
+					meter_element.anim_state2 = ((rightmost_x < 1040f) ? 0f : (rightmost_x - 1040f));
 				}
-				uIElement.anim_state3 = 1f - pulse_out * 0.3f;
-				uIElement.anim_state4 = meter_flash;
+				meter_element.anim_state3 = 1f - pulse_out * 0.3f;
+				meter_element.anim_state4 = meter_flash;
 			}
 			else
 			{
@@ -658,14 +658,14 @@ namespace Crossfire
 			if (warping)
 			{
 				game.particle_manager[(int)ParticleType.PLAYER1_OUTLINE + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.4f, 0.4f, 1f, 1f);
-				Vector2 vector = Vector2.UnitY * (flipped ? 20f : (-20f));
-				game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector, 26f, 20f, (int)(speed * 0.1f), rotation, 3f, speed * 0.4f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.8f);
+				Vector2 streak_offset = Vector2.UnitY * (flipped ? 20f : (-20f));
+				game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + streak_offset, 26f, 20f, (int)(speed * 0.1f), rotation, 3f, speed * 0.4f, color2, color3, -0.015f, -0.01f, 0.3f, 0.4f, 0.8f);
 			}
 			else
 			{
-				float num = 0.2f + Math.Min(speed * 0.1f, 0.8f);
-				Color color = game.AdjustBrightness(this.color, 0.5f);
-				game.particle_manager[(int)ParticleType.PLAYER1_FILL + player_num].CreateShipGhost(position, rotation, color, color, scale, 0.12f * num, 0.18f * num, 0.3f, 0.3f);
+				float ghost_alpha = 0.2f + Math.Min(speed * 0.1f, 0.8f);
+				Color ghost_color = game.AdjustBrightness(this.color, 0.5f);
+				game.particle_manager[(int)ParticleType.PLAYER1_FILL + player_num].CreateShipGhost(position, rotation, ghost_color, ghost_color, scale, 0.12f * ghost_alpha, 0.18f * ghost_alpha, 0.3f, 0.3f);
 			}
 			// flipping lasts from the warp start until vertical movement stops or reverses
 			// relative to the new facing. The final burst fires once, when it clears.
@@ -676,36 +676,36 @@ namespace Crossfire
 					if (movement.Y <= 0f)
 					{
 						flipping = false;
-						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
-						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+						Vector2 wing_offset = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+						wing_offset = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 						PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 					}
 					else
 					{
-						Vector2 vector2 = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
-						vector2 = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
-						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+						Vector2 wing_offset = Vector2.UnitX * 15f + Vector2.UnitY * 22f;
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+						wing_offset = Vector2.UnitX * -15f + Vector2.UnitY * 22f;
+						game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 						PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 					}
 				}
 				else if (movement.Y >= 0f)
 				{
 					flipping = false;
-					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
-					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
-					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+					Vector2 wing_offset = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 10f, 15, MathHelper.Pi / 2f, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
+					wing_offset = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 10f, 15, CrossfireGame.DEGREES_270, 3f, 15f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.9f);
 					PlayShake(VibrationType.PLAYER_WARP, 1f, replace: true);
 				}
 				else
 				{
-					Vector2 vector2 = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
-					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
-					vector2 = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
-					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + vector2, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+					Vector2 wing_offset = Vector2.UnitX * 15f - Vector2.UnitY * 22f;
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 20f, 5, MathHelper.Pi / 2f, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
+					wing_offset = Vector2.UnitX * -15f - Vector2.UnitY * 22f;
+					game.particle_manager[(int)ParticleType.STREAK].CreateDirectionalStreaks(position + wing_offset, 15f, 20f, 5, CrossfireGame.DEGREES_270, 3f, 12f, color2, color3, -0.02f, -0.012f, 0.3f, 0.5f, 0.72f);
 					PlayShake(VibrationType.PLAYER_WARP, 0.6f, replace: true);
 				}
 			}
@@ -776,19 +776,19 @@ namespace Crossfire
 					game.projectile_manager.PlayerSplash(position, 45f);
 				}
 			}
-			bool flag = false;
+			bool hit_wall = false;
 			float x = position.X;
 			if (position.X < CrossfireGame.ARENA_LEFT + size + PLAYER_SIDE_BUFFER)
 			{
-				flag = true;
+				hit_wall = true;
 				x = CrossfireGame.ARENA_LEFT + size + PLAYER_SIDE_BUFFER;
 			}
 			else if (position.X > CrossfireGame.ARENA_RIGHT - size - PLAYER_SIDE_BUFFER)
 			{
-				flag = true;
+				hit_wall = true;
 				x = CrossfireGame.ARENA_RIGHT - size - PLAYER_SIDE_BUFFER;
 			}
-			if (flag)
+			if (hit_wall)
 			{
 				movement.X = 0f;
 				position.X = x;
@@ -862,8 +862,8 @@ namespace Crossfire
 		/// </summary>
 		public void SetMoveSpeed(float spd)
 		{
-			float num = spd * max_h_speed;
-			movement.X = movement.X * 0.6f + num * 0.4f;
+			float target_speed = spd * max_h_speed;
+			movement.X = movement.X * 0.6f + target_speed * 0.4f;
 		}
 
 		public void UpdateSpeed()
@@ -898,11 +898,11 @@ namespace Crossfire
 			}
 			// Rescales the live range 0.25..1 onto 0..1. For example, 0.625 gives 0.5. D-pad input
 			// gives 1.
-			float num = Math.Max(0f, (Math.Abs(leftStick.X) - 0.25f) / 0.75f);
+			float deflection = Math.Max(0f, (Math.Abs(leftStick.X) - 0.25f) / 0.75f);
 			UpdateSpeed();
 			if (warping)
 			{
-				AddMotion(leftStick * h_warp_acceleration * num);
+				AddMotion(leftStick * h_warp_acceleration * deflection);
 				if (flipped)
 				{
 					AddMotion(Vector2.UnitY * (0f - v_acceleration));
@@ -914,7 +914,7 @@ namespace Crossfire
 			}
 			else
 			{
-				SetMoveSpeed(leftStick.X * num);
+				SetMoveSpeed(leftStick.X * deflection);
 			}
 			// Holding fire resets the ammo pull to its minimum. When not firing and not warping,
 			// it grows by 1 × the attract upgrade factor per frame, up to 50 × that factor.
@@ -928,8 +928,8 @@ namespace Crossfire
 			}
 			else if (!warping)
 			{
-				float num2 = attraction_upgrade[upgrade[10]];
-				attraction = Math.Min(attraction + 1f * num2, 50f * num2);
+				float attract_factor = attraction_upgrade[upgrade[10]];
+				attraction = Math.Min(attraction + 1f * attract_factor, 50f * attract_factor);
 			}
 			else
 			{
@@ -964,8 +964,8 @@ namespace Crossfire
 			}
 			if (attraction > 6f)
 			{
-				int num3 = 1 + (int)(attraction / 12f);
-				game.particle_manager[(int)ParticleType.STREAK].CreateStreakWell(position, num3, attraction * 5f, attraction * 0.06f, attraction * 0.12f, color, color2, -0.02f, -0.015f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f, -0.5f);
+				int streak_count = 1 + (int)(attraction / 12f);
+				game.particle_manager[(int)ParticleType.STREAK].CreateStreakWell(position, streak_count, attraction * 5f, attraction * 0.06f, attraction * 0.12f, color, color2, -0.02f, -0.015f, Vector2.UnitX * 0.3f + Vector2.UnitY * 0.4f, -0.5f);
 			}
 			// The warp triggers on the first frame of any shoulder button. With alternate
 			// controls, these are the same buttons held for fire and superfire, so the first press
@@ -1042,21 +1042,21 @@ namespace Crossfire
 		/// </summary>
 		public void UsePower()
 		{
-			float num = 0f;
-			num = super_usage[upgrade[8]];
-			Vector2 vector = Vector2.UnitX * 35f;
+			float meter_drain = 0f;
+			meter_drain = super_usage[upgrade[8]];
+			Vector2 side_offset = Vector2.UnitX * 35f;
 			if (power_alternate)
 			{
-				game.projectile_manager.CreateProjectile(position + vector, rotation, ProjectileType.PLAYER_MISSILE, player_num);
+				game.projectile_manager.CreateProjectile(position + side_offset, rotation, ProjectileType.PLAYER_MISSILE, player_num);
 				game.audio.PlayCue("fire_super");
 			}
 			else
 			{
-				game.projectile_manager.CreateProjectile(position - vector, rotation, ProjectileType.PLAYER_MISSILE, player_num);
+				game.projectile_manager.CreateProjectile(position - side_offset, rotation, ProjectileType.PLAYER_MISSILE, player_num);
 			}
 			power_alternate = !power_alternate;
 			game.camera.PlayShake(CameraShakeType.LASER, 0.1f, replace: true);
-			orb_meter = Math.Max(0f, orb_meter - num);
+			orb_meter = Math.Max(0f, orb_meter - meter_drain);
 			if (orb_meter <= 0f)
 			{
 				power_active = false;
@@ -1108,20 +1108,20 @@ namespace Crossfire
 			{
 				return;
 			}
-			float num;
-			Vector2 vector = Vector2.Zero;
-			vector.Y = (flipped ? 20f : (-20f));
+			float spread;
+			Vector2 muzzle_offset = Vector2.Zero;
+			muzzle_offset.Y = (flipped ? 20f : (-20f));
 			// Shot count is 2 + upgrade[2]. The offsets are centered: for 3 shots, they are −1, 0,
 			// 1 × 11 units in x, mirrored when flipped. The total spread, upgrade[5] × 6 / count,
 			// is shared across the shots, so adding shots narrows the gap between them.
-			int num2 = 2 + upgrade[2];
-			num = (float)upgrade[5] * 6f / (float)num2;
-			ProjectileType vULCAN = ProjectileType.PLAYER_VULCAN;
-			for (int i = 0; i < num2; i++)
+			int shot_count = 2 + upgrade[2];
+			spread = (float)upgrade[5] * 6f / (float)shot_count;
+			ProjectileType shot_type = ProjectileType.PLAYER_VULCAN;
+			for (int i = 0; i < shot_count; i++)
 			{
-				vector.X = (0.5f + (float)num2 * -0.5f + (float)i) * (flipped ? (-11f) : 11f);
-				float radians = (0.5f + (float)num2 * -0.5f + (float)i) * 0.02f * num;
-				game.projectile_manager.CreateProjectile(position + vector, rotation + radians, vULCAN, player_num);
+				muzzle_offset.X = (0.5f + (float)shot_count * -0.5f + (float)i) * (flipped ? (-11f) : 11f);
+				float radians = (0.5f + (float)shot_count * -0.5f + (float)i) * 0.02f * spread;
+				game.projectile_manager.CreateProjectile(position + muzzle_offset, rotation + radians, shot_type, player_num);
 			}
 			// refire drops once per frame in Update, so this is the number of frames between
 			// volleys: 9 at level 0, fewer with the firing-rate upgrade.

@@ -290,7 +290,7 @@ namespace Crossfire
 		// circle collision with them
 		public void CollideWithThings ()
 		{
-			Vector2 distance = Vector2.Zero;
+			Vector2 offset = Vector2.Zero;
 			
 			switch (team)
 			{
@@ -301,8 +301,8 @@ namespace Crossfire
 						
 						// Players who are fading in (alpha below 1) or warping cannot be hit.
 						if (game.player_manager.player[i].alive && game.player_manager.player[i].alpha >= 1f && !game.player_manager.player[i].warping) {
-							distance = (game.player_manager.player[i].position - position);
-							if (distance.LengthSquared() < (size + player_edge)*(size + player_edge)) {
+							offset = (game.player_manager.player[i].position - position);
+							if (offset.LengthSquared() < (size + player_edge)*(size + player_edge)) {
 								game.player_manager.player[i].ApplyDamage();
 								// The loop goes on after Destroy, so one shot can damage both
 								// players in the same frame.
@@ -315,19 +315,19 @@ namespace Crossfire
 			case TeamType.PLAYER:
 				for (int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
 					if (game.enemy_manager.enemy[i].alive) {
-						distance = (game.enemy_manager.enemy[i].position - position);
+						offset = (game.enemy_manager.enemy[i].position - position);
 						// Compares against the sum of the squared radii, not the squared sum, so
 						// the hit range is sqrt(a^2+b^2). Example: sizes 20 and 30 give about 36,
 						// not 50.
-						if (distance.LengthSquared() < (size*size + game.enemy_manager.enemy[i].size*game.enemy_manager.enemy[i].size)) {
-							float re_damage = damage;
+						if (offset.LengthSquared() < (size*size + game.enemy_manager.enemy[i].size*game.enemy_manager.enemy[i].size)) {
+							float hit_damage = damage;
 							if (game.player_manager.num_players > 1) {
-								re_damage = (re_damage*1.0f);
+								hit_damage = (hit_damage*1.0f);
 							}
 							
 							// A true result means the hit counted; false gives the smaller blocked
 							// burst. Either way the shot ends at the first enemy hit.
-							if (game.enemy_manager.enemy[i].ApplyDamage(re_damage,flipped,position,antishield)) {
+							if (game.enemy_manager.enemy[i].ApplyDamage(hit_damage,flipped,position,antishield)) {
 								Destroy(false);
 								return;
 							} else {

@@ -324,13 +324,13 @@ namespace Crossfire
 					this.anim_state = Math.Max(0f, this.anim_state - 0.0666666701f);
 				}
 				{
-                    float num = this.game.ClosestPlayerDistance(this.position);
-                    if (num < 300f)
+                    float player_distance = this.game.ClosestPlayerDistance(this.position);
+                    if (player_distance < 300f)
 					{
 						// As the nearest player comes closer than 300, anim_state2 rises: at
 						// distance 200 it is 0.5, and at 100 or closer it is clamped to 1. It
 						// drives how far the counter is pushed aside.
-						this.anim_state2 = (300f - num) / 200f;
+						this.anim_state2 = (300f - player_distance) / 200f;
 						this.anim_state2 = Math.Min(1f, this.anim_state2);
 						return;
 					}
@@ -343,13 +343,13 @@ namespace Crossfire
 					this.anim_state = Math.Max(0f, this.anim_state - 0.05f);
 				}
 				{
-                    float num = this.game.ClosestPlayerDistance(this.position);
-                    if (num < 250f)
+                    float player_distance = this.game.ClosestPlayerDistance(this.position);
+                    if (player_distance < 250f)
 					{
 						// This uses the same ramp with a 250 range and a 150 span: at distance 175
 						// it is 0.5, and at 100 or closer it is 1. DrawBonusGems moves the panel
 						// up by as much as 100 pixels.
-						this.anim_state2 = (250f - num) / 150f;
+						this.anim_state2 = (250f - player_distance) / 150f;
 						this.anim_state2 = Math.Min(1f, this.anim_state2);
 						return;
 					}
@@ -362,10 +362,10 @@ namespace Crossfire
 					this.anim_state = Math.Max(0f, this.anim_state - 0.05f);
 				}
 				{
-                    float num = this.game.ClosestPlayerDistance(this.position);
-                    if (num < 300f)
+                    float player_distance = this.game.ClosestPlayerDistance(this.position);
+                    if (player_distance < 300f)
 					{
-						this.anim_state2 = (300f - num) / 200f;
+						this.anim_state2 = (300f - player_distance) / 200f;
 						this.anim_state2 = Math.Min(1f, this.anim_state2);
 						return;
 					}
