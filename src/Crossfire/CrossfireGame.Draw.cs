@@ -22,8 +22,7 @@ namespace Crossfire
 			{
 				this.ui_manager[(int)UILayerTypes.FRONT].ui_element[popup_index].death_timer = 2.5f;
 			}
-			int nextExtraLifeScore = this.GetNextExtraLifeScore();
-			string s = "NEXT - " + this.ConvertToScore(nextExtraLifeScore);
+			string s = "NEXT - " + this.ConvertToScore(this.GetNextExtraLifeScore());
 			popup_index = this.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER - (Vector2.UnitY * 80f), UIManager.SORT_MEDIUM1, UIElementType.PAUSE_POPUP, s);
 			if (popup_index > -1)
 			{

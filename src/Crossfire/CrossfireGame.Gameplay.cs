@@ -1006,14 +1006,12 @@ namespace Crossfire
 
         public bool AddUpgradePoint(int p, int u)
         {
-            Player player = player_manager.player[p];
-            return (player.UpgradeAdd(u));
+            return player_manager.player[p].UpgradeAdd(u);
         }
 
         public bool RemoveUpgradePoint(int p, int u)
         {
-            Player player = player_manager.player[p];
-            return (player.UpgradeRemove(u));
+            return player_manager.player[p].UpgradeRemove(u);
         }
 
         /// <summary>

@@ -1042,8 +1042,7 @@ namespace Crossfire
 		/// </summary>
 		public void UsePower()
 		{
-			float meter_drain = 0f;
-			meter_drain = super_usage[upgrade[8]];
+			float meter_drain = super_usage[upgrade[8]];
 			Vector2 side_offset = Vector2.UnitX * 35f;
 			if (power_alternate)
 			{
@@ -1116,12 +1115,11 @@ namespace Crossfire
 			// is shared across the shots, so adding shots narrows the gap between them.
 			int shot_count = 2 + upgrade[2];
 			spread = (float)upgrade[5] * 6f / (float)shot_count;
-			ProjectileType shot_type = ProjectileType.PLAYER_VULCAN;
 			for (int i = 0; i < shot_count; i++)
 			{
 				muzzle_offset.X = (0.5f + (float)shot_count * -0.5f + (float)i) * (flipped ? (-11f) : 11f);
 				float radians = (0.5f + (float)shot_count * -0.5f + (float)i) * 0.02f * spread;
-				game.projectile_manager.CreateProjectile(position + muzzle_offset, rotation + radians, shot_type, player_num);
+				game.projectile_manager.CreateProjectile(position + muzzle_offset, rotation + radians, ProjectileType.PLAYER_VULCAN, player_num);
 			}
 			// refire drops once per frame in Update, so this is the number of frames between
 			// volleys: 9 at level 0, fewer with the firing-rate upgrade.

@@ -320,14 +320,9 @@ namespace Crossfire
 						// the hit range is sqrt(a^2+b^2). Example: sizes 20 and 30 give about 36,
 						// not 50.
 						if (offset.LengthSquared() < (size*size + game.enemy_manager.enemy[i].size*game.enemy_manager.enemy[i].size)) {
-							float hit_damage = damage;
-							if (game.player_manager.num_players > 1) {
-								hit_damage = (hit_damage*1.0f);
-							}
-							
 							// A true result means the hit counted; false gives the smaller blocked
 							// burst. Either way the shot ends at the first enemy hit.
-							if (game.enemy_manager.enemy[i].ApplyDamage(hit_damage,flipped,position,antishield)) {
+							if (game.enemy_manager.enemy[i].ApplyDamage(damage,flipped,position,antishield)) {
 								Destroy(false);
 								return;
 							} else {
