@@ -994,12 +994,12 @@ namespace Detonator
             refire--;
             if (refire <= 0)
             {
-                // The projectile type is picked by position: 0 normal, 1 power, 2 homing, 3 homing
-                // with power. This relies on the ProjectileType order.
-                ProjectileType pt = (ProjectileType)((upgrade_power > 0) ? 1 : 0);
+                // The power and homing upgrades pick the projectile type: vulcan, laser, homing or
+                // homing laser.
+                ProjectileType pt = (upgrade_power > 0) ? ProjectileType.PLAYER_LASER : ProjectileType.PLAYER_VULCAN;
                 if (upgrade_homing > 0)
                 {
-                    pt = (ProjectileType)((upgrade_power > 0) ? 3 : 2);
+                    pt = (upgrade_power > 0) ? ProjectileType.PLAYER_HOMING_LASER : ProjectileType.PLAYER_HOMING;
                 }
                 // Random jitter in radians, added per bullet on top of the fixed spread offsets.
                 // Homing widens it the most.
