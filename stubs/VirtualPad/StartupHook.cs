@@ -36,8 +36,8 @@ public static class StartupHook
         var steps = File.ReadAllLines(path)
             .Select(line => line.Split('#')[0].Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
             .Where(words => words.Length > 0)
-            .ToList();
-        new Thread(() => Play(steps.ToArray())) { IsBackground = true, Name = "VirtualPad script" }.Start();
+            .ToArray();
+        new Thread(() => Play(steps)) { IsBackground = true, Name = "VirtualPad script" }.Start();
     }
 
     static void Play(string[][] steps)
